@@ -1,0 +1,12 @@
+namespace Infragistics.Documents.OfficeOpenXml.Core
+{
+    internal struct ST_GeomGuideName
+    {
+        public readonly string Value;
+    
+        public ST_GeomGuideName(string value)
+        {
+            Value = value;
+        }
+    }
+}

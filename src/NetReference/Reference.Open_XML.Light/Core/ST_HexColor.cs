@@ -1,0 +1,108 @@
+using Infragistics.Documents.Core;
+
+namespace Infragistics.Documents.OfficeOpenXml.Core
+{
+    internal struct ST_HexColor
+    {
+        public ST_HexColor(ST_HexColorRGB value)
+        {
+            _value1 = value;
+            _value2 = null;
+        }
+    
+        public ST_HexColor(ST_HexColorAuto value)
+        {
+            _value1 = null;
+            _value2 = value;
+        }
+    
+        public override bool Equals(object obj)
+        {
+            var that = obj as ST_HexColor?;
+            if (that == null)
+            {
+                return false;
+            }
+    
+            return this == that.Value;
+        }
+    
+        public override int GetHashCode()
+        {
+            if (_value1 != null)
+                return _value1.Value.GetHashCode();
+            if (_value2 != null)
+                return _value2.Value.GetHashCode();
+            return 0;
+        }
+    
+        public static ST_HexColor Parse(string value)
+        {
+            var parsed = TryParse(value);
+            if (parsed.HasValue)
+                return parsed.Value;
+    
+            throw Utilities.CreateFormatException<ST_HexColor>(value);
+        }
+    
+        public static ST_HexColor? TryParse(string value)
+        {
+            var parsed1 = ST_HexColorAuto.TryParse(value);
+            if (parsed1.HasValue)
+                return (ST_HexColor)parsed1.Value;
+    
+            var parsed2 = ST_HexColorRGB.TryParse(value);
+            if (parsed2.HasValue)
+                return (ST_HexColor)parsed2.Value;
+    
+            return null;
+        }
+    
+        public override string ToString()
+        {
+            if (_value1 != null)
+                return _value1.Value.ToString();
+            if (_value2 != null)
+                return _value2.Value.ToString();
+            return string.Empty;
+        }
+    
+        public static bool operator ==(ST_HexColor a, ST_HexColor b)
+        {
+            return a._value1 == b._value1 && a._value2 == b._value2;
+        }
+    
+        public static bool operator !=(ST_HexColor a, ST_HexColor b)
+        {
+            return !(a == b);
+        }
+    
+        public static implicit operator ST_HexColor(ST_HexColorRGB value)
+        {
+            return new ST_HexColor(value);
+        }
+    
+        public static explicit operator ST_HexColorRGB(ST_HexColor value)
+        {
+            return value._value1.Value;
+        }
+    
+        public static implicit operator ST_HexColor(ST_HexColorAuto value)
+        {
+            return new ST_HexColor(value);
+        }
+    
+        public bool IsAuto
+        {
+            get { return _value2 != null; }
+        }
+    
+        public bool IsRGB
+        {
+            get { return _value1 != null; }
+        }
+    
+        private readonly ST_HexColorRGB? _value1;
+        private readonly ST_HexColorAuto? _value2;
+    }
+}

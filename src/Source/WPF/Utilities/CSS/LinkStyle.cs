@@ -1,0 +1,7 @@
+namespace Infragistics.Documents.Core.CSS
+{
+	internal class LinkStyle
+	{
+		public StyleSheet Sheet { get; private set; }
+	}
+}
