@@ -3041,7 +3041,7 @@ namespace Infragistics.Documents.Core.CSS
 			// element will be computed as table or inline depending on the inline/block status of the table or table-like element.
 
 			if ( cascader.FinalizingElement.ParentNode == null ||
-				cascader.FinalizingElement.ParentNode.NodeType == CSSNodeType.CSSDocument )
+				cascader.FinalizingElement.ParentNode.NodeType == Html.HtmlNodeType.Document )
 				return GetComputedDisplayForAbnormalFlow( specifiedValue );
 
 

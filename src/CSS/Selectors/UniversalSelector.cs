@@ -26,6 +26,11 @@ namespace Infragistics.Documents.Core.CSS.Selectors
         /// <inheritdoc />
         public override bool DoesApplyTo(SelectorQueryInfo info)
         {
+            if (info.PseudoElementType != null)
+            {
+                return false;
+            }
+
             // Get the matching namespace URI for the specified prefix.
             string namespaceUri = info.ParentStyleSheet.GetNamespace(this.NamespacePrefix);
 

@@ -42,7 +42,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 			}
 		}
 
-		public T PeekNextValue( int offset )
+		public T PeekNextValue( int offset = 1 )
 		{
 			var newIndex = _currentIndex + offset;
 			if ( _valueStream.Count <= newIndex )

@@ -1,6 +1,5 @@
 #region Using directives
 
-using InternalUtilities;
 using System;
 using System.Collections.Generic;
 
@@ -35,6 +34,14 @@ namespace Infragistics.Documents.Core.CSS.Parsing
         public T GetTokenValue<T>() where T:class
 	    {
 	        return this.GetTokenValue() as T;
+	    }
+
+        /// <summary>
+        /// Gets the token value as a nullable value type; null when the value is not a <typeparamref name="T"/>.
+        /// </summary>
+        public T? GetTokenValueNullable<T>() where T:struct
+	    {
+	        return this.GetTokenValue() as T?;
 	    }
 
         /// <summary>

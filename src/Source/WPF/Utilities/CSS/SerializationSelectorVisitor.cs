@@ -25,7 +25,7 @@ namespace Infragistics.Documents.Core.CSS
 				_context.Writer.Write('|');
 			}
 			_context.WriteNameEscaped(selector.AttributeName);
-			if (selector.Comparison != AttributeComparison.None)
+			if (selector.Comparison != AttributeValueComparison.AnyValue)
 			{
 				_context.Writer.Write(CSSUtilities.ToCSSText(selector.Comparison));
 				_context.Writer.Write(CSSUtilities.CreateStringLiteral(selector.ConditionalValue, '\''));

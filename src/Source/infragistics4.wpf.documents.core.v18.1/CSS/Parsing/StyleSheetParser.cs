@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Infragistics.Documents.Core.CSS.Declarations;
 using Infragistics.Documents.Core.CSS.Rules;
 
 namespace Infragistics.Documents.Core.CSS.Parsing

@@ -53,6 +53,19 @@ namespace Infragistics.Documents.Core.CSS.Properties
 			bool isInherited,
 			TryParseValueDelegate<T> tryParseCallback,
 			Func<T, object> toCSSValueCallback,
+			Func<Infragistics.Documents.Core.CSS.Cascading.CSSCascader, SinglePropertyDefinition<T>, T, T> getComputedValueCallback
+		)
+		{
+			return AddProp(name, initialValue, isInherited, tryParseCallback, toCSSValueCallback, getComputedValueCallback, false);
+		}
+
+		protected SinglePropertyDefinition<T> AddProp<T>
+		(
+			string name,
+			T initialValue,
+			bool isInherited,
+			TryParseValueDelegate<T> tryParseCallback,
+			Func<T, object> toCSSValueCallback,
 			Func<Infragistics.Documents.Core.CSS.Cascading.CSSCascader, SinglePropertyDefinition<T>, T, T> getComputedValueCallback,
 			bool isComputedValueContextAgnostic
 		)

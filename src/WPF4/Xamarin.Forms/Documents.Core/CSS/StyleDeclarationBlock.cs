@@ -34,7 +34,7 @@ namespace Infragistics.Documents.Core.CSS
         public override string ToString()
         {
             var writer = new StringWriter();
-            var context = new SerializationContext(writer, includeFormatting: true);
+            var context = new SerializationContext(writer, isForInlineAttribute: true);
             Serialize(context, includeBraces: true);
             writer.Flush();
             return writer.GetStringBuilder().ToString();

@@ -232,7 +232,7 @@ namespace Infragistics.Documents.Core.CSS.Properties
         {
             get
             {
-                return this == CSSPropertyTable.CounterIncrement || this == CSSPropertyTable.CounterReset;
+                return (object)this == CSSPropertyTable.CounterIncrement || (object)this == CSSPropertyTable.CounterReset;
             }
         }
 
