@@ -111,7 +111,7 @@ namespace Infragistics.Documents.Core.Html
 
                     case Hap.HtmlNodeType.Comment:
                         string comment = ((Hap.HtmlCommentNode)source).Comment;
-                        if (comment.StartsWith("<!--") && comment.EndsWith("-->") && comment.Length >= 7)
+                        if (comment.Length >= 7 && comment.StartsWith("<!--", StringComparison.Ordinal) && comment.EndsWith("-->", StringComparison.Ordinal))
                             comment = comment.Substring(4, comment.Length - 7);
                         parent.AppendChild(this.CreateComment(comment));
                         break;

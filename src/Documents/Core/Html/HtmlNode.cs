@@ -172,7 +172,7 @@ namespace Infragistics.Documents.Core.Html
         /// </summary>
         public bool IsProcessingInstruction
         {
-            get { return this.NodeType == HtmlNodeType.Element && this.OriginalName.StartsWith("?"); }
+            get { return this.NodeType == HtmlNodeType.Element && this.OriginalName.StartsWith('?'); }
         }
 
         #endregion // Tree

@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using Infragistics.Documents.Core.CSS;
+using Infragistics.Documents.Core.CSS.Parsing;
+
+namespace Example
+{
+    /// <summary>
+    /// A small caller of the Documents.Core library: each mode works on a file the user names.
+    /// </summary>
+    internal static class Program
+    {
+        private const string Usage = "usage: Example css FILE.css";
+
+        private static int Main(string[] args)
+        {
+            if (args.Length < 2)
+                return Fail(Usage);
+
+            try
+            {
+                switch (args[0])
+                {
+                    case "css":
+                        return PrintStyleSheet(args[1]);
+
+                    default:
+                        return Fail(Usage);
+                }
+            }
+            catch (Exception ex)
+            {
+                return Fail(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Parses a style sheet and prints it serialized.
+        /// </summary>
+        private static int PrintStyleSheet(string path)
+        {
+            CSSStyleSheet sheet;
+            using (FileStream stream = File.OpenRead(path))
+                sheet = StyleSheetParser.ParseCSSStyleSheet(new ParseContext { FilePath = Path.GetFullPath(path) }, stream);
+
+            if (sheet == null)
+                return Fail(path + ": not a style sheet");
+
+            sheet.Serialize(new SerializationContext(Console.Out));
+            return 0;
+        }
+
+        private static int Fail(string message)
+        {
+            Console.Error.WriteLine("error: " + message);
+            return 1;
+        }
+    }
+}
