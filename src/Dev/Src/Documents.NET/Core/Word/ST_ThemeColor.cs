@@ -1,0 +1,24 @@
+namespace Infragistics.Documents.OfficeOpenXml.Word
+{
+	/// <summary>The WordprocessingML simple type ST_ThemeColor (theme colour slot).</summary>
+	internal enum ST_ThemeColor
+	{
+		dark1,
+		light1,
+		dark2,
+		light2,
+		accent1,
+		accent2,
+		accent3,
+		accent4,
+		accent5,
+		accent6,
+		hyperlink,
+		followedHyperlink,
+		none,
+		background1,
+		text1,
+		background2,
+		text2
+	}
+}
