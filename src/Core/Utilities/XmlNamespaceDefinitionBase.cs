@@ -82,7 +82,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		#endregion //AssertUnknownAttributeAllowed
 
 		#region GetEnumAttributeString
-		public static string GetEnumAttributeString<T>(T value, T defaultValue, bool valueIsRequired)
+		public static string GetEnumAttributeString<T>(T value, T defaultValue, bool valueIsRequired = false)
 		{
 			if (valueIsRequired == false && object.Equals(value, defaultValue))
 			{

@@ -5,9 +5,7 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using Infragistics.Documents.Core;
-using Infragistics.Documents.OfficeOpenXml.Core.ContentTypes;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
-using Infragistics.Documents.OfficeOpenXml.Core.Relationships;
 
 namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 {
