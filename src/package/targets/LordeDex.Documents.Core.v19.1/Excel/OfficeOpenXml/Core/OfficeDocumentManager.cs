@@ -377,8 +377,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
         /// the manager says so), writes it with a copy of the manager and <paramref name="context"/>, and relates it to
         /// the package, or to <paramref name="sourcePartUri"/>, with the manager's relationship type.
         /// </summary>
+        /// <param name="partManager">The manager of the part.</param>
+        /// <param name="context">What the part is written from.</param>
+        /// <param name="sourcePartUri">The part the new part is related to, or null for the package.</param>
+        /// <param name="relationshipId">The id of the relationship, when the source part already refers to it (such as
+        /// a workbook's r:id of a sheet); null for a new id.</param>
         /// <returns>The name of the new part.</returns>
-        public Uri SavePart(PartManagerBase partManager, object context, Uri sourcePartUri = null)
+        public Uri SavePart(PartManagerBase partManager, object context, Uri sourcePartUri = null, string relationshipId = null)
         {
             string partName = partManager.GetPartName(_application);
             if (partName == null)
@@ -404,9 +409,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
             string relationshipType = partManager.GetRelationshipType(_conformance);
 
             if (sourcePartUri == null)
-                _package.CreateRelationship(partUri, TargetMode.Internal, relationshipType);
+                _package.CreateRelationship(partUri, TargetMode.Internal, relationshipType, relationshipId);
             else
-                _package.GetPart(sourcePartUri).CreateRelationship(PackUriHelper.GetRelativeUri(sourcePartUri, partUri), TargetMode.Internal, relationshipType);
+                _package.GetPart(sourcePartUri).CreateRelationship(PackUriHelper.GetRelativeUri(sourcePartUri, partUri), TargetMode.Internal, relationshipType, relationshipId);
 
             using (Stream stream = part.GetStream(FileMode.Create, FileAccess.Write))
             {
