@@ -402,7 +402,7 @@ namespace Documents.Core.Tests
             {
                 workbook = documentManager.SavePart(new TestWorkbookPartManager(), null);
                 sheet1 = documentManager.SavePart(new TestWorksheetPartManager(), null, workbook);
-                sheet2 = documentManager.SavePart(new TestWorksheetPartManager(), null, workbook);
+                sheet2 = documentManager.SavePart(new TestWorksheetPartManager(), null, workbook, "rId7");
                 styles = documentManager.SavePart(new TestStylesPartManager(), null, workbook);
             }
 
@@ -414,14 +414,21 @@ namespace Documents.Core.Tests
                 PackagePart workbookPart = package.GetPart(workbook);
                 Assert.Equal(new[] { "worksheets/sheet1.xml", "worksheets/sheet2.xml" },
                     workbookPart.GetRelationshipsByType(TestWorksheetPartManager.RelationshipTypeValueStrict).Select(r => r.TargetUri.OriginalString));
+                Assert.Equal("worksheets/sheet2.xml", workbookPart.GetRelationship("rId7").TargetUri.OriginalString);
                 Assert.Single(package.GetRelationshipsByType(TestWorkbookPartManager.RelationshipTypeValueStrict));
             }
         }
 
         [Fact]
-        public void OpenPackage_RejectsAFileThatIsNotAPackage()
+        public void Open_RejectsAFileThatIsNotAnOfficeDocument()
         {
-            Assert.ThrowsAny<Exception>(() => OfficeDocumentManager.Open(new MemoryStream(Encoding.UTF8.GetBytes("not a zip"))));
+            Assert.Throws<FileFormatException>(() => OfficeDocumentManager.Open(new MemoryStream(Encoding.UTF8.GetBytes("not a zip"))));
+
+            MemoryStream packageWithoutMainPart = new MemoryStream();
+            using (Package package = Package.Open(packageWithoutMainPart, FileMode.Create, FileAccess.ReadWrite))
+                WritePart(package.CreatePart(new Uri(TestPartName, UriKind.Relative), "application/xml"), "<root/>");
+
+            Assert.Throws<FileFormatException>(() => OpenPackage(packageWithoutMainPart));
         }
 
         #endregion // Excel part descriptions
