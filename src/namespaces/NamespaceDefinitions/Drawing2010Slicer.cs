@@ -32,8 +32,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         {
             switch(conformance)
             {
-            case ST_ConformanceClass.Transitional:
-            case ST_ConformanceClass.Strict:
+            case ST_ConformanceClass.transitional:
+            case ST_ConformanceClass.strict:
                 break;
             }
             return Namespace;

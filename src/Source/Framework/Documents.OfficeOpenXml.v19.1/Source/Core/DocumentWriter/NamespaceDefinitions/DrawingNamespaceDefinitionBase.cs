@@ -2,9 +2,7 @@ using System;
 using System.Globalization;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-using Infragistics.Documents.OfficeOpenXml.Utilities;
 
-using AttributeValue = Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions.XmlNamespaceDefinitionBase.AttributeValue;
 
 namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 {
