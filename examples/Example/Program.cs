@@ -10,7 +10,7 @@ namespace Example
     /// </summary>
     internal static class Program
     {
-        private const string Usage = "usage: Example css FILE.css";
+        private const string Usage = "usage: Example css FILE.css | props FILE.xlsx|FILE.docx [--title T --creator C]";
 
         private static int Main(string[] args)
         {
@@ -23,6 +23,9 @@ namespace Example
                 {
                     case "css":
                         return PrintStyleSheet(args[1]);
+
+                    case "props":
+                        return PropsMode.Run(args);
 
                     default:
                         return Fail(Usage);
