@@ -7,7 +7,7 @@ namespace Infragistics.Documents.Core.CSS.Values
 	/// <summary>
 	/// Represents a dimension value.
 	/// </summary>
-	internal class DimensionValue
+	internal class DimensionValue : IComparable
 	{
 		/// <summary>
 		/// The unit.
@@ -33,6 +33,57 @@ namespace Infragistics.Documents.Core.CSS.Values
 		{
 			this.Unit = unit;
 			this.Value = value;
+		}
+
+		/// <summary>
+		/// Compares this value with another <see cref="DimensionValue"/> of the same kind (a length or a resolution),
+		/// after converting both to a common unit.
+		/// </summary>
+		/// <param name="obj">A <see cref="DimensionValue"/>.</param>
+		/// <returns>Less than zero, zero or greater than zero when this value is smaller, equal or greater.</returns>
+		/// <exception cref="ArgumentException"><paramref name="obj"/> is not a <see cref="DimensionValue"/> of the same kind.</exception>
+		public int CompareTo(object obj)
+		{
+			DimensionValue other = obj as DimensionValue;
+			if (other == null)
+				throw new ArgumentException("The value is not a DimensionValue.", "obj");
+
+			string unit, otherUnit;
+			double value = this.Value * GetCommonUnitFactor(this.Unit, out unit);
+			double otherValue = other.Value * GetCommonUnitFactor(other.Unit, out otherUnit);
+			if (unit != otherUnit)
+				throw new ArgumentException("The units " + this.Unit + " and " + other.Unit + " cannot be compared.", "obj");
+
+			return value.CompareTo(otherValue);
+		}
+
+		// Lengths convert to px (96 per inch; em and ex against the initial font size of 16px, as media queries use them),
+		// resolutions to dpi. Another unit only compares with itself.
+		private static double GetCommonUnitFactor(string unit, out string commonUnit)
+		{
+			commonUnit = "px";
+			switch (unit.ToLowerInvariant())
+			{
+			case "px": return 1;
+			case "in": return 96;
+			case "cm": return 96 / 2.54;
+			case "mm": return 96 / 25.4;
+			case "pt": return 96 / 72.0;
+			case "pc": return 16;
+			case "em": return 16;
+			case "ex": return 8;
+			}
+
+			commonUnit = "dpi";
+			switch (unit.ToLowerInvariant())
+			{
+			case "dpi": return 1;
+			case "dpcm": return 2.54;
+			case "dppx": return 96;
+			}
+
+			commonUnit = unit.ToLowerInvariant();
+			return 1;
 		}
 
 		/// <summary>

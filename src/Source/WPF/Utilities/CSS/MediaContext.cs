@@ -11,9 +11,20 @@ namespace Infragistics.Documents.Core.CSS
 		public readonly bool IsReadOnly;
 		public readonly MediaType Type;
 
+		static MediaContext()
+		{
+			// The features of a typical screen: a 1920 x 1080 pixel landscape display with 8 bits per colour component.
+			Screen._features[MediaFeature.Width] = Screen._features[MediaFeature.DeviceWidth] = new Values.DimensionValue(1920, "px");
+			Screen._features[MediaFeature.Height] = Screen._features[MediaFeature.DeviceHeight] = new Values.DimensionValue(1080, "px");
+			Screen._features[MediaFeature.Orientation] = "landscape";
+			Screen._features[MediaFeature.AspectRatio] = Screen._features[MediaFeature.DeviceAspectRatio] = new CSSBinaryExpression(16, CSSOperator.Fraction, 9);
+			Screen._features[MediaFeature.Color] = 8;
+		}
+
 		public MediaContext(MediaType type, bool isReadOnly = false)
 		{
 			_features = new Dictionary<MediaFeature, object>();
+			this.IsReadOnly = isReadOnly;
 			this.Type = type;
 		}
 

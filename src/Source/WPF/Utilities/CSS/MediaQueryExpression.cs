@@ -76,6 +76,7 @@ namespace Infragistics.Documents.Core.CSS
 				{
 					switch (this.Qualifier)
 					{
+						case MediaFeatureQualifier.None: return comparable.CompareTo(featureValue) == 0;
 						case MediaFeatureQualifier.Min: return comparable.CompareTo(featureValue) <= 0;
 						case MediaFeatureQualifier.Max: return comparable.CompareTo(featureValue) >= 0;
 					}

@@ -2,7 +2,7 @@ namespace Infragistics.Documents.Core.CSS
 {
     // http://www.w3.org/TR/css3-values/#component-combinators
 
-    internal class CSSBinaryExpression
+    internal class CSSBinaryExpression : System.IComparable
     {
         #region Constructors
 
@@ -55,6 +55,21 @@ namespace Infragistics.Documents.Core.CSS
         }
 
         #endregion Object Methods - GetHashCode, Equals, ToString
+
+        #region IComparable
+
+        // Ratios (integer fractions such as the media features aspect-ratio 16/9) compare by their value.
+        public int CompareTo(object obj)
+        {
+            var other = obj as CSSBinaryExpression;
+            if (other == null || this.Operator != CSSOperator.Fraction || other.Operator != CSSOperator.Fraction ||
+                !(this.Left is int) || !(this.Right is int) || !(other.Left is int) || !(other.Right is int))
+                throw new System.ArgumentException("Only ratios of integers can be compared.", "obj");
+
+            return ((long)(int)this.Left * (int)other.Right).CompareTo((long)(int)other.Left * (int)this.Right);
+        }
+
+        #endregion IComparable
 
         #region Public Static Methods
 
