@@ -25,6 +25,9 @@ namespace Infragistics.Documents.Core.CSS.Selectors
         /// <inheritdoc />
         public override bool DoesApplyTo(SelectorQueryInfo info)
         {
+            if (info.PseudoElementType != null)
+                return false;
+
             if (!IsControlElement(info.Element))
             {
                 return false;

@@ -33,6 +33,9 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 
 		public override bool DoesApplyTo(SelectorQueryInfo info)
 		{
+			if (info.PseudoElementType != null)
+				return false;
+
 			return !this.Argument.DoesApplyTo(info);
 		}
 		#endregion // DoesApplyTo

@@ -43,6 +43,9 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 
 		public override bool DoesApplyTo(SelectorQueryInfo info)
 		{
+			if (info.PseudoElementType != null)
+				return false;
+
 			switch (this.Type)
 			{
 				case StructuralPseudoClassType.Root:

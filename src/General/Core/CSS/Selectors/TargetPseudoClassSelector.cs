@@ -39,6 +39,9 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 
 		public override bool DoesApplyTo(SelectorQueryInfo info)
 		{
+			if (info.PseudoElementType != null)
+				return false;
+
 			return info.Element.Id != null && info.Element.OwnerDocument.TargetId == info.Element.Id;
 		}
 		#endregion // DoesApplyTo
