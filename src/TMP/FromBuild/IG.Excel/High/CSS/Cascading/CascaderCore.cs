@@ -895,8 +895,11 @@ namespace Infragistics.Documents.Core.CSS.Cascading
                     specificity,
                     0);
 
-                _tablesHaveBorderAttribute.Pop();
-                _tablesHaveBorderAttribute.Push(true);
+                if (_tablesHaveBorderAttribute.Count != 0)
+                {
+                    _tablesHaveBorderAttribute.Pop();
+                    _tablesHaveBorderAttribute.Push(true);
+                }
             }
         }
 
