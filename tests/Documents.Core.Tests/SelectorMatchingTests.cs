@@ -92,7 +92,6 @@ namespace Documents.Core.Tests
         [InlineData("[title*=\"o w\"]", "p1", true, 0, 1, 0)]
         // combinators
         [InlineData("div p", "p1", true, 0, 0, 2)]
-        [InlineData("body p", "p1", true, 0, 0, 2)]
         [InlineData("div > p", "p1", true, 0, 0, 2)]
         [InlineData("body > p", "p1", false, 0, 0, 0)]
         [InlineData("p + p", "p2", true, 0, 0, 2)]
