@@ -31,7 +31,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				QualifiedNameInfo attributeName = attribute.AttributeName;
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
-				if (strictQualifiedName == XmlNamespaceDefinitionBase.count_Attribute)
+				if (strictQualifiedName == SpreadsheetMLMain.count_Attribute)
 				{
 					countValue = uint.Parse(attribute.Value, CultureInfo.InvariantCulture);
 				}
@@ -55,7 +55,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.fills);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.fills);
 			if (countValue != null)
 			{
 				string value_40 = countValue.Value.
@@ -65,7 +65,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString();
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.count_Attribute,
+					SpreadsheetMLMain.count_Attribute,
 					value_40);
 			}
 		}
@@ -93,13 +93,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.colId_Attribute:
+					case SpreadsheetMLMain.colId_Attribute:
 						colIdValue = uint.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
-					case XmlNamespaceDefinitionBase.hiddenButton_Attribute:
+					case SpreadsheetMLMain.hiddenButton_Attribute:
 						hiddenButtonValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.showButton_Attribute:
+					case SpreadsheetMLMain.showButton_Attribute:
 						showButtonValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
 				}
@@ -127,7 +127,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.filterColumn);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.filterColumn);
 			string value_41 = colIdValue.
 #if !SILVERLIGHT
 			ToString(CultureInfo.InvariantCulture);
@@ -135,20 +135,20 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString();
 #endif   
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.colId_Attribute,
+				SpreadsheetMLMain.colId_Attribute,
 				value_41);
 			if (hiddenButtonValue != false)
 			{
 				string value_42 = ST_OnOff.ToString(hiddenButtonValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.hiddenButton_Attribute,
+					SpreadsheetMLMain.hiddenButton_Attribute,
 					value_42);
 			}
 			if (showButtonValue != true)
 			{
 				string value_43 = ST_OnOff.ToString(showButtonValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.showButton_Attribute,
+					SpreadsheetMLMain.showButton_Attribute,
 					value_43);
 			}
 		}
@@ -170,7 +170,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				QualifiedNameInfo attributeName = attribute.AttributeName;
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
-				if (strictQualifiedName == XmlNamespaceDefinitionBase.val_Attribute)
+				if (strictQualifiedName == SpreadsheetMLMain.val_Attribute)
 				{
 					valValue = attribute.Value;
 				}
@@ -194,10 +194,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.filter);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.filter);
 			string value_44 = valValue;
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.val_Attribute,
+				SpreadsheetMLMain.val_Attribute,
 				value_44);
 		}
 		#endregion //WriteFilterElement
@@ -222,10 +222,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.blank_Attribute:
+					case SpreadsheetMLMain.blank_Attribute:
 						blankValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.calendarType_Attribute:
+					case SpreadsheetMLMain.calendarType_Attribute:
 						calendarTypeValue = ParseAttributeEnumValue<ST_CalendarType>(attribute.Value, calendarTypeValue);
 						break;
 				}
@@ -251,19 +251,19 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.filters);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.filters);
 			if (blankValue != false)
 			{
 				string value_45 = ST_OnOff.ToString(blankValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.blank_Attribute,
+					SpreadsheetMLMain.blank_Attribute,
 					value_45);
 			}
 			if (calendarTypeValue != ST_CalendarType.none)
 			{
 				string value_46 = GetEnumAttributeString(calendarTypeValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.calendarType_Attribute,
+					SpreadsheetMLMain.calendarType_Attribute,
 					value_46);
 			}
 		}
@@ -279,7 +279,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was read from xml.</returns>
 		public static void ReadFirstFooterElement(XmlPartManagerBase partManager, out string value)
 		{
-			XmlNamespaceDefinitionBase.ReadXmlStringElement(partManager, XmlNamespaceDefinitionBase.firstFooter, out value, XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
+			XmlNamespaceDefinitionBase.ReadXmlStringElement(partManager, SpreadsheetMLMain.firstFooter, out value, XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
 		}
 		#endregion //ReadFirstFooterElement
 
@@ -293,7 +293,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		public static void WriteFirstFooterElement(XmlPartManagerBase partManager, string value)
 		{
 			XmlNamespaceDefinitionBase.WriteXmlStringElement(partManager,
-				XmlNamespaceDefinitionBase.firstFooter,
+				SpreadsheetMLMain.firstFooter,
 				null,
 				value, null,
 				XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
@@ -310,7 +310,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was read from xml.</returns>
 		public static void ReadFirstHeaderElement(XmlPartManagerBase partManager, out string value)
 		{
-			XmlNamespaceDefinitionBase.ReadXmlStringElement(partManager, XmlNamespaceDefinitionBase.firstHeader, out value, XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
+			XmlNamespaceDefinitionBase.ReadXmlStringElement(partManager, SpreadsheetMLMain.firstHeader, out value, XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
 		}
 		#endregion //ReadFirstHeaderElement
 
@@ -324,7 +324,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		public static void WriteFirstHeaderElement(XmlPartManagerBase partManager, string value)
 		{
 			XmlNamespaceDefinitionBase.WriteXmlStringElement(partManager,
-				XmlNamespaceDefinitionBase.firstHeader,
+				SpreadsheetMLMain.firstHeader,
 				null,
 				value, null,
 				XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
@@ -361,7 +361,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.font);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.font);
 
 		}
 		#endregion //WriteFontElement
@@ -382,7 +382,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				QualifiedNameInfo attributeName = attribute.AttributeName;
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
-				if (strictQualifiedName == XmlNamespaceDefinitionBase.count_Attribute)
+				if (strictQualifiedName == SpreadsheetMLMain.count_Attribute)
 				{
 					countValue = uint.Parse(attribute.Value, CultureInfo.InvariantCulture);
 				}
@@ -406,7 +406,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.fonts);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.fonts);
 			if (countValue != null)
 			{
 				string value_47 = countValue.Value.
@@ -416,7 +416,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString();
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.count_Attribute,
+					SpreadsheetMLMain.count_Attribute,
 					value_47);
 			}
 		}
@@ -432,7 +432,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was read from xml.</returns>
 		public static void ReadFormulaElement(XmlPartManagerBase partManager, out string value)
 		{
-			ReadCT_FormulaElement(partManager, XmlNamespaceDefinitionBase.formula, out value);
+			ReadCT_FormulaElement(partManager, SpreadsheetMLMain.formula, out value);
 		}
 		#endregion //ReadFormulaElement
 
@@ -445,7 +445,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was written to xml.</returns>
 		public static void WriteFormulaElement(XmlPartManagerBase partManager, string value)
 		{
-			WriteCT_FormulaElement(partManager, XmlNamespaceDefinitionBase.formula, value);
+			WriteCT_FormulaElement(partManager, SpreadsheetMLMain.formula, value);
 		}
 		#endregion //WriteFormulaElement
 
@@ -459,7 +459,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was read from xml.</returns>
 		public static void ReadFormula1Element(XmlPartManagerBase partManager, out string value)
 		{
-			ReadCT_FormulaElement(partManager, XmlNamespaceDefinitionBase.formula1, out value);
+			ReadCT_FormulaElement(partManager, SpreadsheetMLMain.formula1, out value);
 		}
 		#endregion //ReadFormula1Element
 
@@ -472,7 +472,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was written to xml.</returns>
 		public static void WriteFormula1Element(XmlPartManagerBase partManager, string value)
 		{
-			WriteCT_FormulaElement(partManager, XmlNamespaceDefinitionBase.formula1, value);
+			WriteCT_FormulaElement(partManager, SpreadsheetMLMain.formula1, value);
 		}
 		#endregion //WriteFormula1Element
 
@@ -486,7 +486,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was read from xml.</returns>
 		public static void ReadFormula2Element(XmlPartManagerBase partManager, out string value)
 		{
-			ReadCT_FormulaElement(partManager, XmlNamespaceDefinitionBase.formula2, out value);
+			ReadCT_FormulaElement(partManager, SpreadsheetMLMain.formula2, out value);
 		}
 		#endregion //ReadFormula2Element
 
@@ -499,7 +499,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the element data that was written to xml.</returns>
 		public static void WriteFormula2Element(XmlPartManagerBase partManager, string value)
 		{
-			WriteCT_FormulaElement(partManager, XmlNamespaceDefinitionBase.formula2, value);
+			WriteCT_FormulaElement(partManager, SpreadsheetMLMain.formula2, value);
 		}
 		#endregion //WriteFormula2Element
 
@@ -531,22 +531,22 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.type_Attribute:
+					case SpreadsheetMLMain.type_Attribute:
 						typeValue = ParseAttributeEnumValue<ST_GradientType>(attribute.Value, typeValue);
 						break;
-					case XmlNamespaceDefinitionBase.degree_Attribute:
+					case SpreadsheetMLMain.degree_Attribute:
 						degreeValue = double.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
-					case XmlNamespaceDefinitionBase.left_Attribute:
+					case SpreadsheetMLMain.left_Attribute:
 						leftValue = double.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
-					case XmlNamespaceDefinitionBase.right_Attribute:
+					case SpreadsheetMLMain.right_Attribute:
 						rightValue = double.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
-					case XmlNamespaceDefinitionBase.top_Attribute:
+					case SpreadsheetMLMain.top_Attribute:
 						topValue = double.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
-					case XmlNamespaceDefinitionBase.bottom_Attribute:
+					case SpreadsheetMLMain.bottom_Attribute:
 						bottomValue = double.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
 				}
@@ -580,12 +580,12 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.gradientFill);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.gradientFill);
 			if (typeValue != ST_GradientType.linear)
 			{
 				string value_48 = GetEnumAttributeString(typeValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.type_Attribute,
+					SpreadsheetMLMain.type_Attribute,
 					value_48);
 			}
 			if (degreeValue != 0.0d)
@@ -597,7 +597,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString("R");
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.degree_Attribute,
+					SpreadsheetMLMain.degree_Attribute,
 					value_49);
 			}
 			if (leftValue != 0.0d)
@@ -609,7 +609,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString("R");
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.left_Attribute,
+					SpreadsheetMLMain.left_Attribute,
 					value_50);
 			}
 			if (rightValue != 0.0d)
@@ -621,7 +621,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString("R");
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.right_Attribute,
+					SpreadsheetMLMain.right_Attribute,
 					value_51);
 			}
 			if (topValue != 0.0d)
@@ -633,7 +633,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString("R");
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.top_Attribute,
+					SpreadsheetMLMain.top_Attribute,
 					value_52);
 			}
 			if (bottomValue != 0.0d)
@@ -645,7 +645,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString("R");
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.bottom_Attribute,
+					SpreadsheetMLMain.bottom_Attribute,
 					value_53);
 			}
 		}
@@ -675,16 +675,16 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.differentOddEven_Attribute:
+					case SpreadsheetMLMain.differentOddEven_Attribute:
 						differentOddEvenValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.differentFirst_Attribute:
+					case SpreadsheetMLMain.differentFirst_Attribute:
 						differentFirstValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.scaleWithDoc_Attribute:
+					case SpreadsheetMLMain.scaleWithDoc_Attribute:
 						scaleWithDocValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.alignWithMargins_Attribute:
+					case SpreadsheetMLMain.alignWithMargins_Attribute:
 						alignWithMarginsValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
 				}
@@ -714,33 +714,33 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.headerFooter);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.headerFooter);
 			if (differentOddEvenValue != false)
 			{
 				string value_54 = ST_OnOff.ToString(differentOddEvenValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.differentOddEven_Attribute,
+					SpreadsheetMLMain.differentOddEven_Attribute,
 					value_54);
 			}
 			if (differentFirstValue != false)
 			{
 				string value_55 = ST_OnOff.ToString(differentFirstValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.differentFirst_Attribute,
+					SpreadsheetMLMain.differentFirst_Attribute,
 					value_55);
 			}
 			if (scaleWithDocValue != true)
 			{
 				string value_56 = ST_OnOff.ToString(scaleWithDocValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.scaleWithDoc_Attribute,
+					SpreadsheetMLMain.scaleWithDoc_Attribute,
 					value_56);
 			}
 			if (alignWithMarginsValue != true)
 			{
 				string value_57 = ST_OnOff.ToString(alignWithMarginsValue);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.alignWithMargins_Attribute,
+					SpreadsheetMLMain.alignWithMargins_Attribute,
 					value_57);
 			}
 		}
@@ -757,7 +757,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the values that were read from xml.</returns>
 		public static void ReadHorizontalElement(XmlPartManagerBase partManager, out ST_BorderStyle styleValue)
 		{
-			ReadCT_BorderPrElement(partManager, XmlNamespaceDefinitionBase.horizontal, out styleValue);
+			ReadCT_BorderPrElement(partManager, SpreadsheetMLMain.horizontal, out styleValue);
 		}
 		#endregion //ReadHorizontalElement
 
@@ -774,7 +774,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			XmlPartManagerBase partManager,
 			ST_BorderStyle styleValue = ST_BorderStyle.none)
 		{
-			WriteCT_BorderPrElement(partManager, XmlNamespaceDefinitionBase.horizontal, styleValue);
+			WriteCT_BorderPrElement(partManager, SpreadsheetMLMain.horizontal, styleValue);
 		}
 		#endregion //WriteHorizontalElement
 
@@ -804,19 +804,19 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.ref_Attribute:
+					case SpreadsheetMLMain.ref_Attribute:
 						refValue = attribute.Value;
 						break;
 					case "http://purl.oclc.org/ooxml/officeDocument/relationships/id":
 						idValue = attribute.Value;
 						break;
-					case XmlNamespaceDefinitionBase.location_Attribute:
+					case SpreadsheetMLMain.location_Attribute:
 						locationValue = attribute.Value;
 						break;
-					case XmlNamespaceDefinitionBase.tooltip_Attribute:
+					case SpreadsheetMLMain.tooltip_Attribute:
 						tooltipValue = attribute.Value;
 						break;
-					case XmlNamespaceDefinitionBase.display_Attribute:
+					case SpreadsheetMLMain.display_Attribute:
 						displayValue = attribute.Value;
 						break;
 				}
@@ -849,10 +849,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.hyperlink);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.hyperlink);
 			string value_58 = refValue;
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.ref_Attribute,
+				SpreadsheetMLMain.ref_Attribute,
 				value_58);
 			string value_59 = idValue;
 			partManager.XmlWriteManager.WriteAttribute(
@@ -860,15 +860,15 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				value_59);
 			string value_60 = locationValue;
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.location_Attribute,
+				SpreadsheetMLMain.location_Attribute,
 				value_60);
 			string value_61 = tooltipValue;
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.tooltip_Attribute,
+				SpreadsheetMLMain.tooltip_Attribute,
 				value_61);
 			string value_62 = displayValue;
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.display_Attribute,
+				SpreadsheetMLMain.display_Attribute,
 				value_62);
 		}
 		#endregion //WriteHyperlinkElement
@@ -903,7 +903,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.hyperlinks);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.hyperlinks);
 
 		}
 		#endregion //WriteHyperlinksElement
@@ -928,10 +928,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.iconSet_Attribute:
+					case SpreadsheetMLMain.iconSet_Attribute:
 						iconSetValue = ParseAttributeEnumValue<ST_IconSetType>(attribute.Value, iconSetValue);
 						break;
-					case XmlNamespaceDefinitionBase.iconId_Attribute:
+					case SpreadsheetMLMain.iconId_Attribute:
 						iconIdValue = uint.Parse(attribute.Value, CultureInfo.InvariantCulture);
 						break;
 				}
@@ -959,7 +959,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				WriteIconFilterElement(
 					partManager,
-					XmlNamespaceDefinitionBase.iconFilter,
+					SpreadsheetMLMain.iconFilter,
 					null,
 					iconSetValue,
 					iconIdValue);
@@ -1003,7 +1003,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			xmlManager.WriteStartElement(strictElementName, defaultPrefix);
 			string value_63 = GetEnumAttributeString(iconSetValue);
 			partManager.XmlWriteManager.WriteAttribute(
-				XmlNamespaceDefinitionBase.iconSet_Attribute,
+				SpreadsheetMLMain.iconSet_Attribute,
 				value_63);
 			if (iconIdValue != null)
 			{
@@ -1014,7 +1014,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
  ToInvariantString();
 #endif   
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.iconId_Attribute,
+					SpreadsheetMLMain.iconId_Attribute,
 					value_64);
 			}
 			xmlManager.WriteEndElement();
@@ -1047,19 +1047,19 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				string strictQualifiedName = attributeName.GetStrictQualifiedName(partManager.DocumentManager);
 				switch (strictQualifiedName)
 				{
-					case XmlNamespaceDefinitionBase.iconSet_Attribute:
+					case SpreadsheetMLMain.iconSet_Attribute:
 						iconSetValue = ParseAttributeEnumValue<ST_IconSetType>(attribute.Value, iconSetValue);
 						break;
-					case XmlNamespaceDefinitionBase.percent_Attribute:
+					case SpreadsheetMLMain.percent_Attribute:
 						percent = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.reverse_Attribute:
+					case SpreadsheetMLMain.reverse_Attribute:
 						reverse = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.showValue_Attribute:
+					case SpreadsheetMLMain.showValue_Attribute:
 						showValue = ST_OnOff.ParseBool(attribute.Value);
 						break;
-					case XmlNamespaceDefinitionBase.custom_Attribute:
+					case SpreadsheetMLMain.custom_Attribute:
 						custom = ST_OnOff.ParseBool(attribute.Value);
 						break;
 				}
@@ -1100,7 +1100,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				string value_65 = GetEnumAttributeString(iconSetValue.Value);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.iconSet_Attribute,
+					SpreadsheetMLMain.iconSet_Attribute,
 					value_65);
 			}
 			if (percent != null
@@ -1108,7 +1108,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				string value_66 = ST_OnOff.ToString(percent.Value);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.percent_Attribute,
+					SpreadsheetMLMain.percent_Attribute,
 					value_66);
 			}
 			if (reverse != null
@@ -1116,7 +1116,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				string value_67 = ST_OnOff.ToString(reverse.Value);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.reverse_Attribute,
+					SpreadsheetMLMain.reverse_Attribute,
 					value_67);
 			}
 			if (showValue != null
@@ -1124,7 +1124,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				string value_68 = ST_OnOff.ToString(showValue.Value);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.showValue_Attribute,
+					SpreadsheetMLMain.showValue_Attribute,
 					value_68);
 			}
 			if (custom != null
@@ -1132,7 +1132,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			{
 				string value_69 = ST_OnOff.ToString(custom.Value);
 				partManager.XmlWriteManager.WriteAttribute(
-					XmlNamespaceDefinitionBase.custom_Attribute,
+					SpreadsheetMLMain.custom_Attribute,
 					value_69);
 			}
 		}
@@ -1149,7 +1149,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the values that were read from xml.</returns>
 		public static void ReadIElement(XmlPartManagerBase partManager, out bool valValue)
 		{
-			ReadCT_BooleanPropertyElement(partManager, XmlNamespaceDefinitionBase.i, out valValue);
+			ReadCT_BooleanPropertyElement(partManager, SpreadsheetMLMain.i, out valValue);
 		}
 		#endregion //ReadIElement
 
@@ -1166,7 +1166,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			XmlPartManagerBase partManager,
 			bool valValue = true)
 		{
-			WriteCT_BooleanPropertyElement(partManager, XmlNamespaceDefinitionBase.i, valValue);
+			WriteCT_BooleanPropertyElement(partManager, SpreadsheetMLMain.i, valValue);
 		}
 		#endregion //WriteIElement
 
@@ -1200,7 +1200,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase.indexedColors);
+			xmlManager.WriteStartElement(SpreadsheetMLMain.indexedColors);
 
 		}
 		#endregion //WriteIndexedColorsElement
@@ -1235,7 +1235,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
-			xmlManager.WriteStartElement(XmlNamespaceDefinitionBase._is);
+			xmlManager.WriteStartElement(SpreadsheetMLMain._is);
 
 		}
 		#endregion //WriteIsElement
@@ -1251,7 +1251,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <returns>Returns the values that were read from xml.</returns>
 		public static void ReadLeftElement(XmlPartManagerBase partManager, out ST_BorderStyle styleValue)
 		{
-			ReadCT_BorderPrElement(partManager, XmlNamespaceDefinitionBase.left, out styleValue);
+			ReadCT_BorderPrElement(partManager, SpreadsheetMLMain.left, out styleValue);
 		}
 		#endregion //ReadLeftElement
 
@@ -1268,7 +1268,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			XmlPartManagerBase partManager,
 			ST_BorderStyle styleValue = ST_BorderStyle.none)
 		{
-			WriteCT_BorderPrElement(partManager, XmlNamespaceDefinitionBase.left, styleValue);
+			WriteCT_BorderPrElement(partManager, SpreadsheetMLMain.left, styleValue);
 		}
 		#endregion //WriteLeftElement
 

@@ -422,7 +422,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
             // NOTE: The 'start'/'end' element was changed to the 'left'/'right' element with the Transitional version of the schema.
             //       Therefore, before writing start/end elements, we must check the file-format conformance of the document.
             string startItemName = start;
-            if (partManager.DocumentManager.Conformance == ST_Conformance.Transitional)
+            if (partManager.DocumentManager.Conformance == ST_ConformanceClass.transitional)
                 startItemName = left;
 
             WriteCT_BorderElement(partManager, startItemName, valValue, colorValue, themeColorValue, themeTintValue, themeShadeValue, szValue, spaceValue, shadowValue, frameValue);

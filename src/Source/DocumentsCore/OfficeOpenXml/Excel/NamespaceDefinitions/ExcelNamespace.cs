@@ -28,8 +28,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			switch (conformance)
 			{
 				case ST_ConformanceClass.INVALID:
-				case ST_ConformanceClass.Strict:
-				case ST_ConformanceClass.Transitional:
+				case ST_ConformanceClass.strict:
+				case ST_ConformanceClass.transitional:
 				default:
 					return ExcelNamespace.Namespace;
 			}

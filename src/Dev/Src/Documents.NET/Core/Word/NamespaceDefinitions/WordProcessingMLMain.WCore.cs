@@ -783,7 +783,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		public static void WriteEndElement( XmlPartManagerBase partManager, ST_Border valValue, ST_HexColor? colorValue, ST_ThemeColor? themeColorValue, ST_UcharHexNumber? themeTintValue, ST_UcharHexNumber? themeShadeValue, ST_EighthPointMeasure? szValue, ST_PointMeasure? spaceValue, bool? shadowValue, bool? frameValue )
 		{
 			string elemName = WordProcessingMLMain.end;
-			if ( partManager.DocumentManager.Conformance == default( OpenXmlDocumentConformance ) )
+			if ( partManager.DocumentManager.Conformance == ST_ConformanceClass.transitional )
 				elemName = WordProcessingMLMain.right;
 			WriteCT_BorderElement( partManager, elemName, valValue, colorValue, themeColorValue, themeTintValue, themeShadeValue, szValue, spaceValue, shadowValue, frameValue );
 		}
