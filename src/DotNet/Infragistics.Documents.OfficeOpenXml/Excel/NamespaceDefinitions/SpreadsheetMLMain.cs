@@ -3,10 +3,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 	using System.Diagnostics;
 	using System.Globalization;
 	using Infragistics.Documents.OfficeOpenXml.Core;
-	using Infragistics.Documents.OfficeOpenXml.Core.BlockDefinitions;
 	using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 	using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-	using Infragistics.Documents.OfficeOpenXml.Core.StyleImplementations;
 	internal sealed partial class SpreadsheetMLMain : XmlNamespaceDefinitionBase
 	{
 #region ReadStatement/WriteStatement/Constant Method Pairs

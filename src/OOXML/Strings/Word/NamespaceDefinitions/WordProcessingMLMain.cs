@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics;
 using Infragistics.Documents.OfficeOpenXml.Core;
-using Infragistics.Documents.OfficeOpenXml.Core.OpenXmlRelationshipManagers;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-using static Infragistics.Documents.OfficeOpenXml.Core.OpenXmlUtility;
-using Infragistics.Documents.OfficeOpenXml.Core.Drawings;
 
 namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 {

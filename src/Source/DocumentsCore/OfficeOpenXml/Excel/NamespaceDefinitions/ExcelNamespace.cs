@@ -3,8 +3,6 @@
 using Infragistics.Documents.OfficeOpenXml.Core;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-using Infragistics.Documents.OfficeOpenXml.Packaging;
-using Infragistics.Documents.OfficeOpenXml.Packaging.ContentType;
 
 #endregion //Using directives
 
