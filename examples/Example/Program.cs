@@ -10,7 +10,7 @@ namespace Example
     /// </summary>
     internal static class Program
     {
-        private const string Usage = "usage: Example css FILE.css";
+        private const string Usage = "usage: Example css FILE.css | drawing FILE.xlsx";
 
         private static int Main(string[] args)
         {
@@ -23,6 +23,9 @@ namespace Example
                 {
                     case "css":
                         return PrintStyleSheet(args[1]);
+
+                    case "drawing":
+                        return DrawingMode.Run(args);
 
                     default:
                         return Fail(Usage);
