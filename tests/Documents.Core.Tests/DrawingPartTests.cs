@@ -35,7 +35,7 @@ namespace Documents.Core.Tests
                 <xdr:from><xdr:col>1</xdr:col><xdr:colOff>76200</xdr:colOff><xdr:row>2</xdr:row><xdr:rowOff>38100</xdr:rowOff></xdr:from>
                 <xdr:to><xdr:col>5</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>9</xdr:row><xdr:rowOff>114300</xdr:rowOff></xdr:to>
                 <xdr:sp macro="" textlink="">
-                  <xdr:nvSpPr><xdr:cNvPr id="2" name="Rounded Rectangle 1" descr="A note"/><xdr:cNvSpPr/></xdr:nvSpPr>
+                  <xdr:nvSpPr><xdr:cNvPr id="2" name="Rounded Rectangle 1" descr="A note"/><xdr:cNvSpPr><a:spLocks noGrp="1"/></xdr:cNvSpPr></xdr:nvSpPr>
                   <xdr:spPr>
                     <a:xfrm rot="5400000" flipH="1"><a:off x="685800" y="419100"/><a:ext cx="2362200" cy="1409700"/></a:xfrm>
                     <a:prstGeom prst="roundRect"><a:avLst><a:gd name="adj" fmla="val 16667"/></a:avLst></a:prstGeom>
@@ -51,7 +51,7 @@ namespace Documents.Core.Tests
                   <xdr:txBody>
                     <a:bodyPr vertOverflow="clip" horzOverflow="clip" rtlCol="0" anchor="ctr"/>
                     <a:lstStyle/>
-                    <a:p><a:pPr algn="ctr"/><a:r><a:rPr lang="en-US" sz="1100" b="1"/><a:t>Hello </a:t></a:r><a:r><a:rPr lang="en-US" sz="1100"/><a:t>world</a:t></a:r></a:p>
+                    <a:p><a:pPr algn="ctr"/><a:r><a:rPr lang="en-US" sz="1100" b="1"/><a:t>Hello </a:t></a:r><a:r><a:rPr lang="en-US" sz="1100" i="1"><a:solidFill><a:schemeClr val="tx1"/></a:solidFill><a:latin typeface="Calibri" panose="020F0502020204030204"/><a:cs typeface="Arial"/></a:rPr><a:t>world</a:t></a:r></a:p>
                   </xdr:txBody>
                 </xdr:sp>
                 <xdr:clientData/>
@@ -70,7 +70,7 @@ namespace Documents.Core.Tests
                 <xdr:pos x="304800" y="2286000"/>
                 <xdr:ext cx="1828800" cy="0"/>
                 <xdr:cxnSp macro="">
-                  <xdr:nvCxnSpPr><xdr:cNvPr id="4" name="Straight Arrow Connector 3"/><xdr:cNvCxnSpPr/></xdr:nvCxnSpPr>
+                  <xdr:nvCxnSpPr><xdr:cNvPr id="4" name="Straight Arrow Connector 3"/><xdr:cNvCxnSpPr><a:cxnSpLocks noChangeShapeType="1"/><a:stCxn id="6" idx="6"/><a:endCxn id="7" idx="1"/></xdr:cNvCxnSpPr></xdr:nvCxnSpPr>
                   <xdr:spPr>
                     <a:xfrm flipV="1"><a:off x="304800" y="2286000"/><a:ext cx="1828800" cy="0"/></a:xfrm>
                     <a:prstGeom prst="straightConnector1"><a:avLst/></a:prstGeom>
@@ -83,7 +83,7 @@ namespace Documents.Core.Tests
                 <xdr:from><xdr:col>1</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>12</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:from>
                 <xdr:to><xdr:col>4</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>16</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:to>
                 <xdr:grpSp>
-                  <xdr:nvGrpSpPr><xdr:cNvPr id="5" name="Group 4"/><xdr:cNvGrpSpPr/></xdr:nvGrpSpPr>
+                  <xdr:nvGrpSpPr><xdr:cNvPr id="5" name="Group 4"/><xdr:cNvGrpSpPr><a:grpSpLocks noChangeAspect="1"/></xdr:cNvGrpSpPr></xdr:nvGrpSpPr>
                   <xdr:grpSpPr><a:xfrm><a:off x="609600" y="2286000"/><a:ext cx="1828800" cy="762000"/><a:chOff x="609600" y="2286000"/><a:chExt cx="1828800" cy="762000"/></a:xfrm></xdr:grpSpPr>
                   <xdr:sp macro="" textlink="">
                     <xdr:nvSpPr><xdr:cNvPr id="6" name="Oval 5"/><xdr:cNvSpPr/></xdr:nvSpPr>
@@ -100,7 +100,7 @@ namespace Documents.Core.Tests
                 <xdr:from><xdr:col>6</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>12</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:from>
                 <xdr:to><xdr:col>13</xdr:col><xdr:colOff>304800</xdr:colOff><xdr:row>27</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:to>
                 <xdr:graphicFrame macro="">
-                  <xdr:nvGraphicFramePr><xdr:cNvPr id="8" name="Chart 7"/><xdr:cNvGraphicFramePr/></xdr:nvGraphicFramePr>
+                  <xdr:nvGraphicFramePr><xdr:cNvPr id="8" name="Chart 7"/><xdr:cNvGraphicFramePr><a:graphicFrameLocks/></xdr:cNvGraphicFramePr></xdr:nvGraphicFramePr>
                   <xdr:xfrm><a:off x="0" y="0"/><a:ext cx="0" cy="0"/></xdr:xfrm>
                   <a:graphic><a:graphicData uri="http://schemas.openxmlformats.org/drawingml/2006/chart"><c:chart xmlns:c="http://schemas.openxmlformats.org/drawingml/2006/chart" xmlns:r="http://schemas.openxmlformats.org/officeDocument/2006/relationships" r:id="rId2"/></a:graphicData></a:graphic>
                 </xdr:graphicFrame>
@@ -203,6 +203,10 @@ namespace Documents.Core.Tests
             Assert.Equal("Hello world", string.Concat(runs.Select(r => r.T)));
             Assert.Equal((true, 1100), (runs[0].RPr.B.Value, runs[0].RPr.Sz.Value));
             Assert.Equal("en-US", runs[1].RPr.Lang);
+            Assert.Equal("Calibri", runs[1].RPr.Latin.Typeface);
+            Assert.Equal("Arial", runs[1].RPr.Cs.Typeface);
+            Assert.Equal(ST_SchemeColorVal.tx1, ((CT_SchemeColor)((CT_SolidFillProperties)runs[1].RPr.Fill).Value).Value);
+            Assert.True(shape.NvSpPr.CNvSpPr.SpLocks.NoGrp);
         }
 
         [Fact]
@@ -220,6 +224,9 @@ namespace Documents.Core.Tests
             CT_Connector connector = (CT_Connector)anchors[2].Shapes.Single();
             Assert.Equal("Straight Arrow Connector 3", connector.NvCxnSpPr.CNvPr.Name);
             Assert.True(connector.SpPr.Xfrm.GetVerticalFlipResolved());
+            CT_NonVisualConnectorProperties connections = connector.NvCxnSpPr.CNvCxnSpPr;
+            Assert.Equal((6u, 6u, 7u, 1u), (connections.StCxn.Id, connections.StCxn.Idx, connections.EndCxn.Id, connections.EndCxn.Idx));
+            Assert.True(connections.CxnSpLocks.NoChangeShapeType);
             Assert.Equal(ST_ShapeType.straightConnector1, ((CT_PresetGeometry2D)connector.SpPr.Geom).Prst);
             Assert.Equal(19050, (int)connector.SpPr.Ln.W.Value);
             Assert.Equal(ST_PresetColorVal.black, ((CT_PresetColor_Core)((CT_SolidFillProperties)connector.SpPr.Ln.Fill).Value).Value);
@@ -228,6 +235,7 @@ namespace Documents.Core.Tests
 
             CT_GroupShape group = (CT_GroupShape)anchors[3].Shapes.Single();
             Assert.Equal("Group 4", group.NvGrpSpPr.CNvPr.Name);
+            Assert.True(group.NvGrpSpPr.CNvGrpSpPr.GrpSpLocks.NoChangeAspect);
             CT_GroupTransform2D groupXfrm = group.GrpSpPr.Xfrm;
             Assert.Equal((609600L, 1828800L, 609600L, 762000L),
                 (groupXfrm.Offset.X.GetEmus(), (long)groupXfrm.Extents.CX, groupXfrm.ChildOffset.X.GetEmus(), (long)groupXfrm.ChildExtents.CY));
@@ -301,6 +309,8 @@ namespace Documents.Core.Tests
                 Assert.Equal("rId1", (string)saved.Descendants(a + "blip").Single().Attribute(r + "embed"));
                 Assert.Equal("rId2", (string)saved.Descendants(c + "chart").Single().Attribute(r + "id"));
                 Assert.Equal("Hello world", string.Concat(saved.Descendants(a + "t").Select(t => t.Value)));
+                Assert.Equal(new[] { "cxnSpLocks", "stCxn", "endCxn" }, saved.Descendants(xdr + "cNvCxnSpPr").Elements().Select(e => e.Name == a + e.Name.LocalName ? e.Name.LocalName : e.Name.ToString()));
+                Assert.Equal(a + "grpSpLocks", saved.Descendants(xdr + "cNvGrpSpPr").Elements().Single().Name);
             }
         }
 

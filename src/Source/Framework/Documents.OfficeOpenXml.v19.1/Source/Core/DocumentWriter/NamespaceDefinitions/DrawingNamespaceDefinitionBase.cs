@@ -1105,11 +1105,11 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 			this.cNvPr = NamespaceStrict + "/cNvPr";
 			this.cNvSpPr = NamespaceStrict + "/cNvSpPr";
 			this.cxnSp = NamespaceStrict + "/cxnSp";
-			this.cxnSpLocks = NamespaceStrict + "/cxnSpLocks";
-			this.endCxn = NamespaceStrict + "/endCxn";
+			this.cxnSpLocks = DrawingMLMain.Namespace + "cxnSpLocks";
+			this.endCxn = DrawingMLMain.Namespace + "endCxn";
 			this.graphicFrame = NamespaceStrict + "/graphicFrame";
 			this.grpSp = NamespaceStrict + "/grpSp";
-			this.grpSpLocks = NamespaceStrict + "/grpSpLocks";
+			this.grpSpLocks = DrawingMLMain.Namespace + "grpSpLocks";
 			this.grpSpPr = NamespaceStrict + "/grpSpPr";
 			this.nvCxnSpPr = NamespaceStrict + "/nvCxnSpPr";
 			this.nvGraphicFramePr = NamespaceStrict + "/nvGraphicFramePr";
@@ -1119,7 +1119,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 			this.pic = NamespaceStrict + "/pic";
 			this.sp = NamespaceStrict + "/sp";
 			this.spPr = NamespaceStrict + "/spPr";
-			this.stCxn = NamespaceStrict + "/stCxn";
+			this.stCxn = DrawingMLMain.Namespace + "stCxn";
 			this.style = NamespaceStrict + "/style";
 			this.txBody = NamespaceStrict + "/txBody";
 			this.xfrm = NamespaceStrict + "/xfrm";
