@@ -10,7 +10,7 @@ namespace Example
     /// </summary>
     internal static class Program
     {
-        private const string Usage = "usage: Example css FILE.css | html FILE.html | props FILE.xlsx|FILE.docx [--title T --creator C]";
+        private const string Usage = "usage: Example css FILE.css | html FILE.html | props FILE.xlsx|FILE.docx [--title T --creator C] | drawing FILE.xlsx";
 
         private static int Main(string[] args)
         {
@@ -29,6 +29,9 @@ namespace Example
 
                     case "props":
                         return PropsMode.Run(args);
+
+                    case "drawing":
+                        return DrawingMode.Run(args);
 
                     default:
                         return Fail(Usage);
