@@ -2789,7 +2789,8 @@ namespace Infragistics.Documents.Core.CSS
 					return FormatListNumberAsAlphabetic( number, 'a', 'z' );
 
 				case CSSListStyleType.LowerGreek:
-					return FormatListNumberAsAlphabetic( number, 'α', 'ω' );
+					// 24 letters α..ω without the final sigma ς: count over the 24 code points α..ψ, then move each letter from ς on up by one
+					return new string( FormatListNumberAsAlphabetic( number, 'α', 'ψ' ).Select( c => c >= 'ς' ? (char)( c + 1 ) : c ).ToArray( ) );
 
 				case CSSListStyleType.LowerRoman:
 					return FormatListNumberAsAdditive( number, RomanSymbolsLower );

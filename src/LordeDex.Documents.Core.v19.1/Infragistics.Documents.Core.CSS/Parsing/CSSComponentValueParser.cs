@@ -109,21 +109,33 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                 if (!next.IsToken(TokenType.Identifier))
                 {
                     this.OnParseError();
-                    break;
+                    this.ConsumeNextValue();
+                    this.SkipBadDeclaration();
+                    continue;
                 }
 
                 StyleDeclaration declaration = this.ParseDeclaration();
 
                 if (declaration == null)
-                    break;
+                {
+                    this.SkipBadDeclaration();
+                    continue;
+                }
 
                 declarationBlock.Add(declaration);
                 this.ConsumeInsignificantWhitespace();
             }
+        }
 
-            //Empty block if there is any syntax error
-            if (this.HasParseError)
-                declarationBlock.Clear();
+        /// <summary>
+        /// Drops the rest of a bad declaration up to and including its semicolon, so that the declarations after it are kept.
+        /// </summary>
+        private void SkipBadDeclaration()
+        {
+            while (!this.IsEOF && !this.CurrentValue.IsToken(TokenType.Semicolon))
+                this.ConsumeNextValue();
+
+            this.ConsumeInsignificantWhitespace();
         }
 
         public object ParseExpression()
@@ -955,6 +967,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
             }
 
             List<ComponentValue> componentValues = new List<ComponentValue>();
+            int familyNameStart = 0;
 
             while (true)
             {
@@ -979,7 +992,11 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                     }
 
                     if (preservedToken.IsToken(TokenType.Comma))
+                    {
+                        JoinFamilyName(propertyName, componentValues, familyNameStart);
+                        familyNameStart = componentValues.Count;
                         continue; //Dump commas
+                    }
 
                     if (preservedToken.IsToken(TokenType.Semicolon))
                         break; //Reached the end of the declaration
@@ -999,6 +1016,8 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                 }
             }
 
+            JoinFamilyName(propertyName, componentValues, familyNameStart);
+
             if (componentValues.Count == 0)
             {
                 this.OnParseError();
@@ -1013,6 +1032,27 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                 return new StyleDeclaration(propertyName, actualValues[0], isImportant);
 
             return new StyleDeclaration(propertyName, actualValues, isImportant);
+        }
+
+        /// <summary>
+        /// In a font-family list, joins the identifiers of one family name (e.g. <c>Times New Roman</c>) into one identifier,
+        /// with a space between them.
+        /// </summary>
+        private static void JoinFamilyName(string propertyName, List<ComponentValue> componentValues, int start)
+        {
+            if (!string.Equals(propertyName, Properties.CSSPropertyTable.FontFamily.Name, StringUtilities.StringComparisonInvariantCultureIgnoreCase))
+                return;
+
+            int count = componentValues.Count - start;
+            if (count < 2 || componentValues.Skip(start).Any(v => !v.IsToken(TokenType.Identifier)))
+                return;
+
+            Token first = componentValues[start].GetToken();
+            Token last = componentValues[componentValues.Count - 1].GetToken();
+            string name = string.Join(" ", componentValues.Skip(start).Select(v => v.GetTokenValue<string>()));
+
+            componentValues.RemoveRange(start, count);
+            componentValues.Add(new PreservedToken(new Token(TokenType.Identifier, first.StartIndex, last.StartIndex + last.Length - first.StartIndex, name)));
         }
 
         private string ParseElementName()
