@@ -21,7 +21,10 @@ namespace Infragistics.Documents.Core.CSS
 			_context.Writer.Write('[');
 			if (selector.NamespacePrefix != null)
 			{
-				_context.WriteNameEscaped(selector.NamespacePrefix);
+				if (selector.NamespacePrefix == "*") // any namespace: '*' itself, not a name
+					_context.Writer.Write('*');
+				else
+					_context.WriteNameEscaped(selector.NamespacePrefix);
 				_context.Writer.Write('|');
 			}
 			_context.WriteNameEscaped(selector.AttributeName);
@@ -142,7 +145,10 @@ namespace Infragistics.Documents.Core.CSS
 		{
 			if (selector.NamespacePrefix != null)
 			{
-				_context.WriteNameEscaped(selector.NamespacePrefix);
+				if (selector.NamespacePrefix == "*") // any namespace: '*' itself, not a name
+					_context.Writer.Write('*');
+				else
+					_context.WriteNameEscaped(selector.NamespacePrefix);
 				_context.Writer.Write('|');
 			}
 			_context.WriteNameEscaped(selector.ElementName);
@@ -158,7 +164,10 @@ namespace Infragistics.Documents.Core.CSS
 		{
 			if (selector.NamespacePrefix != null)
 			{
-				_context.WriteNameEscaped(selector.NamespacePrefix);
+				if (selector.NamespacePrefix == "*") // any namespace: '*' itself, not a name
+					_context.Writer.Write('*');
+				else
+					_context.WriteNameEscaped(selector.NamespacePrefix);
 				_context.Writer.Write('|');
 			}
 			_context.Writer.Write('*');
