@@ -988,7 +988,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 
 		private int GetNextIndex()
 		{
-			if ( _shouldReconsumeCurrentCodePoint )
+			if ( _shouldReconsumeCurrentCodePoint && !IsEOFCodePoint( _currentChar ) ) // consuming the EOF code point does not move the index
 			{
 				// because we peek the next codepoint _before_ incrementing the codepoint. We need to compensate.
 				// This is doing a lot of work to _not_ change the way we handle characters.
