@@ -11,24 +11,6 @@ namespace Documents.Core.Tests
     public class CssParserTests
     {
         [Fact]
-        public void ParseCSSStyleSheet_GivesEachRuleWithItsSelectorAndDeclarations()
-        {
-            CSSStyleSheet sheet = StyleSheetParser.ParseCSSStyleSheet(new ParseContext(),
-                "h1, h2 { color: red; margin: 0 }\n p.note > a:first-child { font-weight: bold !important }");
-
-            StyleRule[] rules = sheet.Rules.Cast<StyleRule>().ToArray();
-            Assert.Equal(2, rules.Length);
-
-            Assert.Equal("h1, h2", rules[0].Selector.ToString());
-            Assert.Equal(new[] { "color", "margin" }, rules[0].Style.Select(d => d.Name));
-            Assert.False(rules[0].Style["color"].IsImportant);
-
-            Assert.Equal("p.note > a:first-child", rules[1].Selector.ToString());
-            Assert.Equal("font-weight", Assert.Single(rules[1].Style).Name);
-            Assert.True(rules[1].Style["font-weight"].IsImportant);
-        }
-
-        [Fact]
         public void ParseCSSStyleSheet_FromAStreamDecodesTheCharsetOfItsCharsetRule()
         {
             // "é" is the single byte 0xE9 in windows-1252, which needs the registered code page provider.

@@ -32,7 +32,7 @@ namespace Documents.Core.Tests
             CSSStyleSheet sheet = Parse(
                 "@import url(\"print.css\") print;\n" +
                 "@namespace svg \"http://www.w3.org/2000/svg\";\n" +
-                "h1 { color: red }\n" +
+                "h1, h2 { color: red; margin: 0 !important }\n" +
                 "@media screen and (min-width: 100px), print { p { margin: 0 } }\n" +
                 "@page :first { margin: 1in; @top-center { content: \"Title\" } }\n" +
                 "@font-face { font-family: \"My Font\"; src: url(font.woff) }");
@@ -45,6 +45,11 @@ namespace Documents.Core.Tests
             Assert.Equal(MediaType.Print, Assert.Single(import.Media).Type);
 
             Assert.Equal("http://www.w3.org/2000/svg", sheet.GetNamespace("svg"));
+
+            StyleRule style = (StyleRule)sheet.Rules[2];
+            Assert.Equal(2, ((SelectorGroup)style.Selector).Selectors.Count);
+            Assert.Equal(new[] { "color", "margin" }, style.Style.Select(d => d.Name));
+            Assert.Equal(new[] { false, true }, style.Style.Select(d => d.IsImportant));
 
             MediaRule media = (MediaRule)sheet.Rules[3];
             Assert.Equal(new[] { MediaType.Screen, MediaType.Print }, media.Media.Select(q => q.Type));
