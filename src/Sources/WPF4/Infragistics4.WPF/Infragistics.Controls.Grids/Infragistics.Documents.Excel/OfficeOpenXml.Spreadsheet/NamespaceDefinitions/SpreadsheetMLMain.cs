@@ -93,7 +93,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			xmlWriter.WriteNamespaceDeclaration(OfficeDocumentRelationships.Instance);
 			xmlWriter.WriteNamespaceDeclaration(Instance);
 
-			string attributeString = GetEnumAttributeString(conformanceValue, ST_ConformanceClass.strict, false);
+			string attributeString = GetEnumAttributeString(conformanceValue, default(ST_ConformanceClass), false);
 			xmlWriter.WriteAttribute(conformance_Attribute, attributeString);
 		}
 
