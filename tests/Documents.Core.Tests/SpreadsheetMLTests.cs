@@ -554,6 +554,80 @@ namespace Documents.Core.Tests
 
         #endregion // Table
 
+        #region VML client data
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void VmlClientData_RoundTrips(bool strict)
+        {
+            const string vml = "urn:schemas-microsoft-com:vml";
+            SmlPartManager partManager = new SmlPartManager(pm =>
+            {
+                XmlWriteManager writer = pm.XmlWriteManager;
+                EmptyNamespace.WriteXmlElement(pm);
+
+                // The shape is the caller's: VmlNamespace names the namespace only.
+                writer.WriteStartElement(vml + "/shape");
+                writer.WriteAttribute("id", "_x0000_s1025");
+
+                ExcelNamespace.WriteClientDataElement(pm, ST_ObjectType.Note);
+                ExcelNamespace.WriteMoveWithCellsElement(pm, true);
+                writer.WriteEndElement();
+                ExcelNamespace.WriteSizeWithCellsElement(pm, false);
+                writer.WriteEndElement();
+                ExcelNamespace.WriteAnchorElement(pm, "1, 15, 0, 2, 3, 15, 4, 16");
+                writer.WriteEndElement();
+                ExcelNamespace.WriteAutoFillElement(pm, false);
+                writer.WriteEndElement();
+                ExcelNamespace.WriteRowElement(pm, 3);
+                writer.WriteEndElement();
+                ExcelNamespace.WriteColumnElement(pm, 1);
+                writer.WriteEndElement();
+                ExcelNamespace.WriteVisibleElement(pm, true);
+                writer.WriteEndElement();
+                ExcelNamespace.WriteCFElement(pm, ST_CF.Bitmap);
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+            });
+
+            partManager.On(EmptyNamespace.xml, pm => { EmptyNamespace.ReadXmlElement(pm); return "xml"; });
+            partManager.On(vml + "/shape", pm => "shape");
+            partManager.On(ExcelNamespace.ClientData, pm => { ST_ObjectType type; ExcelNamespace.ReadClientDataElement(pm, out type); return "ClientData " + type; });
+            partManager.On(ExcelNamespace.MoveWithCells, pm => { bool v; ExcelNamespace.ReadMoveWithCellsElement(pm, out v); return "MoveWithCells " + v; });
+            partManager.On(ExcelNamespace.SizeWithCells, pm => { bool v; ExcelNamespace.ReadSizeWithCellsElement(pm, out v); return "SizeWithCells " + v; });
+            partManager.On(ExcelNamespace.Anchor, pm => { string v; ExcelNamespace.ReadAnchorElement(pm, out v); return "Anchor " + v; });
+            partManager.On(ExcelNamespace.AutoFill, pm => { bool v; ExcelNamespace.ReadAutoFillElement(pm, out v); return "AutoFill " + v; });
+            partManager.On(ExcelNamespace.Row, pm => { int v; ExcelNamespace.ReadRowElement(pm, out v); return "Row " + v; });
+            partManager.On(ExcelNamespace.Column, pm => { int v; ExcelNamespace.ReadColumnElement(pm, out v); return "Column " + v; });
+            partManager.On(ExcelNamespace.Visible, pm => { bool v; ExcelNamespace.ReadVisibleElement(pm, out v); return "Visible " + v; });
+            partManager.On(ExcelNamespace.CF, pm => { ST_CF v; ExcelNamespace.ReadCFElement(pm, out v); return "CF " + v; });
+
+            XDocument xml;
+            List<string> read = RoundTrip(strict, partManager, out xml);
+
+            Assert.Equal(new[]
+            {
+                "xml", "shape", "ClientData Note",
+                "MoveWithCells True", "SizeWithCells False", "Anchor 1, 15, 0, 2, 3, 15, 4, 16", "AutoFill False",
+                "Row 3", "Column 1", "Visible True", "CF Bitmap",
+            }, read);
+
+            // VML names are the same in both conformance classes; a true x: flag is an empty element.
+            XNamespace x = "urn:schemas-microsoft-com:office:excel";
+            Assert.Equal("xml", xml.Root.Name.LocalName);
+            Assert.Equal("urn:schemas-microsoft-com:office:office", (string)xml.Root.Attribute(XNamespace.Xmlns + "o"));
+            XElement clientData = xml.Root.Element(XName.Get("shape", vml)).Element(x + "ClientData");
+            Assert.Equal("Note", (string)clientData.Attribute("ObjectType"));
+            Assert.Equal("", clientData.Element(x + "Visible").Value);
+            Assert.Equal("False", clientData.Element(x + "AutoFill").Value);
+        }
+
+        #endregion // VML client data
+
         #region Helpers
 
         private static string Join(string name, params object[] values)
