@@ -38,7 +38,7 @@ namespace Documents.Core.Tests
         [InlineData(true)]
         public void Worksheet_RoundTrips(bool strict)
         {
-            SmlPartManager partManager = new SmlPartManager(pm =>
+            ReadLogPartManager partManager = new ReadLogPartManager(pm =>
             {
                 XmlWriteManager writer = pm.XmlWriteManager;
                 writer.WriteStartElement(SpreadsheetMLMain.NamespaceStrict + "/worksheet");
@@ -294,7 +294,7 @@ namespace Documents.Core.Tests
         public void Workbook_RoundTrips(bool strict)
         {
             ST_ConformanceClass conformance = strict ? ST_ConformanceClass.strict : ST_ConformanceClass.transitional;
-            SmlPartManager partManager = new SmlPartManager(pm =>
+            ReadLogPartManager partManager = new ReadLogPartManager(pm =>
             {
                 XmlWriteManager writer = pm.XmlWriteManager;
                 SpreadsheetMLMain.WriteWorkbookElement(pm, conformance);
@@ -384,7 +384,7 @@ namespace Documents.Core.Tests
         [InlineData(true)]
         public void Styles_RoundTrip(bool strict)
         {
-            SmlPartManager partManager = new SmlPartManager(pm =>
+            ReadLogPartManager partManager = new ReadLogPartManager(pm =>
             {
                 XmlWriteManager writer = pm.XmlWriteManager;
                 SpreadsheetMLMain.WriteStyleSheetElement(pm);
@@ -484,7 +484,7 @@ namespace Documents.Core.Tests
         [InlineData(true)]
         public void Table_RoundTrips(bool strict)
         {
-            SmlPartManager partManager = new SmlPartManager(pm =>
+            ReadLogPartManager partManager = new ReadLogPartManager(pm =>
             {
                 XmlWriteManager writer = pm.XmlWriteManager;
                 SpreadsheetMLMain.WriteTableElement(pm, 3, "Table3", "Sales", null, "A1:B4", totalsRowCountValue: 1, headerRowDxfIdValue: 2);
@@ -562,7 +562,7 @@ namespace Documents.Core.Tests
         public void VmlClientData_RoundTrips(bool strict)
         {
             const string vml = "urn:schemas-microsoft-com:vml";
-            SmlPartManager partManager = new SmlPartManager(pm =>
+            ReadLogPartManager partManager = new ReadLogPartManager(pm =>
             {
                 XmlWriteManager writer = pm.XmlWriteManager;
                 EmptyNamespace.WriteXmlElement(pm);
@@ -630,7 +630,7 @@ namespace Documents.Core.Tests
 
         #region Helpers
 
-        private static string Join(string name, params object[] values)
+        internal static string Join(string name, params object[] values)
         {
             return name + "|" + string.Join("|", values.Select(v => v is IFormattable f ? f.ToString(null, CultureInfo.InvariantCulture) : Convert.ToString(v)));
         }
@@ -646,34 +646,34 @@ namespace Documents.Core.Tests
         }
 
         // Saves the part into a package of the conformance class, loads it back and returns what the callbacks read.
-        internal static List<string> RoundTrip(bool strict, SmlPartManager partManager, out XDocument xml)
+        internal static List<string> RoundTrip(bool strict, ReadLogPartManager partManager, out XDocument xml, OfficeApplication application = OfficeApplication.Excel)
         {
             ST_ConformanceClass conformance = strict ? ST_ConformanceClass.strict : ST_ConformanceClass.transitional;
             MemoryStream stream = new MemoryStream();
             List<string> read;
 
-            using (OfficeDocumentManager documentManager = OfficeDocumentManager.Create(stream, OfficeApplication.Excel, conformance))
+            using (OfficeDocumentManager documentManager = OfficeDocumentManager.Create(stream, application, conformance))
             {
                 Uri partUri = documentManager.SavePart(partManager, null);
                 read = (List<string>)documentManager.LoadPart(partManager, partUri);
             }
 
             using (Package package = Package.Open(new MemoryStream(stream.ToArray()), FileMode.Open, FileAccess.Read))
-            using (Stream partStream = package.GetPart(new Uri(SmlPartManager.PartName, UriKind.Relative)).GetStream())
+            using (Stream partStream = package.GetPart(new Uri(ReadLogPartManager.PartName, UriKind.Relative)).GetStream())
                 xml = XDocument.Load(partStream);
 
             return read;
         }
 
-        // A part manager for one SpreadsheetML part, as the Excel library writes one: it writes with the Write
+        // A part manager for one XML part, as the Excel and Word libraries write one: it writes with the Write
         // methods, and each registered callback reads an element with a Read method into a line of text.
-        internal sealed class SmlPartManager : XmlPartManagerBase
+        internal sealed class ReadLogPartManager : XmlPartManagerBase
         {
-            public const string PartName = "/xl/part.xml";
+            public const string PartName = "/part.xml";
 
             private readonly Action<XmlPartManagerBase> _write;
 
-            public SmlPartManager(Action<XmlPartManagerBase> write)
+            public ReadLogPartManager(Action<XmlPartManagerBase> write)
             {
                 _write = write;
             }

@@ -9,7 +9,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		#region Jc Text Helpers
 
 		// The strict schema names the leading and trailing edges 'start' and 'end'; the transitional schema,
-		// as Word writes it, names them 'left' and 'right'. Both spellings are read in either conformance.
+		// as Word writes it, names them 'left' and 'right'. Either member spelling is written in the names of the
+		// document's conformance, and both texts are read as start and end in either conformance.
 
 		#region GetST_TabJcText
 
@@ -20,7 +21,18 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		/// <param name="value">The tab stop alignment.</param>
 		private static string GetST_TabJcText( XmlPartManagerBase partManager, ST_TabJc value )
 		{
-			if ( partManager.DocumentManager.Conformance != ST_ConformanceClass.strict )
+			if ( partManager.DocumentManager.Conformance == ST_ConformanceClass.strict )
+			{
+				switch ( value )
+				{
+					case ST_TabJc.left:
+						return "start";
+
+					case ST_TabJc.right:
+						return "end";
+				}
+			}
+			else
 			{
 				switch ( value )
 				{
@@ -71,7 +83,18 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		/// <param name="value">The paragraph alignment.</param>
 		private static string GetST_JcText( XmlPartManagerBase partManager, ST_Jc value )
 		{
-			if ( partManager.DocumentManager.Conformance != ST_ConformanceClass.strict )
+			if ( partManager.DocumentManager.Conformance == ST_ConformanceClass.strict )
+			{
+				switch ( value )
+				{
+					case ST_Jc.left:
+						return "start";
+
+					case ST_Jc.right:
+						return "end";
+				}
+			}
+			else
 			{
 				switch ( value )
 				{
@@ -122,7 +145,18 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		/// <param name="value">The table alignment.</param>
 		private static string GetST_JcTableText( XmlPartManagerBase partManager, ST_JcTable value )
 		{
-			if ( partManager.DocumentManager.Conformance != ST_ConformanceClass.strict )
+			if ( partManager.DocumentManager.Conformance == ST_ConformanceClass.strict )
+			{
+				switch ( value )
+				{
+					case ST_JcTable.left:
+						return "start";
+
+					case ST_JcTable.right:
+						return "end";
+				}
+			}
+			else
 			{
 				switch ( value )
 				{
