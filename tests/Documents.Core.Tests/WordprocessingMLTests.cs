@@ -72,7 +72,7 @@ namespace Documents.Core.Tests
                 writer.WriteEndElement();
                 WordProcessingMLMain.WriteTElement(pm, " Hello  world ");
                 writer.WriteEndElement();
-                WordProcessingMLMain.WriteBrElement(pm, ST_BrType.column, ST_BrClear.all);
+                WordProcessingMLMain.WriteBrElement(pm, ST_BrType.page, ST_BrClear.all);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndElement();
@@ -224,7 +224,7 @@ namespace Documents.Core.Tests
                 "r", "rPr",
                 "b True", "u|_double|0000FF|", "color|FF0000|accent1|BF|", "sz 24",
                 "t [ Hello  world ]",
-                "br|column|all",
+                "br|page|all",
                 "tbl", "tblPr",
                 "tblW|9000|dxa",
                 "jc end",

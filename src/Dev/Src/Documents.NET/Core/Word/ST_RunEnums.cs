@@ -12,9 +12,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Word
 	/// <summary>The WordprocessingML simple type ST_BrType (kind of break).</summary>
 	internal enum ST_BrType
 	{
+		textWrapping,
 		page,
-		column,
-		textWrapping
+		column
 	}
 
 	/// <summary>The WordprocessingML simple type ST_Em (emphasis mark).</summary>
