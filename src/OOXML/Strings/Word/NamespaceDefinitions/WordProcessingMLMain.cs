@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics;
 using Infragistics.Documents.OfficeOpenXml.Core;
-using Infragistics.Documents.OfficeOpenXml.Core.OpenXmlRelationshipManagers;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-using static Infragistics.Documents.OfficeOpenXml.Core.OpenXmlUtility;
-using Infragistics.Documents.OfficeOpenXml.Core.Drawings;
 
 namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 {
@@ -422,7 +419,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
             // NOTE: The 'start'/'end' element was changed to the 'left'/'right' element with the Transitional version of the schema.
             //       Therefore, before writing start/end elements, we must check the file-format conformance of the document.
             string startItemName = start;
-            if (partManager.DocumentManager.Conformance == ST_Conformance.Transitional)
+            if (partManager.DocumentManager.Conformance == ST_ConformanceClass.transitional)
                 startItemName = left;
 
             WriteCT_BorderElement(partManager, startItemName, valValue, colorValue, themeColorValue, themeTintValue, themeShadeValue, szValue, spaceValue, shadowValue, frameValue);

@@ -3,8 +3,6 @@
 using Infragistics.Documents.OfficeOpenXml.Core;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-using Infragistics.Documents.OfficeOpenXml.Packaging;
-using Infragistics.Documents.OfficeOpenXml.Packaging.ContentType;
 
 #endregion //Using directives
 
@@ -28,8 +26,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			switch (conformance)
 			{
 				case ST_ConformanceClass.INVALID:
-				case ST_ConformanceClass.Strict:
-				case ST_ConformanceClass.Transitional:
+				case ST_ConformanceClass.strict:
+				case ST_ConformanceClass.transitional:
 				default:
 					return ExcelNamespace.Namespace;
 			}
