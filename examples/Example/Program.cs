@@ -10,7 +10,7 @@ namespace Example
     /// </summary>
     internal static class Program
     {
-        private const string Usage = "usage: Example css FILE.css | html FILE.html | props FILE.xlsx|FILE.docx [--title T --creator C]";
+        private const string Usage = "usage: Example css FILE.css | html FILE.html | props FILE.xlsx|FILE.docx [--title T --creator C] | sheet FILE.xlsx | word FILE.docx";
 
         private static int Main(string[] args)
         {
@@ -29,6 +29,12 @@ namespace Example
 
                     case "props":
                         return PropsMode.Run(args);
+
+                    case "sheet":
+                        return SheetMode.Run(args);
+
+                    case "word":
+                        return WordMode.Run(args);
 
                     default:
                         return Fail(Usage);

@@ -80,33 +80,22 @@ namespace Example
 
         private static int Read(string path)
         {
-            if (File.Exists(path) == false)
-                return Fail(path + ": no such file");
+            string error;
+            OfficeDocumentManager documentManager = OfficePackage.Open(path, out error);
+            if (documentManager == null)
+                return Fail(error);
 
-            using (FileStream stream = File.OpenRead(path))
+            using (documentManager)
             {
-                OfficeDocumentManager documentManager;
-                try
-                {
-                    documentManager = OfficeDocumentManager.Open(stream);
-                }
-                catch (Exception ex)
-                {
-                    return Fail(path + ": not an Office Open XML package (" + ex.Message + ")");
-                }
+                Properties properties = (Properties)documentManager.LoadPart(new CorePropertiesPartManager()) ?? new Properties();
+                documentManager.LoadPart(new ExtendedPropertiesPartManager { Properties = properties });
 
-                using (documentManager)
-                {
-                    Properties properties = (Properties)documentManager.LoadPart(new CorePropertiesPartManager()) ?? new Properties();
-                    documentManager.LoadPart(new ExtendedPropertiesPartManager { Properties = properties });
-
-                    Console.WriteLine("Document:    " + documentManager.Application + " (" + documentManager.Conformance + ")");
-                    Console.WriteLine("Title:       " + Show(properties.Title));
-                    Console.WriteLine("Creator:     " + Show(properties.Creator));
-                    Console.WriteLine("Created:     " + Show(properties.Created));
-                    Console.WriteLine("Modified:    " + Show(properties.Modified));
-                    Console.WriteLine("Application: " + Show(properties.Application));
-                }
+                Console.WriteLine("Document:    " + documentManager.Application + " (" + documentManager.Conformance + ")");
+                Console.WriteLine("Title:       " + Show(properties.Title));
+                Console.WriteLine("Creator:     " + Show(properties.Creator));
+                Console.WriteLine("Created:     " + Show(properties.Created));
+                Console.WriteLine("Modified:    " + Show(properties.Modified));
+                Console.WriteLine("Application: " + Show(properties.Application));
             }
 
             return 0;

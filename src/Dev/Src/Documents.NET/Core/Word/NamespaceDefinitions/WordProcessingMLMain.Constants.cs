@@ -85,6 +85,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		public const string frame = NamespaceStrict + "/frame";
 		public const string hRule = NamespaceStrict + "/hRule";
 		public const string horzAnchor = NamespaceStrict + "/horzAnchor";
+		public const string i = NamespaceStrict + "/i";
 		public const string id = NamespaceStrict + "/id";
 		public const string ilvl = NamespaceStrict + "/ilvl";
 		public const string ins = NamespaceStrict + "/ins";

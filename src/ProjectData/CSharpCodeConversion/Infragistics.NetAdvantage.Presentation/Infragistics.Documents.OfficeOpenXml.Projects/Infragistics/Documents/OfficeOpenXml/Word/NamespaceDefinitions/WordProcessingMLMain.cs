@@ -17,6 +17,28 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 	{
 		#region Generated Methods
 		/// <summary>
+		/// Reads a 'i' element.
+		/// </summary>
+		/// <param name="partManager">The <see cref="XmlPartManagerBase"/> instance for the parts being cached.</param>
+		/// <param name="valValue">Receives the 'val' attribute of the element.</param>
+		public static void ReadIElement(XmlPartManagerBase partManager,
+			out bool valValue)
+		{
+			ReadCT_OnOffElement(partManager, i, out valValue);
+		}
+
+		/// <summary>
+		/// Writes a 'i' element using the specified parameters.
+		/// </summary>
+		/// <param name="partManager">The <see cref="XmlPartManagerBase"/> instance for the parts being cached.</param>
+		/// <param name="valValue">Specifies the value for the 'val' attribute of the element.</param>
+		public static void WriteIElement(XmlPartManagerBase partManager,
+			bool valValue)
+		{
+			WriteCT_OnOffElement(partManager, i, valValue);
+		}
+
+		/// <summary>
 		/// Writes a 'ins' element using the specified parameters.
 		/// </summary>
 		/// <param name="partManager">The <see cref="XmlPartManagerBase"/> instance for the parts being cached.</param>

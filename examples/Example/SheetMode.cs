@@ -1,0 +1,455 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Packaging;
+using System.Linq;
+using System.Text;
+using Infragistics.Documents.OfficeOpenXml.Core;
+using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
+using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
+using Infragistics.Documents.OfficeOpenXml.Excel;
+using Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions;
+using Infragistics.Documents.OfficeOpenXml.Excel.PartManagers;
+
+namespace Example
+{
+    /// <summary>
+    /// The <c>sheet</c> mode: reads the first worksheet of an .xlsx through SpreadsheetMLMain, prints its dimension,
+    /// merged cells and cell values (shared strings resolved), writes it into FILE-copy.xlsx and reads the copy back.
+    /// </summary>
+    /// <remarks>
+    /// The worksheet's other elements (views, columns, page setup, ...) are kept as the reader cached them; every other
+    /// part of the package is copied as it is.
+    /// </remarks>
+    internal static class SheetMode
+    {
+        // SpreadsheetMLMain has no names or Read/Write methods for the root and the cell: the Excel library's own.
+        private const string WorksheetElement = SpreadsheetMLMain.NamespaceStrict + "/worksheet";
+        private const string CellElement = SpreadsheetMLMain.NamespaceStrict + "/c";
+
+        public static int Run(string[] args)
+        {
+            if (args.Length != 2)
+                return Fail("usage: sheet FILE.xlsx");
+
+            string path = args[1];
+            string copyPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), Path.GetFileNameWithoutExtension(path) + "-copy.xlsx");
+            List<string> lines;
+            string error;
+
+            try
+            {
+                using (OfficeDocumentManager source = OfficePackage.Open(path, out error))
+                {
+                    if (source == null)
+                        return Fail(error);
+
+                    Uri workbookUri, sheetUri;
+                    string sheetName, relationshipId;
+                    Sheet sheet;
+                    lines = ReadFirstSheet(source, out workbookUri, out sheetUri, out sheetName, out relationshipId, out sheet);
+                    if (lines == null)
+                        return Fail(path + ": not a workbook with a worksheet");
+
+                    Console.WriteLine("Sheet '" + sheetName + "' (" + sheetUri + ", " + source.Conformance + ")");
+                    lines.ForEach(Console.WriteLine);
+                    WriteCopy(source, workbookUri, sheetUri, relationshipId, sheet, copyPath);
+                }
+
+                using (OfficeDocumentManager copy = OfficePackage.Open(copyPath, out error))
+                {
+                    Uri workbookUri, sheetUri;
+                    string sheetName, relationshipId;
+                    Sheet sheet;
+                    List<string> copyLines = copy == null ? null : ReadFirstSheet(copy, out workbookUri, out sheetUri, out sheetName, out relationshipId, out sheet);
+                    if (copyLines == null || copyLines.SequenceEqual(lines) == false)
+                        return Fail(copyPath + ": the copy does not read back the same");
+                }
+            }
+            catch (Exception ex)
+            {
+                return Fail(path + ": " + ex.Message);
+            }
+
+            Console.WriteLine("Wrote " + copyPath + ": it reads back the same");
+            return 0;
+        }
+
+        #region Read, print and copy
+
+        // Reads the workbook's first sheet and returns the lines that describe it, or null when there is none.
+        private static List<string> ReadFirstSheet(OfficeDocumentManager documentManager, out Uri workbookUri, out Uri sheetUri,
+            out string sheetName, out string relationshipId, out Sheet sheet)
+        {
+            workbookUri = sheetUri = null;
+            sheetName = relationshipId = null;
+            sheet = null;
+
+            WorkbookManager workbookManager = new WorkbookManager();
+            workbookUri = GetTarget(documentManager.Package.GetRelationshipsByType(workbookManager.GetRelationshipType(documentManager.Conformance)), new Uri("/", UriKind.Relative));
+            string[] firstSheet = workbookUri == null ? null : (string[])documentManager.LoadPart(workbookManager, workbookUri);
+            if (firstSheet == null)
+                return null;
+
+            sheetName = firstSheet[0];
+            string id = relationshipId = firstSheet[1];
+            PackagePart workbookPart = documentManager.Package.GetPart(workbookUri);
+            sheetUri = GetTarget(workbookPart.GetRelationships().Where(r => r.Id == id), workbookUri);
+            sheet = sheetUri == null ? null : (Sheet)documentManager.LoadPart(new SheetManager(), sheetUri);
+            if (sheet == null)
+                return null;
+
+            Uri stringsUri = GetTarget(workbookPart.GetRelationshipsByType(SharedStringsManager.GetType(documentManager.Conformance)), workbookUri);
+            List<StringBuilder> strings = (stringsUri == null ? null : (List<StringBuilder>)documentManager.LoadPart(new SharedStringsManager(), stringsUri)) ?? new List<StringBuilder>();
+
+            List<string> lines = new List<string>();
+            lines.Add("Dimension: " + (sheet.Dimension ?? "(none)"));
+            lines.Add("Merged:    " + (sheet.MergedCells.Count == 0 ? "(none)" : string.Join(", ", sheet.MergedCells)));
+
+            foreach (Cell cell in sheet.Rows.SelectMany(r => r.Cells).Where(c => c.Value != null || c.Formula != null || c.InlineText != null))
+            {
+                string value;
+                int index;
+                switch (cell.Type)
+                {
+                    case "s": value = int.TryParse(cell.Value, out index) && index >= 0 && index < strings.Count ? "\"" + strings[index] + "\"" : "shared string " + cell.Value; break;
+                    case "inlineStr": value = "\"" + cell.InlineText + "\" (inline)"; break;
+                    case "str": value = "\"" + cell.Value + "\""; break;
+                    case "b": value = cell.Value == "1" ? "TRUE" : "FALSE"; break;
+                    default: value = cell.Value ?? "(no value)"; break;
+                }
+
+                if (cell.Formula != null)
+                    value += "  =" + (cell.Formula.Length == 0 && cell.SharedIndex != null ? "(shared formula " + cell.SharedIndex + ")" : cell.Formula);
+
+                lines.Add("  " + cell.Reference.PadRight(6) + value);
+            }
+
+            return lines;
+        }
+
+        private static Uri GetTarget(IEnumerable<PackageRelationship> relationships, Uri sourceUri)
+        {
+            PackageRelationship relationship = relationships.FirstOrDefault();
+            return relationship == null ? null : PackUriHelper.ResolvePartUri(sourceUri, relationship.TargetUri);
+        }
+
+        // Copies every part and relationship of the source but the sheet, which is written with SheetManager.
+        private static void WriteCopy(OfficeDocumentManager source, Uri workbookUri, Uri sheetUri, string relationshipId, Sheet sheet, string copyPath)
+        {
+            using (FileStream stream = new FileStream(copyPath, FileMode.Create, FileAccess.ReadWrite))
+            using (OfficeDocumentManager copy = OfficeDocumentManager.Create(stream, OfficeApplication.Excel, source.Conformance))
+            {
+                List<PackagePart> parts = source.Package.GetParts().Where(p => p.Uri != sheetUri && PackUriHelper.IsRelationshipPartUri(p.Uri) == false).ToList();
+
+                foreach (PackagePart part in parts)
+                {
+                    using (Stream from = part.GetStream(FileMode.Open, FileAccess.Read))
+                    using (Stream to = copy.Package.CreatePart(part.Uri, part.ContentType, CompressionOption.Normal).GetStream(FileMode.Create, FileAccess.Write))
+                        from.CopyTo(to);
+                }
+
+                foreach (PackageRelationship r in source.Package.GetRelationships())
+                    copy.Package.CreateRelationship(r.TargetUri, r.TargetMode, r.RelationshipType, r.Id);
+
+                foreach (PackagePart part in parts)
+                {
+                    foreach (PackageRelationship r in part.GetRelationships().Where(r => part.Uri != workbookUri || r.Id != relationshipId))
+                        copy.Package.GetPart(part.Uri).CreateRelationship(r.TargetUri, r.TargetMode, r.RelationshipType, r.Id);
+                }
+
+                PackagePart newSheet = copy.Package.GetPart(copy.SavePart(new SheetManager(), sheet, workbookUri, relationshipId));
+                foreach (PackageRelationship r in source.Package.GetPart(sheetUri).GetRelationships())
+                    newSheet.CreateRelationship(r.TargetUri, r.TargetMode, r.RelationshipType, r.Id);
+            }
+        }
+
+        private static int Fail(string message)
+        {
+            Console.Error.WriteLine("sheet: " + message);
+            return 1;
+        }
+
+        #endregion // Read, print and copy
+
+        #region Model
+
+        private sealed class Sheet
+        {
+            public string Dimension;
+            public readonly List<string> MergedCells = new List<string>();
+            public readonly List<Row> Rows = new List<Row>();
+
+            // The worksheet's children in order: the strict name of an element the mode writes itself, or the
+            // reader's cache of any other element.
+            public readonly List<object> Children = new List<object>();
+        }
+
+        private sealed class Row
+        {
+            public uint? Index;
+            public List<string> Spans;
+            public uint Style;
+            public bool CustomFormat, Hidden, CustomHeight, Collapsed;
+            public double? Height;
+            public byte OutlineLevel;
+            public readonly List<Cell> Cells = new List<Cell>();
+        }
+
+        private sealed class Cell
+        {
+            public string Reference, Style, Type, Value, InlineText, Formula, FormulaRange;
+            public ST_CellFormulaType FormulaType;
+            public uint? SharedIndex;
+        }
+
+        #endregion // Model
+
+        #region Part managers
+
+        /// <summary>
+        /// xl/worksheets/sheetN.xml: the dimension, the rows with their cells, the merged cells, and the cache of
+        /// every other child of the worksheet, written back in the order read.
+        /// </summary>
+        private sealed class SheetManager : WorksheetPartManager
+        {
+            public SheetManager()
+            {
+                this.RegisterOnElementLoadedCallback(WorksheetElement, pm => pm.ContextStack.Push(pm.LoadedData = new Sheet()));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.dimension, pm => SpreadsheetMLMain.ReadDimensionElement(pm, out Known(pm, SpreadsheetMLMain.dimension).Dimension));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sheetData, pm =>
+                {
+                    SpreadsheetMLMain.ReadSheetDataElement(pm);
+                    Known(pm, SpreadsheetMLMain.sheetData);
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.row, pm =>
+                {
+                    Row row = new Row();
+                    SpreadsheetMLMain.ReadRowElement(pm, out row.Index, out row.Spans, out row.Style, out row.CustomFormat, out row.Height,
+                        out row.Hidden, out row.CustomHeight, out row.OutlineLevel, out row.Collapsed, out _, out _, out _);
+                    pm.ContextStack.Get<Sheet>().Rows.Add(row);
+                    pm.ContextStack.Push(row);
+                });
+                this.RegisterOnElementLoadedCallback(CellElement, pm =>
+                {
+                    Cell cell = new Cell();
+                    foreach (AttributeValue attribute in pm.XmlReadManager.CurrentElementAttributes)
+                    {
+                        switch (attribute.AttributeName.GetStrictQualifiedName(pm.DocumentManager))
+                        {
+                            case "r": cell.Reference = attribute.Value; break;
+                            case "s": cell.Style = attribute.Value; break;
+                            case "t": cell.Type = attribute.Value; break;
+                        }
+                    }
+
+                    pm.ContextStack.Get<Row>().Cells.Add(cell);
+                    pm.ContextStack.Push(cell);
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.v, pm => SpreadsheetMLMain.ReadVElement(pm, out pm.ContextStack.Get<Cell>().Value));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.f, pm =>
+                {
+                    Cell cell = pm.ContextStack.Get<Cell>();
+                    SpreadsheetMLMain.ReadFElement(pm, out cell.FormulaType, out _, out cell.FormulaRange, out _, out _, out _, out _, out _, out _,
+                        out _, out cell.SharedIndex, out _, out cell.Formula);
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain._is, pm =>
+                {
+                    SpreadsheetMLMain.ReadIsElement(pm);
+                    pm.ContextStack.Get<Cell>().InlineText = string.Empty;
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.r, pm => SpreadsheetMLMain.ReadRElement(pm));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.t, pm =>
+                {
+                    string text;
+                    SpreadsheetMLMain.ReadTElement(pm, out text);
+                    pm.ContextStack.Get<Cell>().InlineText += text;
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.mergeCells, pm =>
+                {
+                    SpreadsheetMLMain.ReadMergeCellsElement(pm, out _);
+                    Known(pm, SpreadsheetMLMain.mergeCells);
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.mergeCell, pm =>
+                {
+                    string reference;
+                    SpreadsheetMLMain.ReadMergeCellElement(pm, out reference);
+                    pm.ContextStack.Get<Sheet>().MergedCells.Add(reference);
+                });
+            }
+
+            // Children of the worksheet that the mode does not read are cached, to be written back.
+            public override UnknownElementAction GetUnknownElementAction(string strictElementName)
+            {
+                return this.ContextStack.Current is Sheet ? UnknownElementAction.CacheStructure : base.GetUnknownElementAction(strictElementName);
+            }
+
+            public override void OnUnknownStructureElementAndChildrenLoaded(UnknownElementCache unknownElement)
+            {
+                this.ContextStack.Get<Sheet>().Children.Add(unknownElement);
+            }
+
+            private static Sheet Known(XmlPartManagerBase pm, string strictElementName)
+            {
+                Sheet sheet = pm.ContextStack.Get<Sheet>();
+                sheet.Children.Add(strictElementName);
+                return sheet;
+            }
+
+            protected override WorkItem SaveCore(object context)
+            {
+                Sheet sheet = (Sheet)context;
+                XmlWriteManager writer = this.XmlWriteManager;
+
+                writer.WriteStartElement(WorksheetElement);
+                writer.WriteNamespaceDeclaration(OfficeDocumentRelationships.Instance);
+
+                foreach (object child in sheet.Children)
+                {
+                    if (child is UnknownElementCache)
+                    {
+                        writer.WriteUnknownElement((UnknownElementCache)child);
+                        continue;
+                    }
+
+                    switch ((string)child)
+                    {
+                        case SpreadsheetMLMain.dimension:
+                            SpreadsheetMLMain.WriteDimensionElement(this, sheet.Dimension);
+                            break;
+
+                        case SpreadsheetMLMain.sheetData:
+                            SpreadsheetMLMain.WriteSheetDataElement(this);
+                            foreach (Row row in sheet.Rows)
+                                this.WriteRow(row);
+                            break;
+
+                        case SpreadsheetMLMain.mergeCells:
+                            SpreadsheetMLMain.WriteMergeCellsElement(this, (uint)sheet.MergedCells.Count);
+                            foreach (string reference in sheet.MergedCells)
+                            {
+                                SpreadsheetMLMain.WriteMergeCellElement(this, reference);
+                                writer.WriteEndElement();
+                            }
+                            break;
+                    }
+
+                    writer.WriteEndElement();
+                }
+
+                writer.WriteEndElement();
+                return WorkItem.Completed;
+            }
+
+            private void WriteRow(Row row)
+            {
+                XmlWriteManager writer = this.XmlWriteManager;
+                SpreadsheetMLMain.WriteRowElement(this, row.Index, row.Spans, row.Style, row.CustomFormat, row.Height, row.Hidden, row.CustomHeight,
+                    row.OutlineLevel, row.Collapsed);
+
+                foreach (Cell cell in row.Cells)
+                {
+                    writer.WriteStartElement(CellElement);
+                    writer.WriteAttribute("r", cell.Reference);
+                    writer.WriteAttribute("s", cell.Style);
+                    writer.WriteAttribute("t", cell.Type);
+
+                    if (cell.Formula != null)
+                    {
+                        SpreadsheetMLMain.WriteFElement(this, cell.Formula, cell.FormulaType, refValue: cell.FormulaRange, siValue: cell.SharedIndex);
+                        writer.WriteEndElement();
+                    }
+
+                    if (cell.InlineText != null)
+                    {
+                        SpreadsheetMLMain.WriteIsElement(this);
+                        SpreadsheetMLMain.WriteTElement(this, cell.InlineText);
+                        writer.WriteEndElement();
+                        writer.WriteEndElement();
+                    }
+
+                    if (cell.Value != null)
+                    {
+                        SpreadsheetMLMain.WriteVElement(this, cell.Value);
+                        writer.WriteEndElement();
+                    }
+
+                    writer.WriteEndElement();
+                }
+
+                writer.WriteEndElement();
+            }
+        }
+
+        /// <summary>
+        /// xl/workbook.xml, read only: the name and relationship id of its first sheet.
+        /// </summary>
+        private sealed class WorkbookManager : WorkbookPartManagerBase
+        {
+            public WorkbookManager()
+            {
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.workbook, pm => SpreadsheetMLMain.ReadWorkbookElement(pm, out _));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sheets, pm => SpreadsheetMLMain.ReadSheetsElement(pm));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sheet, pm =>
+                {
+                    string name, id;
+                    SpreadsheetMLMain.ReadSheetElement(pm, out name, out _, out _, out id);
+                    pm.LoadedData = pm.LoadedData ?? new string[] { name, id };
+                });
+            }
+
+            public override string ContentType { get { return WorkbookContentTypeValue; } }
+
+            protected override WorkItem SaveCore(object context)
+            {
+                throw new NotSupportedException("The sheet mode copies the workbook part as it is.");
+            }
+        }
+
+        /// <summary>
+        /// xl/sharedStrings.xml, read only: the text of each string item (the runs of a rich one joined).
+        /// </summary>
+        private sealed class SharedStringsManager : XmlPartManagerBase
+        {
+            public SharedStringsManager()
+            {
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sst, pm =>
+                {
+                    SpreadsheetMLMain.ReadSstElement(pm, out _, out _);
+                    pm.ContextStack.Push(pm.LoadedData = new List<StringBuilder>());
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.si, pm =>
+                {
+                    SpreadsheetMLMain.ReadSiElement(pm);
+                    pm.ContextStack.Get<List<StringBuilder>>().Add(new StringBuilder());
+                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.r, pm => SpreadsheetMLMain.ReadRElement(pm));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.t, pm =>
+                {
+                    string text;
+                    SpreadsheetMLMain.ReadTElement(pm, out text);
+                    pm.ContextStack.Get<List<StringBuilder>>().Last().Append(text);
+                });
+            }
+
+            public override string ContentType { get { return "application/vnd.openxmlformats-officedocument.spreadsheetml.sharedStrings+xml"; } }
+            public override bool IsNumbered { get { return false; } }
+            public override string GetPartName(OfficeApplication application) { return "/xl/sharedStrings.xml"; }
+            public override string GetRelationshipType(ST_ConformanceClass conformance) { return GetType(conformance); }
+
+            public static string GetType(ST_ConformanceClass conformance)
+            {
+                return conformance == ST_ConformanceClass.strict
+                    ? "http://purl.oclc.org/ooxml/officeDocument/relationships/sharedStrings"
+                    : "http://schemas.openxmlformats.org/officeDocument/2006/relationships/sharedStrings";
+            }
+
+            protected override WorkItem SaveCore(object context)
+            {
+                throw new NotSupportedException("The sheet mode copies the shared strings part as it is.");
+            }
+        }
+
+        #endregion // Part managers
+    }
+}

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Infragistics.Documents.OfficeOpenXml.Core;
+using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
+using Infragistics.Documents.OfficeOpenXml.Word;
+using Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions;
+
+namespace Example
+{
+    /// <summary>
+    /// The <c>word</c> mode: reads word/document.xml of a .docx through WordProcessingMLMain and prints each paragraph's
+    /// text and alignment (w:jc), and its runs' direct bold, italic and size.
+    /// </summary>
+    /// <remarks>
+    /// Paragraphs in tables and runs in hyperlinks, insertions, smart tags, simple fields and content controls are
+    /// read too. Properties that a run takes from styles are not resolved.
+    /// </remarks>
+    internal static class WordMode
+    {
+        // WordProcessingMLMain has no names for these containers: the Word library's own.
+        private const string Paragraph = WordProcessingMLMain.NamespaceStrict + "/p";
+        private const string ParagraphProperties = WordProcessingMLMain.NamespaceStrict + "/pPr";
+        private const string RunElement = WordProcessingMLMain.NamespaceStrict + "/r";
+        private const string RunProperties = WordProcessingMLMain.NamespaceStrict + "/rPr";
+        private static readonly string[] RunContainers = { "hyperlink", "ins", "smartTag", "fldSimple", "sdt", "sdtContent" };
+
+        public static int Run(string[] args)
+        {
+            if (args.Length != 2)
+                return Fail("usage: word FILE.docx");
+
+            string path = args[1];
+            string error;
+
+            try
+            {
+                using (OfficeDocumentManager documentManager = OfficePackage.Open(path, out error))
+                {
+                    if (documentManager == null)
+                        return Fail(error);
+
+                    List<Para> paragraphs = documentManager.Application == OfficeApplication.Word
+                        ? (List<Para>)documentManager.LoadPart(new DocumentManager())
+                        : null;
+
+                    if (paragraphs == null)
+                        return Fail(path + ": not a Word document");
+
+                    Console.WriteLine("Document (" + documentManager.Conformance + "): " + paragraphs.Count + " paragraphs");
+
+                    for (int i = 0; i < paragraphs.Count; i++)
+                    {
+                        Para paragraph = paragraphs[i];
+                        Console.WriteLine((i + 1) + ". [" + (paragraph.Alignment == null ? "no jc" : paragraph.Alignment.ToString()) + "] "
+                            + Quote(string.Concat(paragraph.Runs.Select(r => r.Text))));
+
+                        foreach (TextRun run in paragraph.Runs)
+                            Console.WriteLine("     " + Quote(run.Text) + Describe(run));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                return Fail(path + ": " + ex.Message);
+            }
+
+            return 0;
+        }
+
+        private static string Describe(TextRun run)
+        {
+            string text = string.Empty;
+
+            if (run.Bold != null)
+                text += run.Bold.Value ? " bold" : " bold off";
+
+            if (run.Italic != null)
+                text += run.Italic.Value ? " italic" : " italic off";
+
+            if (run.Size != null)
+                text += " " + run.Size.Value.ToString(CultureInfo.InvariantCulture) + "pt";
+
+            return text;
+        }
+
+        private static string Quote(string text)
+        {
+            return "\"" + text.Replace("\t", "\\t").Replace("\n", "\\n") + "\"";
+        }
+
+        private static int Fail(string message)
+        {
+            Console.Error.WriteLine("word: " + message);
+            return 1;
+        }
+
+        #region Model
+
+        private sealed class Para
+        {
+            public ST_Jc? Alignment;
+            public readonly List<TextRun> Runs = new List<TextRun>();
+        }
+
+        private sealed class TextRun
+        {
+            public string Text = string.Empty;
+            public bool? Bold, Italic;
+            public double? Size;
+        }
+
+        #endregion // Model
+
+        #region Part manager
+
+        /// <summary>
+        /// word/document.xml, read only: paragraphs with their jc, runs with their text, b, i and sz.
+        /// </summary>
+        private sealed class DocumentManager : XmlPartManagerBase
+        {
+            public DocumentManager()
+            {
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.document, pm =>
+                {
+                    WordProcessingMLMain.ReadDocumentElement(pm, out _);
+                    pm.ContextStack.Push(pm.LoadedData = new List<Para>());
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.body, pm => WordProcessingMLMain.ReadBodyElement(pm));
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.tbl, pm => WordProcessingMLMain.ReadTblElement(pm));
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.tr, pm => WordProcessingMLMain.ReadTrElement(pm, out _, out _, out _, out _));
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.tc, pm => WordProcessingMLMain.ReadTcElement(pm, out _));
+
+                foreach (string container in RunContainers)
+                    this.RegisterOnElementLoadedCallback(WordProcessingMLMain.NamespaceStrict + "/" + container, pm => { });
+
+                this.RegisterOnElementLoadedCallback(Paragraph, pm =>
+                {
+                    Para paragraph = new Para();
+                    pm.ContextStack.Get<List<Para>>().Add(paragraph);
+                    pm.ContextStack.Push(paragraph);
+                });
+                this.RegisterOnElementLoadedCallback(ParagraphProperties, pm => { });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.jc, pm =>
+                {
+                    ST_Jc value;
+                    WordProcessingMLMain.ReadJcElement(pm, out value);
+                    pm.ContextStack.Get<Para>().Alignment = value;
+                });
+                this.RegisterOnElementLoadedCallback(RunElement, pm =>
+                {
+                    TextRun run = new TextRun();
+                    pm.ContextStack.Get<Para>().Runs.Add(run);
+                    pm.ContextStack.Push(run);
+                });
+
+                // The run properties of a paragraph mark (pPr/rPr) are skipped.
+                this.RegisterOnElementLoadedCallback(RunProperties, pm =>
+                {
+                    if (pm.ContextStack.Current is TextRun == false)
+                        pm.ContextStack.Push(IgnoreChildrenMarker.Instance);
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.b, pm =>
+                {
+                    bool value;
+                    WordProcessingMLMain.ReadBElement(pm, out value);
+                    pm.ContextStack.Get<TextRun>().Bold = value;
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.i, pm =>
+                {
+                    bool value;
+                    WordProcessingMLMain.ReadIElement(pm, out value);
+                    pm.ContextStack.Get<TextRun>().Italic = value;
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.sz, pm =>
+                {
+                    ST_HpsMeasure value;
+                    WordProcessingMLMain.ReadSzElement(pm, out value);
+                    pm.ContextStack.Get<TextRun>().Size = value.GetTwips() / 20;
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.t, pm =>
+                {
+                    string text;
+                    WordProcessingMLMain.ReadTElement(pm, out text);
+                    pm.ContextStack.Get<TextRun>().Text += text;
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.tab, pm =>
+                {
+                    WordProcessingMLMain.ReadTabElement(pm);
+                    pm.ContextStack.Get<TextRun>().Text += "\t";
+                });
+                this.RegisterOnElementLoadedCallback(WordProcessingMLMain.br, pm =>
+                {
+                    WordProcessingMLMain.ReadBrElement(pm, out _, out _);
+                    pm.ContextStack.Get<TextRun>().Text += "\n";
+                });
+            }
+
+            public override string ContentType { get { return "application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml"; } }
+            public override bool IsNumbered { get { return false; } }
+            public override string GetPartName(OfficeApplication application) { return "/word/document.xml"; }
+
+            public override string GetRelationshipType(ST_ConformanceClass conformance)
+            {
+                return conformance == ST_ConformanceClass.strict
+                    ? OfficeDocumentManager.OfficeDocumentRelationshipTypeStrict
+                    : OfficeDocumentManager.OfficeDocumentRelationshipTypeTransitional;
+            }
+
+            protected override WorkItem SaveCore(object context)
+            {
+                throw new NotSupportedException("The word mode only reads documents.");
+            }
+        }
+
+        #endregion // Part manager
+    }
+}
