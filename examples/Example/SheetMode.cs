@@ -33,8 +33,8 @@ namespace Example
                 return Fail("usage: sheet FILE.xlsx");
 
             string path = args[1];
-            string copyPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), Path.GetFileNameWithoutExtension(path) + "-copy.xlsx");
-            List<string> lines;
+            string copyPath = Path.ChangeExtension(path, null) + "-copy.xlsx";
+            FirstSheet original, copy;
             string error;
 
             try
@@ -44,32 +44,24 @@ namespace Example
                     if (source == null)
                         return Fail(error);
 
-                    Uri workbookUri, sheetUri;
-                    string sheetName, relationshipId;
-                    Sheet sheet;
-                    lines = ReadFirstSheet(source, out workbookUri, out sheetUri, out sheetName, out relationshipId, out sheet);
-                    if (lines == null)
+                    if ((original = Read(source)) == null)
                         return Fail(path + ": not a workbook with a worksheet");
 
-                    Console.WriteLine("Sheet '" + sheetName + "' (" + sheetUri + ", " + source.Conformance + ")");
-                    lines.ForEach(Console.WriteLine);
-                    WriteCopy(source, workbookUri, sheetUri, relationshipId, sheet, copyPath);
+                    Console.WriteLine("Sheet '" + original.Name + "' (" + original.SheetUri + ", " + source.Conformance + ")");
+                    original.Lines.ForEach(Console.WriteLine);
+                    WriteCopy(source, original, copyPath);
                 }
 
-                using (OfficeDocumentManager copy = OfficePackage.Open(copyPath, out error))
-                {
-                    Uri workbookUri, sheetUri;
-                    string sheetName, relationshipId;
-                    Sheet sheet;
-                    List<string> copyLines = copy == null ? null : ReadFirstSheet(copy, out workbookUri, out sheetUri, out sheetName, out relationshipId, out sheet);
-                    if (copyLines == null || copyLines.SequenceEqual(lines) == false)
-                        return Fail(copyPath + ": the copy does not read back the same");
-                }
+                using (OfficeDocumentManager documentManager = OfficePackage.Open(copyPath, out error))
+                    copy = documentManager == null ? null : Read(documentManager);
             }
             catch (Exception ex)
             {
                 return Fail(path + ": " + ex.Message);
             }
+
+            if (copy == null || copy.Lines.SequenceEqual(original.Lines) == false)
+                return Fail(copyPath + ": the copy does not read back the same");
 
             Console.WriteLine("Wrote " + copyPath + ": it reads back the same");
             return 0;
@@ -77,36 +69,34 @@ namespace Example
 
         #region Read, print and copy
 
-        // Reads the workbook's first sheet and returns the lines that describe it, or null when there is none.
-        private static List<string> ReadFirstSheet(OfficeDocumentManager documentManager, out Uri workbookUri, out Uri sheetUri,
-            out string sheetName, out string relationshipId, out Sheet sheet)
+        // Reads the workbook's first sheet and the lines that describe it; null when there is none.
+        private static FirstSheet Read(OfficeDocumentManager documentManager)
         {
-            workbookUri = sheetUri = null;
-            sheetName = relationshipId = null;
-            sheet = null;
-
+            Package package = documentManager.Package;
             WorkbookManager workbookManager = new WorkbookManager();
-            workbookUri = GetTarget(documentManager.Package.GetRelationshipsByType(workbookManager.GetRelationshipType(documentManager.Conformance)), new Uri("/", UriKind.Relative));
-            string[] firstSheet = workbookUri == null ? null : (string[])documentManager.LoadPart(workbookManager, workbookUri);
-            if (firstSheet == null)
+            FirstSheet first = new FirstSheet();
+
+            first.WorkbookUri = GetTarget(package.GetRelationshipsByType(workbookManager.GetRelationshipType(documentManager.Conformance)), new Uri("/", UriKind.Relative));
+            string[] nameAndId = first.WorkbookUri == null ? null : (string[])documentManager.LoadPart(workbookManager, first.WorkbookUri);
+            if (nameAndId == null)
                 return null;
 
-            sheetName = firstSheet[0];
-            string id = relationshipId = firstSheet[1];
-            PackagePart workbookPart = documentManager.Package.GetPart(workbookUri);
-            sheetUri = GetTarget(workbookPart.GetRelationships().Where(r => r.Id == id), workbookUri);
-            sheet = sheetUri == null ? null : (Sheet)documentManager.LoadPart(new SheetManager(), sheetUri);
-            if (sheet == null)
+            first.Name = nameAndId[0];
+            first.RelationshipId = nameAndId[1];
+            PackagePart workbookPart = package.GetPart(first.WorkbookUri);
+            first.SheetUri = GetTarget(workbookPart.GetRelationships().Where(r => r.Id == nameAndId[1]), first.WorkbookUri);
+            first.Sheet = first.SheetUri == null ? null : (Sheet)documentManager.LoadPart(new SheetManager(), first.SheetUri);
+            if (first.Sheet == null)
                 return null;
 
-            Uri stringsUri = GetTarget(workbookPart.GetRelationshipsByType(SharedStringsManager.GetType(documentManager.Conformance)), workbookUri);
-            List<StringBuilder> strings = (stringsUri == null ? null : (List<StringBuilder>)documentManager.LoadPart(new SharedStringsManager(), stringsUri)) ?? new List<StringBuilder>();
+            SharedStringsManager stringsManager = new SharedStringsManager();
+            Uri stringsUri = GetTarget(workbookPart.GetRelationshipsByType(stringsManager.GetRelationshipType(documentManager.Conformance)), first.WorkbookUri);
+            List<StringBuilder> strings = (stringsUri == null ? null : (List<StringBuilder>)documentManager.LoadPart(stringsManager, stringsUri)) ?? new List<StringBuilder>();
 
-            List<string> lines = new List<string>();
-            lines.Add("Dimension: " + (sheet.Dimension ?? "(none)"));
-            lines.Add("Merged:    " + (sheet.MergedCells.Count == 0 ? "(none)" : string.Join(", ", sheet.MergedCells)));
+            first.Lines.Add("Dimension: " + (first.Sheet.Dimension ?? "(none)"));
+            first.Lines.Add("Merged:    " + (first.Sheet.MergedCells.Count == 0 ? "(none)" : string.Join(", ", first.Sheet.MergedCells)));
 
-            foreach (Cell cell in sheet.Rows.SelectMany(r => r.Cells).Where(c => c.Value != null || c.Formula != null || c.InlineText != null))
+            foreach (Cell cell in first.Sheet.Rows.SelectMany(r => r.Cells).Where(c => c.Value != null || c.Formula != null || c.InlineText != null))
             {
                 string value;
                 int index;
@@ -122,10 +112,10 @@ namespace Example
                 if (cell.Formula != null)
                     value += "  =" + (cell.Formula.Length == 0 && cell.SharedIndex != null ? "(shared formula " + cell.SharedIndex + ")" : cell.Formula);
 
-                lines.Add("  " + cell.Reference.PadRight(6) + value);
+                first.Lines.Add("  " + (cell.Reference ?? "?").PadRight(6) + value);
             }
 
-            return lines;
+            return first;
         }
 
         private static Uri GetTarget(IEnumerable<PackageRelationship> relationships, Uri sourceUri)
@@ -134,13 +124,13 @@ namespace Example
             return relationship == null ? null : PackUriHelper.ResolvePartUri(sourceUri, relationship.TargetUri);
         }
 
-        // Copies every part and relationship of the source but the sheet, which is written with SheetManager.
-        private static void WriteCopy(OfficeDocumentManager source, Uri workbookUri, Uri sheetUri, string relationshipId, Sheet sheet, string copyPath)
+        // Copies every part and relationship of the source but the sheet, which SheetManager writes.
+        private static void WriteCopy(OfficeDocumentManager source, FirstSheet first, string copyPath)
         {
             using (FileStream stream = new FileStream(copyPath, FileMode.Create, FileAccess.ReadWrite))
             using (OfficeDocumentManager copy = OfficeDocumentManager.Create(stream, OfficeApplication.Excel, source.Conformance))
             {
-                List<PackagePart> parts = source.Package.GetParts().Where(p => p.Uri != sheetUri && PackUriHelper.IsRelationshipPartUri(p.Uri) == false).ToList();
+                List<PackagePart> parts = source.Package.GetParts().Where(p => p.Uri != first.SheetUri && PackUriHelper.IsRelationshipPartUri(p.Uri) == false).ToList();
 
                 foreach (PackagePart part in parts)
                 {
@@ -154,12 +144,12 @@ namespace Example
 
                 foreach (PackagePart part in parts)
                 {
-                    foreach (PackageRelationship r in part.GetRelationships().Where(r => part.Uri != workbookUri || r.Id != relationshipId))
+                    foreach (PackageRelationship r in part.GetRelationships().Where(r => part.Uri != first.WorkbookUri || r.Id != first.RelationshipId))
                         copy.Package.GetPart(part.Uri).CreateRelationship(r.TargetUri, r.TargetMode, r.RelationshipType, r.Id);
                 }
 
-                PackagePart newSheet = copy.Package.GetPart(copy.SavePart(new SheetManager(), sheet, workbookUri, relationshipId));
-                foreach (PackageRelationship r in source.Package.GetPart(sheetUri).GetRelationships())
+                PackagePart newSheet = copy.Package.GetPart(copy.SavePart(new SheetManager(), first.Sheet, first.WorkbookUri, first.RelationshipId));
+                foreach (PackageRelationship r in source.Package.GetPart(first.SheetUri).GetRelationships())
                     newSheet.CreateRelationship(r.TargetUri, r.TargetMode, r.RelationshipType, r.Id);
             }
         }
@@ -174,14 +164,21 @@ namespace Example
 
         #region Model
 
+        private sealed class FirstSheet
+        {
+            public Uri WorkbookUri, SheetUri;
+            public string Name, RelationshipId;
+            public Sheet Sheet;
+            public readonly List<string> Lines = new List<string>();
+        }
+
         private sealed class Sheet
         {
             public string Dimension;
             public readonly List<string> MergedCells = new List<string>();
             public readonly List<Row> Rows = new List<Row>();
 
-            // The worksheet's children in order: the strict name of an element the mode writes itself, or the
-            // reader's cache of any other element.
+            // The worksheet's children in order: the strict name of an element read above, or the cache of another.
             public readonly List<object> Children = new List<object>();
         }
 
@@ -216,12 +213,8 @@ namespace Example
             public SheetManager()
             {
                 this.RegisterOnElementLoadedCallback(WorksheetElement, pm => pm.ContextStack.Push(pm.LoadedData = new Sheet()));
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.dimension, pm => SpreadsheetMLMain.ReadDimensionElement(pm, out Known(pm, SpreadsheetMLMain.dimension).Dimension));
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sheetData, pm =>
-                {
-                    SpreadsheetMLMain.ReadSheetDataElement(pm);
-                    Known(pm, SpreadsheetMLMain.sheetData);
-                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.dimension, pm => SpreadsheetMLMain.ReadDimensionElement(pm, out Known(pm).Dimension));
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sheetData, pm => { SpreadsheetMLMain.ReadSheetDataElement(pm); Known(pm); });
                 this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.row, pm =>
                 {
                     Row row = new Row();
@@ -232,6 +225,7 @@ namespace Example
                 });
                 this.RegisterOnElementLoadedCallback(CellElement, pm =>
                 {
+                    // The cell's attributes are unqualified: r (reference), s (style index) and t (type).
                     Cell cell = new Cell();
                     foreach (AttributeValue attribute in pm.XmlReadManager.CurrentElementAttributes)
                     {
@@ -253,32 +247,14 @@ namespace Example
                     SpreadsheetMLMain.ReadFElement(pm, out cell.FormulaType, out _, out cell.FormulaRange, out _, out _, out _, out _, out _, out _,
                         out _, out cell.SharedIndex, out _, out cell.Formula);
                 });
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain._is, pm =>
-                {
-                    SpreadsheetMLMain.ReadIsElement(pm);
-                    pm.ContextStack.Get<Cell>().InlineText = string.Empty;
-                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain._is, pm => { SpreadsheetMLMain.ReadIsElement(pm); pm.ContextStack.Get<Cell>().InlineText = string.Empty; });
                 this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.r, pm => SpreadsheetMLMain.ReadRElement(pm));
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.t, pm =>
-                {
-                    string text;
-                    SpreadsheetMLMain.ReadTElement(pm, out text);
-                    pm.ContextStack.Get<Cell>().InlineText += text;
-                });
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.mergeCells, pm =>
-                {
-                    SpreadsheetMLMain.ReadMergeCellsElement(pm, out _);
-                    Known(pm, SpreadsheetMLMain.mergeCells);
-                });
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.mergeCell, pm =>
-                {
-                    string reference;
-                    SpreadsheetMLMain.ReadMergeCellElement(pm, out reference);
-                    pm.ContextStack.Get<Sheet>().MergedCells.Add(reference);
-                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.t, pm => { string text; SpreadsheetMLMain.ReadTElement(pm, out text); pm.ContextStack.Get<Cell>().InlineText += text; });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.mergeCells, pm => { SpreadsheetMLMain.ReadMergeCellsElement(pm, out _); Known(pm); });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.mergeCell, pm => { string reference; SpreadsheetMLMain.ReadMergeCellElement(pm, out reference); pm.ContextStack.Get<Sheet>().MergedCells.Add(reference); });
             }
 
-            // Children of the worksheet that the mode does not read are cached, to be written back.
+            // The worksheet's other children are cached where they stand, to be written back.
             public override UnknownElementAction GetUnknownElementAction(string strictElementName)
             {
                 return this.ContextStack.Current is Sheet ? UnknownElementAction.CacheStructure : base.GetUnknownElementAction(strictElementName);
@@ -289,10 +265,11 @@ namespace Example
                 this.ContextStack.Get<Sheet>().Children.Add(unknownElement);
             }
 
-            private static Sheet Known(XmlPartManagerBase pm, string strictElementName)
+            // Notes the place of the element being read among the worksheet's children.
+            private static Sheet Known(XmlPartManagerBase pm)
             {
                 Sheet sheet = pm.ContextStack.Get<Sheet>();
-                sheet.Children.Add(strictElementName);
+                sheet.Children.Add(pm.XmlReadManager.CurrentElementName.GetStrictQualifiedName(pm.DocumentManager));
                 return sheet;
             }
 
@@ -320,8 +297,7 @@ namespace Example
 
                         case SpreadsheetMLMain.sheetData:
                             SpreadsheetMLMain.WriteSheetDataElement(this);
-                            foreach (Row row in sheet.Rows)
-                                this.WriteRow(row);
+                            sheet.Rows.ForEach(this.WriteRow);
                             break;
 
                         case SpreadsheetMLMain.mergeCells:
@@ -413,31 +389,16 @@ namespace Example
         {
             public SharedStringsManager()
             {
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sst, pm =>
-                {
-                    SpreadsheetMLMain.ReadSstElement(pm, out _, out _);
-                    pm.ContextStack.Push(pm.LoadedData = new List<StringBuilder>());
-                });
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.si, pm =>
-                {
-                    SpreadsheetMLMain.ReadSiElement(pm);
-                    pm.ContextStack.Get<List<StringBuilder>>().Add(new StringBuilder());
-                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.sst, pm => { SpreadsheetMLMain.ReadSstElement(pm, out _, out _); pm.ContextStack.Push(pm.LoadedData = new List<StringBuilder>()); });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.si, pm => { SpreadsheetMLMain.ReadSiElement(pm); pm.ContextStack.Get<List<StringBuilder>>().Add(new StringBuilder()); });
                 this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.r, pm => SpreadsheetMLMain.ReadRElement(pm));
-                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.t, pm =>
-                {
-                    string text;
-                    SpreadsheetMLMain.ReadTElement(pm, out text);
-                    pm.ContextStack.Get<List<StringBuilder>>().Last().Append(text);
-                });
+                this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.t, pm => { string text; SpreadsheetMLMain.ReadTElement(pm, out text); pm.ContextStack.Get<List<StringBuilder>>().Last().Append(text); });
             }
 
             public override string ContentType { get { return "application/vnd.openxmlformats-officedocument.spreadsheetml.sharedStrings+xml"; } }
             public override bool IsNumbered { get { return false; } }
             public override string GetPartName(OfficeApplication application) { return "/xl/sharedStrings.xml"; }
-            public override string GetRelationshipType(ST_ConformanceClass conformance) { return GetType(conformance); }
-
-            public static string GetType(ST_ConformanceClass conformance)
+            public override string GetRelationshipType(ST_ConformanceClass conformance)
             {
                 return conformance == ST_ConformanceClass.strict
                     ? "http://purl.oclc.org/ooxml/officeDocument/relationships/sharedStrings"
