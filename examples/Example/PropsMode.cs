@@ -323,8 +323,8 @@ namespace Example
             public override string GetRelationshipType(ST_ConformanceClass conformance)
             {
                 return conformance == ST_ConformanceClass.strict
-                    ? OfficeDocumentManager.OfficeDocumentRelationshipTypeStrict
-                    : OfficeDocumentManager.OfficeDocumentRelationshipTypeTransitional;
+                    ? WorkbookPartManagerBase.RelationshipTypeValueStrict
+                    : WorkbookPartManagerBase.RelationshipTypeValueTransitional;
             }
 
             protected override WorkItem SaveCore(object context)

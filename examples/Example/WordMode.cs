@@ -6,6 +6,7 @@ using Infragistics.Documents.OfficeOpenXml.Core;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
 using Infragistics.Documents.OfficeOpenXml.Word;
 using Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions;
+using Infragistics.Documents.OfficeOpenXml.Excel.PartManagers;
 
 namespace Example
 {
@@ -206,8 +207,8 @@ namespace Example
             public override string GetRelationshipType(ST_ConformanceClass conformance)
             {
                 return conformance == ST_ConformanceClass.strict
-                    ? OfficeDocumentManager.OfficeDocumentRelationshipTypeStrict
-                    : OfficeDocumentManager.OfficeDocumentRelationshipTypeTransitional;
+                    ? WorkbookPartManagerBase.RelationshipTypeValueStrict
+                    : WorkbookPartManagerBase.RelationshipTypeValueTransitional;
             }
 
             protected override WorkItem SaveCore(object context)

@@ -8,6 +8,7 @@ using System.Xml;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
 using Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions;
+using Infragistics.Documents.OfficeOpenXml.Excel.PartManagers;
 
 namespace Infragistics.Documents.OfficeOpenXml.Core
 {
@@ -24,17 +25,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
     internal sealed class OfficeDocumentManager : IDisposable
     {
         #region Constants
-
-        /// <summary>
-        /// The type of the package relationship that targets the main part (workbook or document) in a transitional
-        /// document.
-        /// </summary>
-        public const string OfficeDocumentRelationshipTypeTransitional = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument";
-
-        /// <summary>
-        /// The type of the package relationship that targets the main part in a strict document.
-        /// </summary>
-        public const string OfficeDocumentRelationshipTypeStrict = "http://purl.oclc.org/ooxml/officeDocument/relationships/officeDocument";
 
         private const string StrictNamespaceStart = "http://purl.oclc.org/ooxml/";
 
@@ -276,9 +266,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 
             try
             {
+                // The officeDocument relationship targets the main part of a document as it does a workbook.
                 PackageRelationship relationship =
-                    package.GetRelationshipsByType(OfficeDocumentRelationshipTypeTransitional).FirstOrDefault() ??
-                    package.GetRelationshipsByType(OfficeDocumentRelationshipTypeStrict).FirstOrDefault();
+                    package.GetRelationshipsByType(WorkbookPartManagerBase.RelationshipTypeValueTransitional).FirstOrDefault() ??
+                    package.GetRelationshipsByType(WorkbookPartManagerBase.RelationshipTypeValueStrict).FirstOrDefault();
 
                 if (relationship == null)
                     throw new FileFormatException("The package has no office document part.");
