@@ -292,23 +292,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
             _reader.Read();
         }
 
-        // Positioned on the start tag of an element without callbacks: skips it, caches it or hands its XML over.
+        // Positioned on the start tag of an element without callbacks: skips it or caches it.
         private void LoadUnknownElement(QualifiedNameInfo name, string strictName)
         {
-            switch (_partManager.GetUnknownElementAction(strictName))
-            {
-                case UnknownElementAction.CacheStructure:
-                    _partManager.OnUnknownStructureElementAndChildrenLoaded(this.ReadUnknownElementCache(name));
-                    break;
-
-                case UnknownElementAction.CacheRawXml:
-                    _partManager.OnUnknownXmlLoaded(strictName, _reader.ReadOuterXml());
-                    break;
-
-                default:
-                    _reader.Skip();
-                    break;
-            }
+            if (_partManager.GetUnknownElementAction(strictName) == UnknownElementAction.CacheStructure)
+                _partManager.OnUnknownStructureElementAndChildrenLoaded(this.ReadUnknownElementCache(name));
+            else
+                _reader.Skip();
         }
 
         // Positioned on an element start tag: builds the cache of the element and its descendants and leaves the
