@@ -26,8 +26,7 @@ namespace Example
 
             try
             {
-                using (FileStream stream = File.OpenRead(args[1]))
-                using (OfficeDocumentManager document = OfficeDocumentManager.Open(stream))
+                using (OfficeDocumentManager document = OfficePackage.Open(args[1]))
                 {
                     PackagePart part = document.Package.GetParts()
                         .Where(p => p.ContentType == DrawingContentType && p.Uri.OriginalString.StartsWith("/xl/drawings/", StringComparison.Ordinal))

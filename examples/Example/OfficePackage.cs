@@ -5,24 +5,20 @@ using Infragistics.Documents.OfficeOpenXml.Core;
 namespace Example
 {
     /// <summary>
-    /// Opens the .xlsx and .docx packages that the props, sheet and word modes read.
+    /// Opens the .xlsx and .docx packages that the props, sheet, word and drawing modes read.
     /// </summary>
     internal static class OfficePackage
     {
         /// <summary>
-        /// Opens the package at <paramref name="path"/> for reading; returns null and a one-line reason when the file
-        /// is missing or is not an Office Open XML package. The file is read into memory, so it stays free while the
-        /// package is open.
+        /// Opens the package at <paramref name="path"/> for reading. The file is read into memory, so it stays free
+        /// while the package is open.
         /// </summary>
-        public static OfficeDocumentManager Open(string path, out string error)
+        /// <exception cref="FileNotFoundException">There is no such file.</exception>
+        /// <exception cref="InvalidDataException">The file is not an Office Open XML package.</exception>
+        public static OfficeDocumentManager Open(string path)
         {
-            error = null;
-
             if (File.Exists(path) == false)
-            {
-                error = path + ": no such file";
-                return null;
-            }
+                throw new FileNotFoundException("no such file");
 
             try
             {
@@ -30,8 +26,7 @@ namespace Example
             }
             catch (Exception ex)
             {
-                error = path + ": not an Office Open XML package (" + ex.Message + ")";
-                return null;
+                throw new InvalidDataException("not an Office Open XML package (" + ex.Message + ")");
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Example
         private static int Main(string[] args)
         {
             if (args.Length < 2)
-                return Fail(Usage);
+                return Fail("error", Usage);
 
             try
             {
@@ -40,13 +40,23 @@ namespace Example
                         return DrawingMode.Run(args);
 
                     default:
-                        return Fail(Usage);
+                        return Fail("error", Usage);
                 }
             }
             catch (Exception ex)
             {
-                return Fail(ex.Message);
+                // Bad input in any mode: one line, "MODE: FILE: what went wrong".
+                return Fail(args[0], args[1] + ": " + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Prints a one-line error and returns the exit code of a failed mode.
+        /// </summary>
+        public static int Fail(string mode, string message)
+        {
+            Console.Error.WriteLine(mode + ": " + message);
+            return 1;
         }
 
         /// <summary>
@@ -59,16 +69,10 @@ namespace Example
                 sheet = StyleSheetParser.ParseCSSStyleSheet(new ParseContext { FilePath = Path.GetFullPath(path) }, stream);
 
             if (sheet == null)
-                return Fail(path + ": not a style sheet");
+                throw new InvalidDataException("not a style sheet");
 
             sheet.Serialize(new SerializationContext(Console.Out));
             return 0;
-        }
-
-        private static int Fail(string message)
-        {
-            Console.Error.WriteLine("error: " + message);
-            return 1;
         }
     }
 }

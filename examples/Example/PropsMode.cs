@@ -4,7 +4,6 @@ using System.IO;
 using Infragistics.Documents.OfficeOpenXml.Core;
 using Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
-using Infragistics.Documents.OfficeOpenXml.Excel.PartManagers;
 
 namespace Example
 {
@@ -21,71 +20,31 @@ namespace Example
     internal static class PropsMode
     {
         private const string ApplicationName = "Documents.Core Example";
-        private const string SmlStrict = "http://purl.oclc.org/ooxml/spreadsheetml/main/";
-        private const string WmlStrict = "http://purl.oclc.org/ooxml/wordprocessingml/main/";
 
         /// <summary>
-        /// Runs the mode on the arguments that follow "props" (a leading "props" is skipped).
+        /// Runs the mode on its arguments: <c>props FILE [--title T] [--creator C]</c>.
         /// </summary>
-        /// <returns>0, or 1 after a one-line error.</returns>
         public static int Run(string[] args)
         {
-            if (args.Length > 0 && args[0] == "props")
-                args = args[1..];
-
+            string path = args[1];
             string title = null;
             string creator = null;
-            string path = null;
 
-            for (int i = 0; i < args.Length; i++)
+            for (int i = 2; i < args.Length; i += 2)
             {
-                if ((args[i] == "--title" || args[i] == "--creator") && i + 1 < args.Length)
-                {
-                    if (args[i] == "--title")
-                        title = args[++i];
-                    else
-                        creator = args[++i];
-                }
-                else if (path == null && args[i].StartsWith("--", StringComparison.Ordinal) == false)
-                {
-                    path = args[i];
-                }
+                if (i + 1 == args.Length || (args[i] != "--title" && args[i] != "--creator"))
+                    return Program.Fail("props", "usage: props FILE.xlsx|FILE.docx [--title T] [--creator C]");
+
+                if (args[i] == "--title")
+                    title = args[i + 1];
                 else
-                {
-                    return Fail("usage: props FILE.xlsx|FILE.docx [--title T] [--creator C]");
-                }
+                    creator = args[i + 1];
             }
 
-            if (path == null)
-                return Fail("usage: props FILE.xlsx|FILE.docx [--title T] [--creator C]");
+            if (title != null || creator != null)
+                Write(path, title, creator);
 
-            try
-            {
-                if (title != null || creator != null)
-                {
-                    int result = Write(path, title, creator);
-                    if (result != 0)
-                        return result;
-                }
-
-                return Read(path);
-            }
-            catch (Exception ex)
-            {
-                return Fail(path + ": " + ex.Message);
-            }
-        }
-
-        #region Read and write
-
-        private static int Read(string path)
-        {
-            string error;
-            OfficeDocumentManager documentManager = OfficePackage.Open(path, out error);
-            if (documentManager == null)
-                return Fail(error);
-
-            using (documentManager)
+            using (OfficeDocumentManager documentManager = OfficePackage.Open(path))
             {
                 Properties properties = (Properties)documentManager.LoadPart(new CorePropertiesPartManager()) ?? new Properties();
                 documentManager.LoadPart(new ExtendedPropertiesPartManager { Properties = properties });
@@ -101,14 +60,17 @@ namespace Example
             return 0;
         }
 
-        private static int Write(string path, string title, string creator)
+        #region Write and show
+
+        // Writes a new workbook of one empty sheet, or a document of one empty paragraph, with the properties.
+        private static void Write(string path, string title, string creator)
         {
             OfficeApplication application;
             switch (Path.GetExtension(path).ToLowerInvariant())
             {
                 case ".xlsx": application = OfficeApplication.Excel; break;
                 case ".docx": application = OfficeApplication.Word; break;
-                default: return Fail(path + ": the new file must be an .xlsx or a .docx");
+                default: throw new InvalidDataException("the new file must be an .xlsx or a .docx");
             }
 
             DateTime now = DateTime.UtcNow;
@@ -126,12 +88,12 @@ namespace Example
             {
                 if (application == OfficeApplication.Excel)
                 {
-                    Uri workbook = documentManager.SavePart(new WorkbookManager(), null);
-                    documentManager.SavePart(new SheetManager(), null, workbook, WorkbookManager.SheetRelationshipId);
+                    Uri workbook = documentManager.SavePart(new SheetMode.WorkbookManager(), null);
+                    documentManager.SavePart(new SheetMode.SheetManager(), null, workbook, SheetMode.WorkbookManager.SheetRelationshipId);
                 }
                 else
                 {
-                    documentManager.SavePart(new DocumentManager(), null);
+                    documentManager.SavePart(new WordMode.DocumentManager(), null);
                 }
 
                 documentManager.SavePart(new CorePropertiesPartManager(), properties);
@@ -139,13 +101,6 @@ namespace Example
             }
 
             Console.WriteLine("Wrote " + path);
-            return 0;
-        }
-
-        private static int Fail(string message)
-        {
-            Console.Error.WriteLine("props: " + message);
-            return 1;
         }
 
         private static string Show(string value)
@@ -153,12 +108,12 @@ namespace Example
             return string.IsNullOrEmpty(value) ? "(none)" : value;
         }
 
-        private static string Show(DateTime? value)
+        private static string Show(DateTime value)
         {
-            return value == null ? "(none)" : value.Value.ToString("yyyy-MM-dd HH:mm:ss 'UTC'", CultureInfo.InvariantCulture);
+            return value == default(DateTime) ? "(none)" : value.ToString("yyyy-MM-dd HH:mm:ss 'UTC'", CultureInfo.InvariantCulture);
         }
 
-        #endregion // Read and write
+        #endregion // Write and show
 
         #region Properties
 
@@ -166,8 +121,7 @@ namespace Example
         {
             public string Title;
             public string Creator;
-            public DateTime? Created;
-            public DateTime? Modified;
+            public DateTime Created, Modified;
             public string Application;
         }
 
@@ -185,18 +139,8 @@ namespace Example
                 this.RegisterOnElementLoadedCallback(CoreProperties.coreProperties, pm => pm.ContextStack.Push(pm.LoadedData = new Properties()));
                 this.RegisterOnElementLoadedCallback(DcElements.title, pm => DcElements.ReadTitleElement(pm, out pm.ContextStack.Get<Properties>().Title));
                 this.RegisterOnElementLoadedCallback(DcElements.creator, pm => DcElements.ReadCreatorElement(pm, out pm.ContextStack.Get<Properties>().Creator));
-                this.RegisterOnElementLoadedCallback(DcTerms.created, pm =>
-                {
-                    DateTime value;
-                    DcTerms.ReadCreatedElement(pm, out value);
-                    pm.ContextStack.Get<Properties>().Created = value;
-                });
-                this.RegisterOnElementLoadedCallback(DcTerms.modified, pm =>
-                {
-                    DateTime value;
-                    DcTerms.ReadModifiedElement(pm, out value);
-                    pm.ContextStack.Get<Properties>().Modified = value;
-                });
+                this.RegisterOnElementLoadedCallback(DcTerms.created, pm => DcTerms.ReadCreatedElement(pm, out pm.ContextStack.Get<Properties>().Created));
+                this.RegisterOnElementLoadedCallback(DcTerms.modified, pm => DcTerms.ReadModifiedElement(pm, out pm.ContextStack.Get<Properties>().Modified));
             }
 
             public override string ContentType { get { return "application/vnd.openxmlformats-package.core-properties+xml"; } }
@@ -222,9 +166,9 @@ namespace Example
                     this.XmlWriteManager.WriteEndElement();
                 }
 
-                DcTerms.WriteCreatedElement(this, properties.Created.Value);
+                DcTerms.WriteCreatedElement(this, properties.Created);
                 this.XmlWriteManager.WriteEndElement();
-                DcTerms.WriteModifiedElement(this, properties.Modified.Value);
+                DcTerms.WriteModifiedElement(this, properties.Modified);
                 this.XmlWriteManager.WriteEndElement();
 
                 this.XmlWriteManager.WriteEndElement();
@@ -262,81 +206,6 @@ namespace Example
                 OfficeDocumentExtendedProperties.WriteApplicationElement(this, ((Properties)context).Application);
                 this.XmlWriteManager.WriteEndElement();
                 this.XmlWriteManager.WriteEndElement();
-
-                return WorkItem.Completed;
-            }
-        }
-
-        /// <summary>
-        /// xl/workbook.xml with one sheet.
-        /// </summary>
-        private sealed class WorkbookManager : WorkbookPartManagerBase
-        {
-            public const string SheetRelationshipId = "rId1";
-
-            public override string ContentType { get { return WorkbookContentTypeValue; } }
-
-            protected override WorkItem SaveCore(object context)
-            {
-                XmlWriteManager writer = this.XmlWriteManager;
-
-                writer.WriteStartElement(SmlStrict + "workbook");
-                writer.WriteNamespaceDeclaration(OfficeDocumentRelationships.Instance);
-                writer.WriteStartElement(SmlStrict + "sheets");
-                writer.WriteStartElement(SmlStrict + "sheet");
-                writer.WriteAttribute("name", "Sheet1");
-                writer.WriteAttribute("sheetId", "1");
-                writer.WriteAttribute(OfficeDocumentRelationships.id, SheetRelationshipId);
-                writer.WriteEndElement();
-                writer.WriteEndElement();
-                writer.WriteEndElement();
-
-                return WorkItem.Completed;
-            }
-        }
-
-        /// <summary>
-        /// xl/worksheets/sheet1.xml, empty.
-        /// </summary>
-        private sealed class SheetManager : WorksheetPartManager
-        {
-            protected override WorkItem SaveCore(object context)
-            {
-                this.XmlWriteManager.WriteStartElement(SmlStrict + "worksheet");
-                this.XmlWriteManager.WriteStartElement(SmlStrict + "sheetData");
-                this.XmlWriteManager.WriteEndElement();
-                this.XmlWriteManager.WriteEndElement();
-
-                return WorkItem.Completed;
-            }
-        }
-
-        /// <summary>
-        /// word/document.xml with an empty paragraph.
-        /// </summary>
-        private sealed class DocumentManager : XmlPartManagerBase
-        {
-            public override string ContentType { get { return "application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml"; } }
-            public override bool IsNumbered { get { return false; } }
-            public override string GetPartName(OfficeApplication application) { return application == OfficeApplication.Word ? "/word/document.xml" : null; }
-
-            public override string GetRelationshipType(ST_ConformanceClass conformance)
-            {
-                return conformance == ST_ConformanceClass.strict
-                    ? WorkbookPartManagerBase.RelationshipTypeValueStrict
-                    : WorkbookPartManagerBase.RelationshipTypeValueTransitional;
-            }
-
-            protected override WorkItem SaveCore(object context)
-            {
-                XmlWriteManager writer = this.XmlWriteManager;
-
-                writer.WriteStartElement(WmlStrict + "document", "w");
-                writer.WriteStartElement(WmlStrict + "body", "w");
-                writer.WriteStartElement(WmlStrict + "p", "w");
-                writer.WriteEndElement();
-                writer.WriteEndElement();
-                writer.WriteEndElement();
 
                 return WorkItem.Completed;
             }

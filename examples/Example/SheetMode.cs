@@ -30,38 +30,26 @@ namespace Example
         public static int Run(string[] args)
         {
             if (args.Length != 2)
-                return Fail("usage: sheet FILE.xlsx");
+                return Program.Fail("sheet", "usage: sheet FILE.xlsx");
 
             string path = args[1];
             string copyPath = Path.ChangeExtension(path, null) + "-copy.xlsx";
             FirstSheet original, copy;
-            string error;
 
-            try
+            using (OfficeDocumentManager source = OfficePackage.Open(path))
             {
-                using (OfficeDocumentManager source = OfficePackage.Open(path, out error))
-                {
-                    if (source == null)
-                        return Fail(error);
+                original = Read(source) ?? throw new InvalidDataException("not a workbook with a worksheet");
 
-                    if ((original = Read(source)) == null)
-                        return Fail(path + ": not a workbook with a worksheet");
-
-                    Console.WriteLine("Sheet '" + original.Name + "' (" + original.SheetUri + ", " + source.Conformance + ")");
-                    original.Lines.ForEach(Console.WriteLine);
-                    WriteCopy(source, original, copyPath);
-                }
-
-                using (OfficeDocumentManager documentManager = OfficePackage.Open(copyPath, out error))
-                    copy = documentManager == null ? null : Read(documentManager);
+                Console.WriteLine("Sheet '" + original.Name + "' (" + original.SheetUri + ", " + source.Conformance + ")");
+                original.Lines.ForEach(Console.WriteLine);
+                WriteCopy(source, original, copyPath);
             }
-            catch (Exception ex)
-            {
-                return Fail(path + ": " + ex.Message);
-            }
+
+            using (OfficeDocumentManager documentManager = OfficePackage.Open(copyPath))
+                copy = Read(documentManager);
 
             if (copy == null || copy.Lines.SequenceEqual(original.Lines) == false)
-                return Fail(copyPath + ": the copy does not read back the same");
+                return Program.Fail("sheet", copyPath + ": the copy does not read back the same");
 
             Console.WriteLine("Wrote " + copyPath + ": it reads back the same");
             return 0;
@@ -154,12 +142,6 @@ namespace Example
             }
         }
 
-        private static int Fail(string message)
-        {
-            Console.Error.WriteLine("sheet: " + message);
-            return 1;
-        }
-
         #endregion // Read, print and copy
 
         #region Model
@@ -206,9 +188,9 @@ namespace Example
 
         /// <summary>
         /// xl/worksheets/sheetN.xml: the dimension, the rows with their cells, the merged cells, and the cache of
-        /// every other child of the worksheet, written back in the order read.
+        /// every other child of the worksheet, written back in the order read (without a sheet: an empty one).
         /// </summary>
-        private sealed class SheetManager : WorksheetPartManager
+        internal sealed class SheetManager : WorksheetPartManager
         {
             public SheetManager()
             {
@@ -275,7 +257,7 @@ namespace Example
 
             protected override WorkItem SaveCore(object context)
             {
-                Sheet sheet = (Sheet)context;
+                Sheet sheet = (Sheet)context ?? new Sheet { Children = { SpreadsheetMLMain.sheetData } };
                 XmlWriteManager writer = this.XmlWriteManager;
 
                 writer.WriteStartElement(WorksheetElement);
@@ -358,10 +340,12 @@ namespace Example
         }
 
         /// <summary>
-        /// xl/workbook.xml, read only: the name and relationship id of its first sheet.
+        /// xl/workbook.xml: reads the name and relationship id of its first sheet; writes a workbook of one sheet.
         /// </summary>
-        private sealed class WorkbookManager : WorkbookPartManagerBase
+        internal sealed class WorkbookManager : WorkbookPartManagerBase
         {
+            public const string SheetRelationshipId = "rId1";
+
             public WorkbookManager()
             {
                 this.RegisterOnElementLoadedCallback(SpreadsheetMLMain.workbook, pm => SpreadsheetMLMain.ReadWorkbookElement(pm, out _));
@@ -378,7 +362,14 @@ namespace Example
 
             protected override WorkItem SaveCore(object context)
             {
-                throw new NotSupportedException("The sheet mode copies the workbook part as it is.");
+                SpreadsheetMLMain.WriteWorkbookElement(this, this.DocumentManager.Conformance);
+                SpreadsheetMLMain.WriteSheetsElement(this);
+                SpreadsheetMLMain.WriteSheetElement(this, "Sheet1", 1, ST_SheetState.visible, SheetRelationshipId);
+                this.XmlWriteManager.WriteEndElement();
+                this.XmlWriteManager.WriteEndElement();
+                this.XmlWriteManager.WriteEndElement();
+
+                return WorkItem.Completed;
             }
         }
 

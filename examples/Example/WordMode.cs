@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Infragistics.Documents.OfficeOpenXml.Core;
 using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
@@ -31,41 +32,28 @@ namespace Example
         public static int Run(string[] args)
         {
             if (args.Length != 2)
-                return Fail("usage: word FILE.docx");
+                return Program.Fail("word", "usage: word FILE.docx");
 
-            string path = args[1];
-            string error;
-
-            try
+            using (OfficeDocumentManager documentManager = OfficePackage.Open(args[1]))
             {
-                using (OfficeDocumentManager documentManager = OfficePackage.Open(path, out error))
+                List<Para> paragraphs = documentManager.Application == OfficeApplication.Word
+                    ? (List<Para>)documentManager.LoadPart(new DocumentManager())
+                    : null;
+
+                if (paragraphs == null)
+                    throw new InvalidDataException("not a Word document");
+
+                Console.WriteLine("Document (" + documentManager.Conformance + "): " + paragraphs.Count + " paragraphs");
+
+                for (int i = 0; i < paragraphs.Count; i++)
                 {
-                    if (documentManager == null)
-                        return Fail(error);
+                    Para paragraph = paragraphs[i];
+                    Console.WriteLine((i + 1) + ". [" + (paragraph.Alignment == null ? "no jc" : paragraph.Alignment.ToString()) + "] "
+                        + Quote(string.Concat(paragraph.Runs.Select(r => r.Text))));
 
-                    List<Para> paragraphs = documentManager.Application == OfficeApplication.Word
-                        ? (List<Para>)documentManager.LoadPart(new DocumentManager())
-                        : null;
-
-                    if (paragraphs == null)
-                        return Fail(path + ": not a Word document");
-
-                    Console.WriteLine("Document (" + documentManager.Conformance + "): " + paragraphs.Count + " paragraphs");
-
-                    for (int i = 0; i < paragraphs.Count; i++)
-                    {
-                        Para paragraph = paragraphs[i];
-                        Console.WriteLine((i + 1) + ". [" + (paragraph.Alignment == null ? "no jc" : paragraph.Alignment.ToString()) + "] "
-                            + Quote(string.Concat(paragraph.Runs.Select(r => r.Text))));
-
-                        foreach (TextRun run in paragraph.Runs)
-                            Console.WriteLine("     " + Quote(run.Text) + Describe(run));
-                    }
+                    foreach (TextRun run in paragraph.Runs)
+                        Console.WriteLine("     " + Quote(run.Text) + Describe(run));
                 }
-            }
-            catch (Exception ex)
-            {
-                return Fail(path + ": " + ex.Message);
             }
 
             return 0;
@@ -92,12 +80,6 @@ namespace Example
             return "\"" + text.Replace("\t", "\\t").Replace("\n", "\\n") + "\"";
         }
 
-        private static int Fail(string message)
-        {
-            Console.Error.WriteLine("word: " + message);
-            return 1;
-        }
-
         #region Model
 
         private sealed class Para
@@ -118,9 +100,10 @@ namespace Example
         #region Part manager
 
         /// <summary>
-        /// word/document.xml, read only: paragraphs with their jc, runs with their text, b, i and sz.
+        /// word/document.xml: reads paragraphs with their jc, runs with their text, b, i and sz; writes a document of
+        /// one empty paragraph.
         /// </summary>
-        private sealed class DocumentManager : XmlPartManagerBase
+        internal sealed class DocumentManager : XmlPartManagerBase
         {
             public DocumentManager()
             {
@@ -213,7 +196,14 @@ namespace Example
 
             protected override WorkItem SaveCore(object context)
             {
-                throw new NotSupportedException("The word mode only reads documents.");
+                WordProcessingMLMain.WriteDocumentElement(this, this.DocumentManager.Conformance);
+                WordProcessingMLMain.WriteBodyElement(this);
+                this.XmlWriteManager.WriteStartElement(Paragraph);
+                this.XmlWriteManager.WriteEndElement();
+                this.XmlWriteManager.WriteEndElement();
+                this.XmlWriteManager.WriteEndElement();
+
+                return WorkItem.Completed;
             }
         }
 
