@@ -178,16 +178,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 
                 while (_reader.NodeType != XmlNodeType.EndElement && _reader.NodeType != XmlNodeType.Element)
                 {
-                    switch (_reader.NodeType)
-                    {
-                        case XmlNodeType.Text:
-                        case XmlNodeType.CDATA:
-                        case XmlNodeType.Whitespace:
-                        case XmlNodeType.SignificantWhitespace:
-                            text.Append(_reader.Value);
-                            break;
-                    }
-
+                    this.AppendText(text);
                     _reader.Read();
                 }
 
@@ -323,20 +314,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 
             while (_reader.NodeType != XmlNodeType.EndElement || _reader.Depth != depth)
             {
-                switch (_reader.NodeType)
+                if (_reader.NodeType == XmlNodeType.Element)
                 {
-                    case XmlNodeType.Element:
-                        children.Add(this.ReadUnknownElementCache(this.GetCurrentName()));
-                        continue;
-
-                    case XmlNodeType.Text:
-                    case XmlNodeType.CDATA:
-                    case XmlNodeType.Whitespace:
-                    case XmlNodeType.SignificantWhitespace:
-                        text.Append(_reader.Value);
-                        break;
+                    children.Add(this.ReadUnknownElementCache(this.GetCurrentName()));
+                    continue;
                 }
 
+                this.AppendText(text);
                 _reader.Read();
             }
 
@@ -347,6 +331,20 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
             element.Children.AddRange(children);
 
             return element;
+        }
+
+        // Appends the reader's node to the text of an element when it is text.
+        private void AppendText(StringBuilder text)
+        {
+            switch (_reader.NodeType)
+            {
+                case XmlNodeType.Text:
+                case XmlNodeType.CDATA:
+                case XmlNodeType.Whitespace:
+                case XmlNodeType.SignificantWhitespace:
+                    text.Append(_reader.Value);
+                    break;
+            }
         }
 
         private QualifiedNameInfo GetCurrentName()
