@@ -270,6 +270,38 @@ namespace Documents.Core.Tests
             Assert.NotNull(root.Element(sml + "extLst").Element(sml + "ext").Element(sml + "b"));
         }
 
+        [Fact]
+        public void UnknownElement_HandedOverAsRawXml_IsWrittenBackByWriteRawXml()
+        {
+            const string xml = "<root xmlns=\"" + SmlTransitional + "\"><extLst><ext uri=\"{X}\">v</ext></extLst><known/></root>";
+
+            TestPartManager partManager = new TestPartManager { UnknownElementAction = UnknownElementAction.CacheRawXml };
+            partManager.RegisterOnElementLoadedCallback(SmlStrict + "/root", pm => { });
+            partManager.RegisterOnElementLoadedCallback(SmlStrict + "/known", pm => pm.LoadedData = "known loaded");
+
+            using (OfficeDocumentManager documentManager = OpenPackage(CreatePackage(xml)))
+                Assert.Equal("known loaded", documentManager.LoadPart(partManager, new Uri(TestPartName, UriKind.Relative)));
+
+            Tuple<string, string> unknown = partManager.UnknownXml.Single();
+            Assert.Equal(SmlStrict + "/extLst", unknown.Item1);
+
+            TestPartManager writer = new TestPartManager();
+            writer.SaveAction = (pm, context) =>
+            {
+                pm.XmlWriteManager.WriteStartElement(SmlStrict + "/root");
+                pm.XmlWriteManager.WriteRawXml((string)context);
+                pm.XmlWriteManager.WriteEndElement();
+            };
+
+            MemoryStream stream = new MemoryStream();
+            using (OfficeDocumentManager documentManager = OfficeDocumentManager.Create(stream, OfficeApplication.Excel, ST_ConformanceClass.transitional))
+                documentManager.SavePart(writer, unknown.Item2);
+
+            XNamespace sml = SmlTransitional;
+            XElement root = XDocument.Parse(ReadPartText(stream, TestPartName)).Root;
+            Assert.Equal("v", root.Element(sml + "extLst").Element(sml + "ext").Value);
+        }
+
         #endregion // Unknown elements
 
         #region Enum attribute text
@@ -443,6 +475,7 @@ namespace Documents.Core.Tests
             public Action<XmlPartManagerBase, object> SaveAction;
             public UnknownElementAction UnknownElementAction = UnknownElementAction.Ignore;
             public readonly List<UnknownElementCache> UnknownStructures = new List<UnknownElementCache>();
+            public readonly List<Tuple<string, string>> UnknownXml = new List<Tuple<string, string>>();
 
             public override string ContentType { get { return "application/xml"; } }
             public override bool IsNumbered { get { return false; } }
@@ -457,6 +490,11 @@ namespace Documents.Core.Tests
             public override void OnUnknownStructureElementAndChildrenLoaded(UnknownElementCache unknownElement)
             {
                 this.UnknownStructures.Add(unknownElement);
+            }
+
+            public override void OnUnknownXmlLoaded(string strictElementName, string xml)
+            {
+                this.UnknownXml.Add(Tuple.Create(strictElementName, xml));
             }
 
             protected override WorkItem SaveCore(object context)

@@ -11,5 +11,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
         /// <summary>Build an <see cref="UnknownElementCache"/> tree of the element and hand it to
         /// XmlPartManagerBase.OnUnknownStructureElementAndChildrenLoaded.</summary>
         CacheStructure,
+
+        /// <summary>Hand the element's XML text to XmlPartManagerBase.OnUnknownXmlLoaded.</summary>
+        CacheRawXml,
     }
 }

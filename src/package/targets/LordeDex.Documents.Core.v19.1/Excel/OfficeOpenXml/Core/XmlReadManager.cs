@@ -283,13 +283,23 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
             _reader.Read();
         }
 
-        // Positioned on the start tag of an element without callbacks: skips it or caches it.
+        // Positioned on the start tag of an element without callbacks: skips it, caches it or hands its XML over.
         private void LoadUnknownElement(QualifiedNameInfo name, string strictName)
         {
-            if (_partManager.GetUnknownElementAction(strictName) == UnknownElementAction.CacheStructure)
-                _partManager.OnUnknownStructureElementAndChildrenLoaded(this.ReadUnknownElementCache(name));
-            else
-                _reader.Skip();
+            switch (_partManager.GetUnknownElementAction(strictName))
+            {
+                case UnknownElementAction.CacheStructure:
+                    _partManager.OnUnknownStructureElementAndChildrenLoaded(this.ReadUnknownElementCache(name));
+                    break;
+
+                case UnknownElementAction.CacheRawXml:
+                    _partManager.OnUnknownXmlLoaded(strictName, _reader.ReadOuterXml());
+                    break;
+
+                default:
+                    _reader.Skip();
+                    break;
+            }
         }
 
         // Positioned on an element start tag: builds the cache of the element and its descendants and leaves the

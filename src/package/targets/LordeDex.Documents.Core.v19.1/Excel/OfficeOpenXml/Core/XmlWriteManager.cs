@@ -204,24 +204,42 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
         #region WriteUnknownElement
 
         /// <summary>
-        /// Writes back an element that the reader cached, with its attributes and descendants.
+        /// Writes back an element that the reader cached. For the element and each descendant, the part manager may
+        /// first write it its own way (XmlPartManagerBase.TryOverwriteRoundTripData).
         /// </summary>
         public void WriteUnknownElement(UnknownElementCache element)
         {
+            this.WriteUnknownElement(element, new Stack<UnknownElementCache>());
+        }
+
+        private void WriteUnknownElement(UnknownElementCache element, Stack<UnknownElementCache> ancestors)
+        {
+            OverwriteRoundTripDataResult result = _partManager.TryOverwriteRoundTripData(element, ancestors);
+
+            if (result == OverwriteRoundTripDataResult.ElementWritten)
+                return;
+
             OfficeDocumentManager documentManager = _partManager.DocumentManager;
 
-            this.WriteStartElement(element.ElementName.GetStrictQualifiedName(documentManager), element.ElementName.Prefix);
-
-            if (element.HasAttributes)
+            if (result == OverwriteRoundTripDataResult.NothingWritten)
             {
-                foreach (AttributeValue attribute in element.Attributes)
-                    this.WriteAttribute(attribute.AttributeName.GetStrictQualifiedName(documentManager), attribute.Value);
+                this.WriteStartElement(element.ElementName.GetStrictQualifiedName(documentManager), element.ElementName.Prefix);
+
+                if (element.HasAttributes)
+                {
+                    foreach (AttributeValue attribute in element.Attributes)
+                        this.WriteAttribute(attribute.AttributeName.GetStrictQualifiedName(documentManager), attribute.Value);
+                }
             }
 
             if (element.HasChildren)
             {
+                ancestors.Push(element);
+
                 foreach (UnknownElementCache child in element.Children)
-                    this.WriteUnknownElement(child);
+                    this.WriteUnknownElement(child, ancestors);
+
+                ancestors.Pop();
             }
             else
             {
