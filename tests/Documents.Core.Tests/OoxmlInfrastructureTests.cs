@@ -370,7 +370,26 @@ namespace Documents.Core.Tests
 
         #endregion // QualifiedNameInfo
 
-        #region Part names
+        #region Excel part descriptions
+
+        [Theory]
+        [InlineData(typeof(TestSlicerCachePartManager), "application/vnd.ms-excel.slicerCache+xml", "/xl/slicerCaches/slicerCache.xml", "http://schemas.microsoft.com/office/2007/relationships/slicerCache", "http://schemas.microsoft.com/office/2007/relationships/slicerCache", true)]
+        [InlineData(typeof(TestSlicerPartManager), "application/vnd.ms-excel.slicer+xml", "/xl/slicers/slicer.xml", "http://schemas.microsoft.com/office/2007/relationships/slicer", "http://schemas.microsoft.com/office/2007/relationships/slicer", true)]
+        [InlineData(typeof(TestStylesPartManager), "application/vnd.openxmlformats-officedocument.spreadsheetml.styles+xml", "/xl/styles.xml", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/styles", "http://purl.oclc.org/ooxml/officeDocument/relationships/styles", false)]
+        [InlineData(typeof(TestTablePartManager), "application/vnd.openxmlformats-officedocument.spreadsheetml.table+xml", "/xl/tables/table.xml", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/table", "http://purl.oclc.org/ooxml/officeDocument/relationships/table", true)]
+        [InlineData(typeof(TestWorkbookPartManager), "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml", "/xl/workbook.xml", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument", "http://purl.oclc.org/ooxml/officeDocument/relationships/officeDocument", false)]
+        [InlineData(typeof(TestWorksheetPartManager), "application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml", "/xl/worksheets/sheet.xml", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet", "http://purl.oclc.org/ooxml/officeDocument/relationships/worksheet", true)]
+        public void ExcelPartManagers_DescribeTheirParts(Type type, string contentType, string partName, string transitionalRelationship, string strictRelationship, bool isNumbered)
+        {
+            PartManagerBase partManager = (PartManagerBase)Activator.CreateInstance(type);
+
+            Assert.Equal(contentType, partManager.ContentType);
+            Assert.Equal(partName, partManager.GetPartName(OfficeApplication.Excel));
+            Assert.Null(partManager.GetPartName(OfficeApplication.Word));
+            Assert.Equal(transitionalRelationship, partManager.GetRelationshipType(ST_ConformanceClass.transitional));
+            Assert.Equal(strictRelationship, partManager.GetRelationshipType(ST_ConformanceClass.strict));
+            Assert.Equal(isNumbered, partManager.IsNumbered);
+        }
 
         [Fact]
         public void SavePart_NumbersNumberedParts_AndRelatesThemToTheirSource()
@@ -410,7 +429,7 @@ namespace Documents.Core.Tests
             Assert.Throws<FileFormatException>(() => OpenPackage(packageWithoutMainPart));
         }
 
-        #endregion // Part names
+        #endregion // Excel part descriptions
 
         #region Helpers
 
@@ -605,9 +624,24 @@ namespace Documents.Core.Tests
         }
 
         // The Excel library's part managers derive from the abstract ones and add the saving.
+        private sealed class TestSlicerCachePartManager : SlicerCachePartManager
+        {
+            protected override WorkItem SaveCore(object context) { return WriteEmptyRoot(this, "slicerCacheDefinition"); }
+        }
+
+        private sealed class TestSlicerPartManager : SlicerPartManager
+        {
+            protected override WorkItem SaveCore(object context) { return WriteEmptyRoot(this, "slicers"); }
+        }
+
         private sealed class TestStylesPartManager : StylesPartManager
         {
             protected override WorkItem SaveCore(object context) { return WriteEmptyRoot(this, "styleSheet"); }
+        }
+
+        private sealed class TestTablePartManager : TablePartManager
+        {
+            protected override WorkItem SaveCore(object context) { return WriteEmptyRoot(this, "table"); }
         }
 
         private sealed class TestWorkbookPartManager : WorkbookPartManagerBase
