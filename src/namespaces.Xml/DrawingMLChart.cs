@@ -24,12 +24,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
         #endregion Tags
 
-        #region Attributes
-
-        private const string id_Attribute = @"http://purl.oclc.org/ooxml/officeDocument/relationships/id";
-
-        #endregion Attributes
-
         #endregion //Member Variables
 
         #region Constructor
@@ -91,7 +85,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
                 switch (name.GetStrictQualifiedName(partManager.DocumentManager))
                 {
-                    case id_Attribute:
+                    case OfficeDocumentRelationships.id:
                         idValue = attribute.Value;
                         break;
                 }
@@ -105,7 +99,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement(chart, _NamespacePrefix);
 
-            partManager.XmlWriteManager.WriteAttribute(id_Attribute, idValue);
+            partManager.XmlWriteManager.WriteAttribute(OfficeDocumentRelationships.id, idValue);
         }
 
         #endregion Chart

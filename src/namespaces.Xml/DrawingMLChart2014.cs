@@ -22,12 +22,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
         #endregion Tags
 
-        #region Attributes
-
-        private const string id_Attribute = @"http://purl.oclc.org/ooxml/officeDocument/relationships/id";
-
-        #endregion Attributes
-
         #endregion //Member Variables
 
         #region Constructor
@@ -72,23 +66,11 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         #region Chart
 
         /// <summary>
-        /// Reads the &lt;cx:chart&gt; element of a graphic frame: the relationship id of the chart part.
+        /// Reads the &lt;cx:chart&gt; element of a graphic frame: the relationship id of the chart part (r:id, as in c:chart).
         /// </summary>
         public static void ReadChartElement(XmlPartManagerBase partManager, out string idValue)
         {
-            idValue = null;
-
-            foreach (AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
-            {
-                QualifiedNameInfo name = attribute.AttributeName;
-
-                switch (name.GetStrictQualifiedName(partManager.DocumentManager))
-                {
-                    case id_Attribute:
-                        idValue = attribute.Value;
-                        break;
-                }
-            }
+            DrawingMLChart.ReadChartElement(partManager, out idValue);
         }
 
         /// <summary>
@@ -98,7 +80,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement(chart, _NamespacePrefix);
 
-            partManager.XmlWriteManager.WriteAttribute(id_Attribute, idValue);
+            partManager.XmlWriteManager.WriteAttribute(OfficeDocumentRelationships.id, idValue);
         }
 
         #endregion Chart
