@@ -119,7 +119,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         private const string dirty_Attribute = @"dirty";
         private const string dpi_Attribute = @"dpi";
         private const string eaLnBrk_Attribute = @"eaLnBrk";
-        private const string embed_Attribute = @"http://purl.oclc.org/ooxml/officeDocument/relationships/embed";
         private const string err_Attribute = @"err";
         private const string flipH_Attribute = @"flipH";
         private const string flipV_Attribute = @"flipV";
@@ -141,7 +140,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         private const string lastClr_Attribute = @"lastClr";
         private const string latinLnBrk_Attribute = @"latinLnBrk";
         private const string len_Attribute = @"len";
-        private const string link_Attribute = @"http://purl.oclc.org/ooxml/officeDocument/relationships/link";
         private const string lIns_Attribute = @"lIns";
         private const string lvl_Attribute = @"lvl";
         private const string marL_Attribute = @"marL";
@@ -866,10 +864,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
                 switch (name.GetStrictQualifiedName(partManager.DocumentManager))
                 {
-                    case embed_Attribute:
+                    case OfficeDocumentRelationships.embed:
                         embedValue = attribute.Value;
                         break;
-                    case link_Attribute:
+                    case OfficeDocumentRelationships.link:
                         linkValue = attribute.Value;
                         break;
                     case cstate_Attribute:
@@ -887,10 +885,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             partManager.XmlWriteManager.WriteStartElement(blip, _NamespacePrefix);
 
             if (!string.IsNullOrEmpty(embedValue))
-                partManager.XmlWriteManager.WriteAttribute(embed_Attribute, embedValue);
+                partManager.XmlWriteManager.WriteAttribute(OfficeDocumentRelationships.embed, embedValue);
 
             if (!string.IsNullOrEmpty(linkValue))
-                partManager.XmlWriteManager.WriteAttribute(link_Attribute, linkValue);
+                partManager.XmlWriteManager.WriteAttribute(OfficeDocumentRelationships.link, linkValue);
 
             if (cstateValue.HasValue)
                 partManager.XmlWriteManager.WriteAttribute(cstate_Attribute, GetEnumAttributeString(cstateValue.Value, ST_BlipCompression.none, false));
