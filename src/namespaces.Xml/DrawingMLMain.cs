@@ -902,23 +902,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             out uint? dpiValue,
             out bool? rotWithShapeValue)
         {
-            dpiValue = null;
-            rotWithShapeValue = null;
-
-            foreach (AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
-            {
-                QualifiedNameInfo name = attribute.AttributeName;
-
-                switch (name.GetStrictQualifiedName(partManager.DocumentManager))
-                {
-                    case dpi_Attribute:
-                        dpiValue = uint.Parse(attribute.Value, NumberStyles.Integer, CultureInfo.InvariantCulture);
-                        break;
-                    case rotWithShape_Attribute:
-                        rotWithShapeValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                }
-            }
+            // The same attributes as the host's blipFill (CT_BlipFillProperties): the drawing namespace reads them.
+            partManager.DocumentManager.DrawingPropertiesNamespace.ReadBlipFillElement(partManager, out dpiValue, out rotWithShapeValue);
         }
 
         public static void WriteBlipFillElement(XmlPartManagerBase partManager,
@@ -2613,27 +2598,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             out bool flipHValue,
             out bool flipVValue)
         {
-            rotValue = ST_Angle.FromDegrees(0f);
-            flipHValue = false;
-            flipVValue = false;
-
-            foreach (AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
-            {
-                QualifiedNameInfo name = attribute.AttributeName;
-
-                switch (name.GetStrictQualifiedName(partManager.DocumentManager))
-                {
-                    case rot_Attribute:
-                        rotValue = ST_Angle.Parse(attribute.Value);
-                        break;
-                    case flipH_Attribute:
-                        flipHValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case flipV_Attribute:
-                        flipVValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                }
-            }
+            // The same attributes as the host's xfrm (CT_Transform2D): the drawing namespace reads them.
+            partManager.DocumentManager.DrawingPropertiesNamespace.ReadXfrmElement(partManager, out rotValue, out flipHValue, out flipVValue);
         }
 
         public static void WriteXfrmElement(XmlPartManagerBase partManager,
