@@ -255,12 +255,12 @@ namespace Example
                 CT_Marker marker = new CT_Marker();
                 EG_Anchor anchor = partManager.ContextStack.Get<EG_Anchor>();
 
-                if (anchor is CT_TwoCellAnchor twoCell && isFrom)
-                    twoCell.From = marker;
-                else if (anchor is CT_TwoCellAnchor twoCellTo)
-                    twoCellTo.To = marker;
-                else if (anchor is CT_OneCellAnchor oneCell)
+                if (anchor is CT_OneCellAnchor oneCell)
                     oneCell.From = marker;
+                else if (isFrom)
+                    ((CT_TwoCellAnchor)anchor).From = marker;
+                else
+                    ((CT_TwoCellAnchor)anchor).To = marker;
 
                 partManager.ContextStack.Push(marker);
             }

@@ -491,122 +491,74 @@ namespace Documents.Core.Tests
         {
             base.InitializeForSerialization();
 
-            // The shape callbacks need the document (its drawing namespace), which the copy for a part has.
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.wsDr, LoadWsDrElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.twoCellAnchor, LoadTwoCellAnchorElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.oneCellAnchor, LoadOneCellAnchorElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.absoluteAnchor, LoadAbsoluteAnchorElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.from, LoadFromElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.to, LoadToElement);
+            // The anchor is the IShapesOwner that the helpers' sp, pic, cxnSp, grpSp and graphicFrame callbacks find.
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.wsDr, pm =>
+            {
+                List<EG_Anchor> anchors = new List<EG_Anchor>();
+                pm.LoadedData = anchors;
+                pm.ContextStack.Push(anchors);
+            });
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.twoCellAnchor, pm =>
+            {
+                ST_EditAs editAs;
+                DrawingMLSpreadsheetDrawing.ReadTwoCellAnchorElement(pm, out editAs);
+                AddAnchor(pm, new CT_TwoCellAnchor { EditAs = editAs });
+            });
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.oneCellAnchor, pm => AddAnchor(pm, new CT_OneCellAnchor()));
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.absoluteAnchor, pm => AddAnchor(pm, new CT_AbsoluteAnchor()));
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.from, pm => AddMarker(pm, true));
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.to, pm => AddMarker(pm, false));
             this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.col, pm => { int v; DrawingMLSpreadsheetDrawing.ReadColElement(pm, out v); pm.ContextStack.Get<CT_Marker>().Col = v; });
             this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.colOff, pm => { ST_Coordinate v; DrawingMLSpreadsheetDrawing.ReadColOffElement(pm, out v); pm.ContextStack.Get<CT_Marker>().ColOff = v; });
             this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.row, pm => { int v; DrawingMLSpreadsheetDrawing.ReadRowElement(pm, out v); pm.ContextStack.Get<CT_Marker>().Row = v; });
             this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.rowOff, pm => { ST_Coordinate v; DrawingMLSpreadsheetDrawing.ReadRowOffElement(pm, out v); pm.ContextStack.Get<CT_Marker>().RowOff = v; });
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.ext, LoadExtElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.pos, LoadPosElement);
-            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.clientData, LoadClientDataElement);
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.ext, pm =>
+            {
+                ST_PositiveCoordinate cx, cy;
+                DrawingMLSpreadsheetDrawing.ReadExtElement(pm, out cx, out cy);
+                CT_PositiveSize2D ext = new CT_PositiveSize2D { CX = cx, CY = cy };
+                EG_Anchor anchor = pm.ContextStack.Get<EG_Anchor>();
+                if (anchor is CT_OneCellAnchor oneCell)
+                    oneCell.Ext = ext;
+                else if (anchor is CT_AbsoluteAnchor absolute)
+                    absolute.Ext = ext;
+            });
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.pos, pm =>
+            {
+                ST_Coordinate x, y;
+                DrawingMLSpreadsheetDrawing.ReadPosElement(pm, out x, out y);
+                ((CT_AbsoluteAnchor)pm.ContextStack.Get<EG_Anchor>()).Pos = new CT_Point2D { X = x, Y = y };
+            });
+            this.RegisterOnElementLoadedCallback(DrawingMLSpreadsheetDrawing.clientData, pm =>
+            {
+                bool locks, prints;
+                DrawingMLSpreadsheetDrawing.ReadClientDataElement(pm, out locks, out prints);
+                pm.ContextStack.Get<EG_Anchor>().ClientData = new CT_AnchorClientData { FLocksWithSheet = locks, FPrintsWithSheet = prints };
+            });
 
             DrawingPartManagerHelpers.RegisterLoadCallbacks(this);
         }
 
         #region Load
 
-        private static void LoadWsDrElement(XmlPartManagerBase partManager)
-        {
-            DrawingMLSpreadsheetDrawing.ReadWsDrElement(partManager);
-
-            List<EG_Anchor> anchors = new List<EG_Anchor>();
-            partManager.LoadedData = anchors;
-            partManager.ContextStack.Push(anchors);
-        }
-
-        private static void LoadTwoCellAnchorElement(XmlPartManagerBase partManager)
-        {
-            ST_EditAs editAs;
-            DrawingMLSpreadsheetDrawing.ReadTwoCellAnchorElement(partManager, out editAs);
-            AddAnchor(partManager, new CT_TwoCellAnchor { EditAs = editAs });
-        }
-
-        private static void LoadOneCellAnchorElement(XmlPartManagerBase partManager)
-        {
-            DrawingMLSpreadsheetDrawing.ReadOneCellAnchorElement(partManager);
-            AddAnchor(partManager, new CT_OneCellAnchor());
-        }
-
-        private static void LoadAbsoluteAnchorElement(XmlPartManagerBase partManager)
-        {
-            DrawingMLSpreadsheetDrawing.ReadAbsoluteAnchorElement(partManager);
-            AddAnchor(partManager, new CT_AbsoluteAnchor());
-        }
-
-        // The anchor is the IShapesOwner that the helpers' sp, pic, cxnSp, grpSp and graphicFrame callbacks find.
         private static void AddAnchor(XmlPartManagerBase partManager, EG_Anchor anchor)
         {
-            List<EG_Anchor> anchors = partManager.ContextStack.Get<List<EG_Anchor>>();
-            if (anchors != null)
-                anchors.Add(anchor);
-
+            partManager.ContextStack.Get<List<EG_Anchor>>().Add(anchor);
             partManager.ContextStack.Push(anchor);
         }
 
-        private static void LoadFromElement(XmlPartManagerBase partManager)
+        private static void AddMarker(XmlPartManagerBase partManager, bool isFrom)
         {
-            DrawingMLSpreadsheetDrawing.ReadFromElement(partManager);
-
             CT_Marker marker = new CT_Marker();
             EG_Anchor anchor = partManager.ContextStack.Get<EG_Anchor>();
-            if (anchor is CT_TwoCellAnchor twoCellAnchor)
-                twoCellAnchor.From = marker;
-            else if (anchor is CT_OneCellAnchor oneCellAnchor)
-                oneCellAnchor.From = marker;
+            if (anchor is CT_OneCellAnchor oneCell)
+                oneCell.From = marker;
+            else if (isFrom)
+                ((CT_TwoCellAnchor)anchor).From = marker;
+            else
+                ((CT_TwoCellAnchor)anchor).To = marker;
 
             partManager.ContextStack.Push(marker);
-        }
-
-        private static void LoadToElement(XmlPartManagerBase partManager)
-        {
-            DrawingMLSpreadsheetDrawing.ReadToElement(partManager);
-
-            CT_Marker marker = new CT_Marker();
-            if (partManager.ContextStack.Get<EG_Anchor>() is CT_TwoCellAnchor twoCellAnchor)
-                twoCellAnchor.To = marker;
-
-            partManager.ContextStack.Push(marker);
-        }
-
-        private static void LoadExtElement(XmlPartManagerBase partManager)
-        {
-            ST_PositiveCoordinate cx;
-            ST_PositiveCoordinate cy;
-            DrawingMLSpreadsheetDrawing.ReadExtElement(partManager, out cx, out cy);
-
-            CT_PositiveSize2D ext = new CT_PositiveSize2D { CX = cx, CY = cy };
-            EG_Anchor anchor = partManager.ContextStack.Get<EG_Anchor>();
-            if (anchor is CT_OneCellAnchor oneCellAnchor)
-                oneCellAnchor.Ext = ext;
-            else if (anchor is CT_AbsoluteAnchor absoluteAnchor)
-                absoluteAnchor.Ext = ext;
-        }
-
-        private static void LoadPosElement(XmlPartManagerBase partManager)
-        {
-            ST_Coordinate x;
-            ST_Coordinate y;
-            DrawingMLSpreadsheetDrawing.ReadPosElement(partManager, out x, out y);
-
-            if (partManager.ContextStack.Get<EG_Anchor>() is CT_AbsoluteAnchor absoluteAnchor)
-                absoluteAnchor.Pos = new CT_Point2D { X = x, Y = y };
-        }
-
-        private static void LoadClientDataElement(XmlPartManagerBase partManager)
-        {
-            bool locksWithSheet;
-            bool printsWithSheet;
-            DrawingMLSpreadsheetDrawing.ReadClientDataElement(partManager, out locksWithSheet, out printsWithSheet);
-
-            EG_Anchor anchor = partManager.ContextStack.Get<EG_Anchor>();
-            if (anchor != null)
-                anchor.ClientData = new CT_AnchorClientData { FLocksWithSheet = locksWithSheet, FPrintsWithSheet = printsWithSheet };
         }
 
         #endregion Load
