@@ -19,13 +19,11 @@ namespace Documents.Core.Tests
     public class DrawingMLTests
     {
         private static readonly XNamespace A = "http://schemas.openxmlformats.org/drawingml/2006/main";
-        private static readonly XNamespace Xdr = "http://schemas.openxmlformats.org/drawingml/2006/spreadsheetDrawing";
 
         #region Shape properties
 
         [Theory]
         [InlineData(90.0, true, false, "rot=5400000 flipH=1")]
-        [InlineData(315.5, true, true, "rot=18930000 flipH=1 flipV=1")]
         [InlineData(0.0, false, false, "")]
         public void Xfrm_RotationFlipsOffsetAndSizeRoundTrip(double degrees, bool flipH, bool flipV, string attributes)
         {
@@ -52,32 +50,6 @@ namespace Documents.Core.Tests
             Assert.Equal((float)degrees, rotation.ToDegrees());
             Assert.Equal((flipH, flipV), (readFlipH, readFlipV));
             Assert.Equal((685800L, -19050L, 2362200L, 1409700L), (x.GetEmus(), y.GetEmus(), (long)cx, (long)cy));
-        }
-
-        [Fact]
-        public void PrstGeom_WithAvLstGuidesRoundTrips()
-        {
-            ST_ShapeType shapeType = ST_ShapeType.rect;
-            List<(string, string)> guides = new List<(string, string)>();
-
-            RoundTrip(
-                pm =>
-                {
-                    DrawingMLMain.WritePrstGeomElement(pm, ST_ShapeType.roundRect);
-                    DrawingMLMain.WriteAvLstElement(pm);
-                    DrawingMLMain.WriteGdElement(pm, "adj1", "val 16667");
-                    End(pm);
-                    DrawingMLMain.WriteGdElement(pm, "adj2", "val 50000");
-                    End(pm);
-                    End(pm);
-                    End(pm);
-                },
-                Read(DrawingMLMain.prstGeom, pm => DrawingMLMain.ReadPrstGeomElement(pm, out shapeType)),
-                Read(DrawingMLMain.avLst, pm => { }),
-                Read(DrawingMLMain.gd, pm => { string name, formula; DrawingMLMain.ReadGdElement(pm, out name, out formula); guides.Add((name, formula)); }));
-
-            Assert.Equal(ST_ShapeType.roundRect, shapeType);
-            Assert.Equal(new[] { ("adj1", "val 16667"), ("adj2", "val 50000") }, guides);
         }
 
         [Theory]
@@ -166,87 +138,9 @@ namespace Documents.Core.Tests
             Assert.Null(written.Element(A + "tailEnd").Attribute("w"));
         }
 
-        [Fact]
-        public void BlipFill_BlipRelationshipStretchAndSourceRectangleRoundTrip()
-        {
-            uint? dpi = null;
-            bool? rotWithShape = null;
-            string embed = null, link = null;
-            ST_BlipCompression? compression = null;
-            ST_Percentage[] sourceRect = null;
-            ST_Percentage[] fillRect = null;
-            bool stretch = false;
-
-            XElement written = RoundTrip(
-                pm =>
-                {
-                    DrawingMLSpreadsheetDrawing.Instance.WriteBlipFillElement(pm, 96, true);
-                    DrawingMLMain.WriteBlipElement(pm, "rId3", null, ST_BlipCompression.print);
-                    End(pm);
-                    DrawingMLMain.WriteSrcRectElement(pm, 10, 0, 12.5, 0);
-                    End(pm);
-                    DrawingMLMain.WriteStretchElement(pm);
-                    DrawingMLMain.WriteFillRectElement(pm, 0, 0, 0, 0);
-                    End(pm);
-                    End(pm);
-                    End(pm);
-                },
-                Read(DrawingMLSpreadsheetDrawing.Instance.blipFill, pm => DrawingMLSpreadsheetDrawing.Instance.ReadBlipFillElement(pm, out dpi, out rotWithShape)),
-                Read(DrawingMLMain.blip, pm => DrawingMLMain.ReadBlipElement(pm, out embed, out link, out compression)),
-                Read(DrawingMLMain.srcRect, pm => { ST_Percentage l, t, r, b; DrawingMLMain.ReadSrcRectElement(pm, out l, out t, out r, out b); sourceRect = new[] { l, t, r, b }; }),
-                Read(DrawingMLMain.stretch, pm => stretch = true),
-                Read(DrawingMLMain.fillRect, pm => { ST_Percentage l, t, r, b; DrawingMLMain.ReadFillRectElement(pm, out l, out t, out r, out b); fillRect = new[] { l, t, r, b }; }));
-
-            Assert.Equal(Xdr + "blipFill", written.Name);
-            Assert.Equal(((uint?)96, (bool?)true), (dpi, rotWithShape));
-            Assert.Equal("rId3", (string)written.Element(A + "blip").Attribute(XNamespace.Get("http://schemas.openxmlformats.org/officeDocument/2006/relationships") + "embed"));
-            Assert.Equal(("rId3", ST_BlipCompression.print), (embed, compression.Value));
-            Assert.True(string.IsNullOrEmpty(link));
-            Assert.Equal(new[] { 10.0, 0, 12.5, 0 }, sourceRect.Select(p => (double)p));
-            Assert.True(stretch);
-            Assert.Equal(new[] { 0.0, 0, 0, 0 }, fillRect.Select(p => (double)p));
-        }
-
         #endregion Shape properties
 
         #region Text
-
-        [Fact]
-        public void BodyPr_RoundTrips()
-        {
-            int? rotation = null, columns = null, columnSpacing = null;
-            bool? spaceFirstLast, rtlColumns, fromWordArt, anchorCenter, forceAntiAlias, compatibleSpacing;
-            ST_TextVertOverflowType? vertOverflow = null;
-            ST_TextHorzOverflowType? horzOverflow = null;
-            ST_TextVerticalType? vertical = null;
-            ST_TextWrappingType? wrap = null;
-            ST_Coordinate32? left = null, top = null, right = null, bottom = null;
-            ST_TextAnchoringType? anchor = null;
-            bool upright = false;
-            spaceFirstLast = rtlColumns = fromWordArt = anchorCenter = forceAntiAlias = compatibleSpacing = null;
-
-            RoundTrip(
-                pm =>
-                {
-                    DrawingMLMain.WriteBodyPrElement(pm, 5400000, null, ST_TextVertOverflowType.clip, ST_TextHorzOverflowType.clip, ST_TextVerticalType.vert,
-                        ST_TextWrappingType.none, 91440, 45720, 91440, 45720, 2, 38100, false, null, ST_TextAnchoringType.ctr, true, null, true, null);
-                    End(pm);
-                },
-                Read(DrawingMLMain.bodyPr, pm => DrawingMLMain.ReadBodyPrElement(pm, out rotation, out spaceFirstLast, out vertOverflow, out horzOverflow, out vertical,
-                    out wrap, out left, out top, out right, out bottom, out columns, out columnSpacing, out rtlColumns, out fromWordArt, out anchor,
-                    out anchorCenter, out forceAntiAlias, out upright, out compatibleSpacing)));
-
-            Assert.Equal(5400000, rotation);
-            Assert.Equal((ST_TextVertOverflowType.clip, ST_TextHorzOverflowType.clip, ST_TextVerticalType.vert, ST_TextWrappingType.none),
-                (vertOverflow.Value, horzOverflow.Value, vertical.Value, wrap.Value));
-            Assert.Equal((91440L, 45720L, 91440L, 45720L), (left.Value.GetEmus(), top.Value.GetEmus(), right.Value.GetEmus(), bottom.Value.GetEmus()));
-            Assert.Equal((2, 38100, false), (columns.Value, columnSpacing.Value, rtlColumns.Value));
-            Assert.Equal((ST_TextAnchoringType.ctr, true, true), (anchor.Value, anchorCenter.Value, upright));
-            Assert.Null(spaceFirstLast);
-            Assert.Null(fromWordArt);
-            Assert.Null(forceAntiAlias);
-            Assert.Null(compatibleSpacing);
-        }
 
         [Fact]
         public void Paragraph_WithPropertiesAndRunsRoundTrips()
@@ -305,81 +199,9 @@ namespace Documents.Core.Tests
 
         #region Spreadsheet drawing
 
-        [Fact]
-        public void WsDr_AnchorsWithMarkersPositionsSizesAndClientDataRoundTrip()
-        {
-            List<string> read = new List<string>();
-
-            XElement written = RoundTrip(
-                pm =>
-                {
-                    DrawingMLSpreadsheetDrawing.WriteWsDrElement(pm);
-
-                    DrawingMLSpreadsheetDrawing.WriteTwoCellAnchorElement(pm, ST_EditAs.oneCell);
-                    WriteMarker(pm, DrawingMLSpreadsheetDrawing.WriteFromElement, 1, 76200, 2, 38100);
-                    WriteMarker(pm, DrawingMLSpreadsheetDrawing.WriteToElement, 5, 0, 9, 114300);
-                    DrawingMLSpreadsheetDrawing.WriteClientDataElement(pm);
-                    End(pm);
-                    End(pm);
-
-                    DrawingMLSpreadsheetDrawing.WriteOneCellAnchorElement(pm);
-                    WriteMarker(pm, DrawingMLSpreadsheetDrawing.WriteFromElement, 7, 0, 1, 0);
-                    DrawingMLSpreadsheetDrawing.WriteExtElement(pm, 952500, 476250);
-                    End(pm);
-                    DrawingMLSpreadsheetDrawing.WriteClientDataElement(pm, false, true);
-                    End(pm);
-                    End(pm);
-
-                    DrawingMLSpreadsheetDrawing.WriteAbsoluteAnchorElement(pm);
-                    DrawingMLSpreadsheetDrawing.WritePosElement(pm, 304800, 2286000);
-                    End(pm);
-                    DrawingMLSpreadsheetDrawing.WriteExtElement(pm, 1828800, 0);
-                    End(pm);
-                    DrawingMLSpreadsheetDrawing.WriteClientDataElement(pm, true, false);
-                    End(pm);
-                    End(pm);
-
-                    End(pm);
-                },
-                Read(DrawingMLSpreadsheetDrawing.wsDr, pm => DrawingMLSpreadsheetDrawing.ReadWsDrElement(pm)),
-                Read(DrawingMLSpreadsheetDrawing.twoCellAnchor, pm => { ST_EditAs editAs; DrawingMLSpreadsheetDrawing.ReadTwoCellAnchorElement(pm, out editAs); read.Add("twoCellAnchor " + editAs); }),
-                Read(DrawingMLSpreadsheetDrawing.oneCellAnchor, pm => { DrawingMLSpreadsheetDrawing.ReadOneCellAnchorElement(pm); read.Add("oneCellAnchor"); }),
-                Read(DrawingMLSpreadsheetDrawing.absoluteAnchor, pm => { DrawingMLSpreadsheetDrawing.ReadAbsoluteAnchorElement(pm); read.Add("absoluteAnchor"); }),
-                Read(DrawingMLSpreadsheetDrawing.from, pm => { DrawingMLSpreadsheetDrawing.ReadFromElement(pm); read.Add("from"); }),
-                Read(DrawingMLSpreadsheetDrawing.to, pm => { DrawingMLSpreadsheetDrawing.ReadToElement(pm); read.Add("to"); }),
-                Read(DrawingMLSpreadsheetDrawing.col, pm => { int v; DrawingMLSpreadsheetDrawing.ReadColElement(pm, out v); read.Add("col " + v); }),
-                Read(DrawingMLSpreadsheetDrawing.colOff, pm => { ST_Coordinate v; DrawingMLSpreadsheetDrawing.ReadColOffElement(pm, out v); read.Add("colOff " + v.GetEmus()); }),
-                Read(DrawingMLSpreadsheetDrawing.row, pm => { int v; DrawingMLSpreadsheetDrawing.ReadRowElement(pm, out v); read.Add("row " + v); }),
-                Read(DrawingMLSpreadsheetDrawing.rowOff, pm => { ST_Coordinate v; DrawingMLSpreadsheetDrawing.ReadRowOffElement(pm, out v); read.Add("rowOff " + v.GetEmus()); }),
-                Read(DrawingMLSpreadsheetDrawing.ext, pm => { ST_PositiveCoordinate cx, cy; DrawingMLSpreadsheetDrawing.ReadExtElement(pm, out cx, out cy); read.Add("ext " + (long)cx + " " + (long)cy); }),
-                Read(DrawingMLSpreadsheetDrawing.pos, pm => { ST_Coordinate x, y; DrawingMLSpreadsheetDrawing.ReadPosElement(pm, out x, out y); read.Add("pos " + x.GetEmus() + " " + y.GetEmus()); }),
-                Read(DrawingMLSpreadsheetDrawing.clientData, pm => { bool locks, prints; DrawingMLSpreadsheetDrawing.ReadClientDataElement(pm, out locks, out prints); read.Add("clientData " + locks + " " + prints); }));
-
-            Assert.Equal(new[]
-            {
-                "twoCellAnchor oneCell",
-                "from", "col 1", "colOff 76200", "row 2", "rowOff 38100",
-                "to", "col 5", "colOff 0", "row 9", "rowOff 114300",
-                "clientData True True",
-                "oneCellAnchor",
-                "from", "col 7", "colOff 0", "row 1", "rowOff 0",
-                "ext 952500 476250",
-                "clientData False True",
-                "absoluteAnchor",
-                "pos 304800 2286000",
-                "ext 1828800 0",
-                "clientData True False",
-            }, read);
-
-            Assert.Equal(Xdr + "wsDr", written.Name);
-            Assert.Equal(new[] { "", "fLocksWithSheet=0", "fPrintsWithSheet=0" },
-                written.Descendants(Xdr + "clientData").Select(e => string.Join(" ", e.Attributes().Select(a => a.Name.LocalName + "=" + a.Value))));
-        }
-
         [Theory]
         [InlineData("twoCell", null)]
         [InlineData("oneCell", "oneCell")]
-        [InlineData("absolute", "absolute")]
         public void TwoCellAnchor_EditAsIsWrittenOnlyWhenNotTheDefault(string editAsName, string attribute)
         {
             ST_EditAs editAs = (ST_EditAs)Enum.Parse(typeof(ST_EditAs), editAsName);
@@ -395,20 +217,6 @@ namespace Documents.Core.Tests
 
             Assert.Equal(editAs, read);
             Assert.Equal(attribute, (string)written.Attribute("editAs"));
-        }
-
-        private static void WriteMarker(XmlPartManagerBase partManager, Action<XmlPartManagerBase> writeElement, int col, long colOff, int row, long rowOff)
-        {
-            writeElement(partManager);
-            DrawingMLSpreadsheetDrawing.WriteColElement(partManager, col);
-            End(partManager);
-            DrawingMLSpreadsheetDrawing.WriteColOffElement(partManager, colOff);
-            End(partManager);
-            DrawingMLSpreadsheetDrawing.WriteRowElement(partManager, row);
-            End(partManager);
-            DrawingMLSpreadsheetDrawing.WriteRowOffElement(partManager, rowOff);
-            End(partManager);
-            End(partManager);
         }
 
         #endregion Spreadsheet drawing

@@ -306,6 +306,8 @@ namespace Documents.Core.Tests
                 Assert.Equal(new[] { "twoCellAnchor", "oneCellAnchor", "absoluteAnchor", "twoCellAnchor", "twoCellAnchor", "twoCellAnchor" },
                     saved.Root.Elements().Select(e => e.Name.LocalName));
                 Assert.Equal("oneCell", (string)saved.Root.Element(xdr + "twoCellAnchor").Attribute("editAs"));
+                Assert.Equal(new[] { "", "fLocksWithSheet=0", "fPrintsWithSheet=0", "", "", "" },
+                    saved.Descendants(xdr + "clientData").Select(e => string.Join(" ", e.Attributes().Select(a => a.Name.LocalName + "=" + a.Value))));
                 Assert.Equal("rId1", (string)saved.Descendants(a + "blip").Single().Attribute(r + "embed"));
                 Assert.Equal("rId2", (string)saved.Descendants(c + "chart").Single().Attribute(r + "id"));
                 Assert.Equal("Hello world", string.Concat(saved.Descendants(a + "t").Select(t => t.Value)));
