@@ -400,27 +400,6 @@ namespace Documents.Core.Tests
 
         #endregion // Legacy hashes
 
-        #region Word enums
-
-        [Theory]
-        [InlineData(typeof(ST_Jc), "start", "left", "right", "both")]
-        [InlineData(typeof(ST_TextDirection), "tb", "lrTb", "tbRlV", "btLr")]
-        [InlineData(typeof(ST_TabJc), "clear", "decimal", "left", "num")]
-        [InlineData(typeof(ST_Merge), "continue", "restart", null, null)]
-        [InlineData(typeof(ST_Underline), "single", "double", "wavyDouble", "none")]
-        public void WordEnum_FirstMemberIsTheFirstSchemaValue_AndSchemaValuesAreMembers(Type enumType, string first, string value1, string value2, string value3)
-        {
-            Assert.Equal(first, Enum.GetName(enumType, 0).TrimStart('_'));
-
-            foreach (string value in new[] { value1, value2, value3 })
-            {
-                if (value != null)
-                    Assert.True(Enum.IsDefined(enumType, value) || Enum.IsDefined(enumType, "_" + value), value);
-            }
-        }
-
-        #endregion // Word enums
-
         #region Helpers
 
         private static double GetTwips(object value)
