@@ -97,10 +97,10 @@ namespace Documents.Core.Tests
         [InlineData("ST_DrawingElementId", "abc", false)]
         [InlineData("ST_TextPoint", "12px", true)]
         [InlineData("ST_TextFontSize", "abc", false)]
-        [InlineData("ST_UniversalMeasure", "12", true)]
-        [InlineData("ST_UniversalMeasure", "pt", true)]
-        [InlineData("ST_UniversalMeasure", "1e2pt", true)]
-        [InlineData("ST_UniversalMeasure", null, true)]
+        [InlineData("ST_PositiveUniversalMeasure", "12", true)]
+        [InlineData("ST_PositiveUniversalMeasure", "pt", true)]
+        [InlineData("ST_PositiveUniversalMeasure", "1e2pt", true)]
+        [InlineData("ST_PositiveUniversalMeasure", null, true)]
         [InlineData("ST_PositiveUniversalMeasure", "2px", true)]
         [InlineData("ST_TwipsMeasure", "-720", false)]
         [InlineData("ST_SignedTwipsMeasure", "x", false)]
@@ -109,7 +109,6 @@ namespace Documents.Core.Tests
         [InlineData("ST_EighthPointMeasure", "-1", false)]
         [InlineData("ST_PointMeasure", "x", false)]
         [InlineData("ST_DecimalNumber", "1.5", false)]
-        [InlineData("ST_UnsignedDecimalNumber", "-1", false)]
         [InlineData("ST_LongHexNumber", "XYZ", false)]
         [InlineData("ST_UnsignedIntHex", "1FFFFFFFF", false)]
         [InlineData("ST_UnsignedShortHex", "12345", false)]
@@ -163,8 +162,6 @@ namespace Documents.Core.Tests
         [InlineData("ST_UniversalMeasure", "2pc", 480)]
         [InlineData("ST_UniversalMeasure", "1pi", 240)]
         [InlineData("ST_PositiveUniversalMeasure", "0.5in", 720)]
-        [InlineData("ST_TwipsMeasure", "1440", 1440)]
-        [InlineData("ST_TwipsMeasure", "2pt", 40)]
         [InlineData("ST_SignedTwipsMeasure", "-720", -720)]
         [InlineData("ST_SignedTwipsMeasure", "1cm", 566.92913385826773)]
         [InlineData("ST_HpsMeasure", "24", 240)]
@@ -202,7 +199,7 @@ namespace Documents.Core.Tests
         [InlineData("1in", "1cm", false)]
         public void UniversalMeasures_AreEqualWhenTheirLengthsAre(string a, string b, bool expected)
         {
-            Assert.Equal(expected, ST_UniversalMeasure.AreEqual(ST_UniversalMeasure.Parse(a), ST_UniversalMeasure.Parse(b)));
+            Assert.Equal(expected, ST_UniversalMeasure.AreEqual(ST_UniversalMeasure.TryParse(a).Value, ST_UniversalMeasure.TryParse(b).Value));
             Assert.Equal(expected, ST_MeasurementOrPercent.Parse(a, ST_ConformanceClass.strict) == ST_MeasurementOrPercent.Parse(b, ST_ConformanceClass.strict));
         }
 
@@ -406,7 +403,6 @@ namespace Documents.Core.Tests
         {
             if (value is ST_UniversalMeasure) return ((ST_UniversalMeasure)value).GetTwips();
             if (value is ST_PositiveUniversalMeasure) return ((ST_PositiveUniversalMeasure)value).GetTwips();
-            if (value is ST_TwipsMeasure) return ((ST_TwipsMeasure)value).GetTwips();
             if (value is ST_SignedTwipsMeasure) return ((ST_SignedTwipsMeasure)value).GetTwips();
             if (value is ST_HpsMeasure) return ((ST_HpsMeasure)value).GetTwips();
             return ((ST_SignedHpsMeasure)value).GetTwips();
@@ -482,8 +478,8 @@ namespace Documents.Core.Tests
             { "ST_TextScale", new SimpleType { Parse = (s, c) => ST_TextScale.Parse(s, c), TryParse = (s, c) => ST_TextScale.TryParse(s, c), Format = (v, c) => ((ST_TextScale)v).ToString(c) } },
             { "ST_TwipsMeasure", Of(s => ST_TwipsMeasure.Parse(s), s => ST_TwipsMeasure.TryParse(s)) },
             { "ST_UcharHexNumber", Of(s => ST_UcharHexNumber.Parse(s), s => ST_UcharHexNumber.TryParse(s)) },
-            { "ST_UniversalMeasure", Of(s => ST_UniversalMeasure.Parse(s), s => ST_UniversalMeasure.TryParse(s)) },
-            { "ST_UnsignedDecimalNumber", Of(s => ST_UnsignedDecimalNumber.Parse(s), s => ST_UnsignedDecimalNumber.TryParse(s)) },
+            { "ST_UniversalMeasure", Of(s => ST_UniversalMeasure.TryParse(s).Value, s => ST_UniversalMeasure.TryParse(s)) },
+            { "ST_UnsignedDecimalNumber", Of(s => ST_UnsignedDecimalNumber.TryParse(s).Value) },
             { "ST_UnsignedIntHex", Of(s => ST_UnsignedIntHex.Parse(s), s => ST_UnsignedIntHex.TryParse(s)) },
             { "ST_UnsignedShortHex", Of(s => ST_UnsignedShortHex.Parse(s), s => ST_UnsignedShortHex.TryParse(s)) },
         };

@@ -27,13 +27,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Word
 			return "0";
 		}
 
-		public Double GetTwips()
-		{
-			if ( _value1 != null ) return (UInt64)_value1.Value;
-			if ( _value2 != null ) return _value2.Value.GetTwips();
-			return 0;
-		}
-
 		public static ST_TwipsMeasure Parse( String value )
 		{
 			ST_TwipsMeasure? t = TryParse( value );

@@ -72,14 +72,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 			return GetTwipsHelper( _value, _unitType );
 		}
 
-		public static ST_UniversalMeasure Parse( String value )
-		{
-			ST_UniversalMeasure? t = TryParse( value );
-			if ( t != null ) return t.Value;
-
-			throw Utilities.CreateFormatException<ST_UniversalMeasure>( value );
-		}
-
 		public static ST_UniversalMeasure? TryParse( String value )
 		{
 			Double resultValue;

@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 
-using Infragistics.Documents.Core;
-
 namespace Infragistics.Documents.OfficeOpenXml.Core
 {
 	/// <summary>
@@ -19,14 +17,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 		public override String ToString()
 		{
 			return _value.ToString( CultureInfo.InvariantCulture );
-		}
-
-		public static ST_UnsignedDecimalNumber Parse( String value )
-		{
-			ST_UnsignedDecimalNumber? t = TryParse( value );
-			if ( t != null ) return t.Value;
-
-			throw Utilities.CreateFormatException<ST_UnsignedDecimalNumber>( value );
 		}
 
 		public static ST_UnsignedDecimalNumber? TryParse( String value )
