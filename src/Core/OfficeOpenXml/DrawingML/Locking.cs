@@ -1,9 +1,9 @@
 namespace Infragistics.Documents.OfficeOpenXml.Core
 {
 	/// <summary>
-	/// What an application may not let the user do with a shape (spLocks).
+	/// The locks that shapes, pictures and connection shapes share (the schema's attribute group AG_Locking).
 	/// </summary>
-	internal class CT_ShapeLocking
+	internal abstract class AG_Locking
 	{
 		public bool NoGrp { get; set; }
 
@@ -24,62 +24,29 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 		public bool NoChangeArrowheads { get; set; }
 
 		public bool NoChangeShapeType { get; set; }
+	}
 
+	/// <summary>
+	/// What an application may not let the user do with a shape (spLocks).
+	/// </summary>
+	internal class CT_ShapeLocking : AG_Locking
+	{
 		public bool NoTextEdit { get; set; }
 	}
 
 	/// <summary>
 	/// What an application may not let the user do with a picture (picLocks).
 	/// </summary>
-	internal class CT_PictureLocking
+	internal class CT_PictureLocking : AG_Locking
 	{
-		public bool NoGrp { get; set; }
-
-		public bool NoSelect { get; set; }
-
-		public bool NoRot { get; set; }
-
-		public bool NoChangeAspect { get; set; }
-
-		public bool NoMove { get; set; }
-
-		public bool NoResize { get; set; }
-
-		public bool NoEditPoints { get; set; }
-
-		public bool NoAdjustHandles { get; set; }
-
-		public bool NoChangeArrowheads { get; set; }
-
-		public bool NoChangeShapeType { get; set; }
-
 		public bool NoCrop { get; set; }
 	}
 
 	/// <summary>
 	/// What an application may not let the user do with a connection shape (cxnSpLocks).
 	/// </summary>
-	internal class CT_ConnectorLocking
+	internal class CT_ConnectorLocking : AG_Locking
 	{
-		public bool NoGrp { get; set; }
-
-		public bool NoSelect { get; set; }
-
-		public bool NoRot { get; set; }
-
-		public bool NoChangeAspect { get; set; }
-
-		public bool NoMove { get; set; }
-
-		public bool NoResize { get; set; }
-
-		public bool NoEditPoints { get; set; }
-
-		public bool NoAdjustHandles { get; set; }
-
-		public bool NoChangeArrowheads { get; set; }
-
-		public bool NoChangeShapeType { get; set; }
 	}
 
 	/// <summary>
