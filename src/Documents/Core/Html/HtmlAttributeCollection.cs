@@ -23,19 +23,13 @@ namespace Infragistics.Documents.Core.Html
         /// </summary>
         /// <param name="name">The attribute name.</param>
         /// <param name="value">The attribute value.</param>
-        /// <returns>The attribute that holds the value.</returns>
-        public HtmlAttribute Add(string name, string value)
+        public void Add(string name, string value)
         {
             HtmlAttribute attribute = this.Find(name);
             if (attribute != null)
-            {
                 attribute.Value = value ?? string.Empty;
-                return attribute;
-            }
-
-            attribute = new HtmlAttribute(name, value);
-            _attributes.Add(attribute);
-            return attribute;
+            else
+                _attributes.Add(new HtmlAttribute(name, value));
         }
 
         /// <summary>

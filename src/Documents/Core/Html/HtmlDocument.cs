@@ -49,9 +49,9 @@ namespace Infragistics.Documents.Core.Html
         /// <summary>
         /// Creates a comment node of this document, not yet in the tree.
         /// </summary>
-        public HtmlNode CreateComment(string comment)
+        public HtmlNode CreateComment()
         {
-            return new HtmlNode(HtmlNodeType.Comment, "#comment", this) { Text = comment };
+            return new HtmlNode(HtmlNodeType.Comment, "#comment", this);
         }
 
         #endregion // Create Methods
@@ -110,10 +110,7 @@ namespace Infragistics.Documents.Core.Html
                         break;
 
                     case Hap.HtmlNodeType.Comment:
-                        string comment = ((Hap.HtmlCommentNode)source).Comment;
-                        if (comment.Length >= 7 && comment.StartsWith("<!--", StringComparison.Ordinal) && comment.EndsWith("-->", StringComparison.Ordinal))
-                            comment = comment.Substring(4, comment.Length - 7);
-                        parent.AppendChild(this.CreateComment(comment));
+                        parent.AppendChild(this.CreateComment());
                         break;
                 }
             }

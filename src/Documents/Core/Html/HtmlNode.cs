@@ -109,7 +109,7 @@ namespace Infragistics.Documents.Core.Html
         }
 
         /// <summary>
-        /// Gets the text of a text node (entities decoded) or of a comment node (without its delimiters); null for other nodes.
+        /// Gets the text of a text node (entities decoded); null for other nodes.
         /// </summary>
         public string Text { get; internal set; }
 

@@ -108,9 +108,9 @@ namespace Infragistics.Documents.Core.Html
         private static int Get1BasedIndex(HtmlNode node, bool forward, bool sameType)
         {
             int index = 1;
-            for (HtmlNode sibling = HtmlUtilities.GetElementSibling(node, forward, sameType, node);
+            for (HtmlNode sibling = HtmlUtilities.GetElementSibling(node, forward, sameType);
                 sibling != null;
-                sibling = HtmlUtilities.GetElementSibling(sibling, forward, sameType, node))
+                sibling = HtmlUtilities.GetElementSibling(sibling, forward, sameType))
             {
                 index++;
             }
@@ -120,11 +120,6 @@ namespace Infragistics.Documents.Core.Html
 
         private static HtmlNode GetElementSibling(HtmlNode node, bool forward, bool sameType)
         {
-            return HtmlUtilities.GetElementSibling(node, forward, sameType, node);
-        }
-
-        private static HtmlNode GetElementSibling(HtmlNode node, bool forward, bool sameType, HtmlNode typeNode)
-        {
             for (HtmlNode sibling = forward ? node.NextSibling : node.PreviousSibling;
                 sibling != null;
                 sibling = forward ? sibling.NextSibling : sibling.PreviousSibling)
@@ -132,7 +127,7 @@ namespace Infragistics.Documents.Core.Html
                 if (sibling.NodeType != HtmlNodeType.Element)
                     continue;
 
-                if (!sameType || string.Equals(sibling.OriginalName, typeNode.OriginalName, StringComparison.OrdinalIgnoreCase))
+                if (!sameType || string.Equals(sibling.OriginalName, node.OriginalName, StringComparison.OrdinalIgnoreCase))
                     return sibling;
             }
 
