@@ -53,19 +53,9 @@ namespace Infragistics.Documents.Core.CSS.Selectors
                 return this.DoesLocalNameMatch(info.Element);
             }
 
-            // Otherwise, if the selector has no prefix, the namespace is the default namespace declared by @namespace: it
-            // matches an element written without a prefix.
-            if (this.NamespacePrefix == null)
-            {
-                string localName;
-                string elementPrefix;
-                Html.HtmlUtilities.ParsePrefixedName(info.Element.OriginalName, out localName, out elementPrefix);
-                return elementPrefix == null && string.Equals(localName, this.ElementName, StringUtilities.StringComparisonInvariantCultureIgnoreCase);
-            }
-
             // Otherwise, if the namespace is not the default namespace or the wildcard namespace then use the namespace 
             // prefix to do a literal comparison with the element name.
-            string qualifiedElementName = this.NamespacePrefix + ":" + this.ElementName;
+            string qualifiedElementName = this.NamespacePrefix == null ? this.ElementName : this.NamespacePrefix + ":" + this.ElementName; // no prefix: the default @namespace, an unprefixed name
             return qualifiedElementName.Equals(info.Element.OriginalName, StringUtilities.StringComparisonInvariantCultureIgnoreCase);
         }
 
