@@ -16,15 +16,20 @@ namespace Infragistics.Documents.Core.CSS
 		{
 		}
 
+		private void WriteNamespacePrefix(string prefix)
+		{
+			if (prefix == "*") // any namespace: '*' itself, not a name
+				_context.Writer.Write('*');
+			else
+				_context.WriteNameEscaped(prefix);
+		}
+
 		public override void VisitAttributeSelector(AttributeSelector selector)
 		{
 			_context.Writer.Write('[');
 			if (selector.NamespacePrefix != null)
 			{
-				if (selector.NamespacePrefix == "*") // any namespace: '*' itself, not a name
-					_context.Writer.Write('*');
-				else
-					_context.WriteNameEscaped(selector.NamespacePrefix);
+				WriteNamespacePrefix(selector.NamespacePrefix);
 				_context.Writer.Write('|');
 			}
 			_context.WriteNameEscaped(selector.AttributeName);
@@ -145,10 +150,7 @@ namespace Infragistics.Documents.Core.CSS
 		{
 			if (selector.NamespacePrefix != null)
 			{
-				if (selector.NamespacePrefix == "*") // any namespace: '*' itself, not a name
-					_context.Writer.Write('*');
-				else
-					_context.WriteNameEscaped(selector.NamespacePrefix);
+				WriteNamespacePrefix(selector.NamespacePrefix);
 				_context.Writer.Write('|');
 			}
 			_context.WriteNameEscaped(selector.ElementName);
@@ -164,10 +166,7 @@ namespace Infragistics.Documents.Core.CSS
 		{
 			if (selector.NamespacePrefix != null)
 			{
-				if (selector.NamespacePrefix == "*") // any namespace: '*' itself, not a name
-					_context.Writer.Write('*');
-				else
-					_context.WriteNameEscaped(selector.NamespacePrefix);
+				WriteNamespacePrefix(selector.NamespacePrefix);
 				_context.Writer.Write('|');
 			}
 			_context.Writer.Write('*');
