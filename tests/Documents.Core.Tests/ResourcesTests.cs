@@ -14,13 +14,7 @@ namespace Documents.Core.Tests
         }
 
         [Fact]
-        public void DocumentEncryptedException_DefaultMessageComesFromTheResources()
-        {
-            Assert.Equal(Resources.GetString(EncryptedMessageKey), new DocumentEncryptedException().Message);
-        }
-
-        [Fact]
-        public void Customizer_ReplacesTheStringUntilReset()
+        public void Customizer_ReplacesTheStringUntilRemoved()
         {
             Resources.Customizer.SetCustomizedString(EncryptedMessageKey, "Verschlüsselt.");
             try
@@ -29,7 +23,7 @@ namespace Documents.Core.Tests
             }
             finally
             {
-                Resources.Customizer.ResetCustomizedString(EncryptedMessageKey);
+                Resources.Customizer.SetCustomizedString(EncryptedMessageKey, null);
             }
 
             Assert.Equal("The document is encrypted. Encrypted documents are not supported.", new DocumentEncryptedException().Message);

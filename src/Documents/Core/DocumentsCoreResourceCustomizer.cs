@@ -46,15 +46,6 @@ namespace Infragistics.Documents.Core
                 _customizedStrings[name] = value;
         }
 
-        /// <summary>
-        /// Removes the customization of the resource with the specified name, so the library's text is used again.
-        /// </summary>
-        /// <param name="name">The name of the resource.</param>
-        public void ResetCustomizedString(string name)
-        {
-            this.SetCustomizedString(name, null);
-        }
-
         #endregion // Methods
     }
 }

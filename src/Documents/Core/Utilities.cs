@@ -94,11 +94,6 @@ namespace Infragistics.Documents.Core
             return SR.GetString(name);
         }
 
-        public static string GetString(string name, params object[] args)
-        {
-            return SR.GetString(name, args);
-        }
-
         #endregion // GetString
 
         #region IsHexDigit
