@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Infragistics.Documents.Core.CSS;
 using Infragistics.Documents.Core.CSS.Cascading;
 using Infragistics.Documents.Core.CSS.Properties;
@@ -32,13 +31,6 @@ namespace Example
                 HtmlDocument document = new HtmlDocument();
                 document.Load(path);
 
-                foreach (HtmlNode link in Descendants(document.DocumentNode).Where(n => n.Name == "link"))
-                {
-                    if (string.Equals(link.GetAttributeValue("rel", ""), "stylesheet", StringComparison.OrdinalIgnoreCase) &&
-                        !document.StyleSheets.OfType<StyleSheet>().Any(s => s.OwnerNode == link))
-                        Console.Error.WriteLine("warning: style sheet not found: " + link.GetAttributeValue("href", ""));
-                }
-
                 new CSSCascader(document, CSSCascadeContext.DefaultScreen).Cascade();
 
                 foreach (HtmlNode child in document.DocumentNode.ChildNodes)
@@ -67,16 +59,6 @@ namespace Example
 
             foreach (HtmlNode child in node.ChildNodes)
                 Print(child, depth + 1);
-        }
-
-        private static System.Collections.Generic.IEnumerable<HtmlNode> Descendants(HtmlNode node)
-        {
-            foreach (HtmlNode child in node.ChildNodes)
-            {
-                yield return child;
-                foreach (HtmlNode descendant in Descendants(child))
-                    yield return descendant;
-            }
         }
 
         private static int Fail(string message)
