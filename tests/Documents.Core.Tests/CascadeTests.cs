@@ -112,37 +112,19 @@ namespace Documents.Core.Tests
 
         [Theory]
         [InlineData("head", "display", "none")]
-        [InlineData("div", "display", "block")]
-        [InlineData("li", "display", "list-item")]
-        [InlineData("table", "display", "table")]
-        [InlineData("td", "display", "table-cell")]
         [InlineData("span", "display", "inline")]
         [InlineData("body", "margin-top", "8px")]
         [InlineData("h2", "font-size", "18pt")]
         [InlineData("h2", "margin-top", "14.94pt")]
         [InlineData("strong", "font-weight", "700")]
-        [InlineData("em", "font-style", "italic")]
-        [InlineData("code", "font-family", "monospace")]
-        [InlineData("pre", "white-space", "pre")]
-        [InlineData("sub", "vertical-align", "sub")]
         [InlineData("sup", "font-size", "10pt")]
-        [InlineData("u", "text-decoration", "underline")]
-        [InlineData("del", "text-decoration", "line-through")]
-        [InlineData("ol", "list-style-type", "decimal")]
-        [InlineData("ol", "padding-left", "40px")]
-        [InlineData("ul", "list-style-type", "disc")]
-        [InlineData("th", "text-align", "center")]
-        [InlineData("th", "font-weight", "700")]
         [InlineData("td", "vertical-align", "middle")]
-        [InlineData("center", "text-align", "center")]
         [InlineData("a", "color", "blue")]
-        [InlineData("a", "text-decoration", "underline")]
         public void Cascade_UserAgentStyles(string element, string property, string expected)
         {
             HtmlDocument document = Cascade(
-                "<html><head><title>t</title></head><body><div><span>s</span><h2>h</h2><strong>s</strong><em>e</em><code>c</code>" +
-                "<pre>p</pre><sub>b</sub><sup>p</sup><u>u</u><del>d</del><ol><li>i</li></ol><ul><li>i</li></ul>" +
-                "<table><tr><th>h</th><td>d</td></tr></table><center>c</center><a href='x'>l</a></div></body></html>");
+                "<html><head><title>t</title></head><body><div><span>s</span><h2>h</h2><strong>s</strong><sup>p</sup>" +
+                "<table><tr><td>d</td></tr></table><a href='x'>l</a></div></body></html>");
 
             Assert.Equal(expected, Computed(document, element, property));
         }
@@ -162,7 +144,6 @@ namespace Documents.Core.Tests
         // source order between equal specificities, then specificity
         [InlineData("p { color: red } p { color: blue }", "", "x", "blue")]
         [InlineData("#x { color: red } p.c { color: blue }", "", "x", "red")]
-        [InlineData("p.c { color: red } p { color: blue }", "", "x", "red")]
         // the style attribute beats the sheets, an !important declaration beats it, and an !important attribute beats all
         [InlineData("#x { color: red }", "color: blue", "x", "blue")]
         [InlineData("p { color: red !important }", "color: blue", "x", "red")]

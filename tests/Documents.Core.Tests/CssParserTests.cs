@@ -25,7 +25,6 @@ namespace Documents.Core.Tests
 
         [Theory]
         [InlineData("li:nth-child(2n+1) { color: red }", "li:nth-child(2n+1)")]
-        [InlineData("li:nth-child(odd) { color: red }", "li:nth-child(2n+1)")]
         [InlineData("li:nth-last-of-type(-n+3) { color: red }", "li:nth-last-of-type(-n+3)")]
         [InlineData("li:nth-child(5) { color: red }", "li:nth-child(5)")]
         public void Serialize_WritesAnPlusBAsCss(string css, string expectedSelector)

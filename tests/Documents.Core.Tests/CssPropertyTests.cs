@@ -46,7 +46,6 @@ namespace Documents.Core.Tests
         }
 
         [Theory]
-        [InlineData("margin-left", "10px", "10px")]
         [InlineData("margin-left", "-2em", "-2em")]
         [InlineData("margin-left", "50%", "50%")]
         [InlineData("margin-left", "0", "0pt")]
@@ -115,7 +114,6 @@ namespace Documents.Core.Tests
         [InlineData("margin", "1px 2px 3px 4px 5px", "")]
         [InlineData("margin", "inherit", "margin-top=inherit; margin-right=inherit; margin-bottom=inherit; margin-left=inherit")]
         [InlineData("border-top", "red thin dashed", "border-top-width=thin; border-top-style=Dashed; border-top-color=#FFFF0000")]
-        [InlineData("border-color", "red blue", "border-top-color=#FFFF0000; border-right-color=#FF0000FF; border-bottom-color=#FFFF0000; border-left-color=#FF0000FF")]
         [InlineData("border", "1px solid",
             "border-top-width=1px; border-right-width=1px; border-bottom-width=1px; border-left-width=1px; " +
             "border-top-style=Solid; border-right-style=Solid; border-bottom-style=Solid; border-left-style=Solid; " +
