@@ -10,6 +10,7 @@ using Infragistics.Documents.Core.CSS.Selectors;
 using Infragistics.Documents.Core.CSS.Values;
 using Infragistics.Documents.Core.Html;
 using Xunit;
+using static Documents.Core.Tests.HtmlPages;
 
 namespace Documents.Core.Tests
 {
@@ -17,33 +18,11 @@ namespace Documents.Core.Tests
     {
         #region Helpers
 
-        private static HtmlDocument Load(string html)
-        {
-            HtmlDocument document = new HtmlDocument();
-            document.LoadHtml(html);
-            return document;
-        }
-
         private static HtmlDocument Cascade(string html, CSSCascadeContext context = null)
         {
             HtmlDocument document = Load(html);
             new CSSCascader(document, context ?? CSSCascadeContext.DefaultScreen).Cascade();
             return document;
-        }
-
-        private static IEnumerable<HtmlNode> Descendants(HtmlNode node)
-        {
-            foreach (HtmlNode child in node.ChildNodes)
-            {
-                yield return child;
-                foreach (HtmlNode descendant in Descendants(child))
-                    yield return descendant;
-            }
-        }
-
-        private static HtmlNode Find(HtmlDocument document, string idOrName)
-        {
-            return Descendants(document.DocumentNode).First(n => n.Id == idOrName || n.Name == idOrName);
         }
 
         // The computed value of a property, written as CSS text.

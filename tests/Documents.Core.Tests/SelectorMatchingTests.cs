@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Documents.Core.CSS;
 using Infragistics.Documents.Core.CSS.Parsing;
@@ -6,6 +5,7 @@ using Infragistics.Documents.Core.CSS.Rules;
 using Infragistics.Documents.Core.CSS.Selectors;
 using Infragistics.Documents.Core.Html;
 using Xunit;
+using static Documents.Core.Tests.HtmlPages;
 
 namespace Documents.Core.Tests
 {
@@ -17,28 +17,6 @@ namespace Documents.Core.Tests
             "<p id='p2'>y<a id='a' href='#top'>l</a></p>" +
             "<span id='s'></span><input id='i' type='checkbox' checked disabled><em id='e'></em>" +
             "</div><h:p id='hp'>z</h:p></body></html>";
-
-        private static HtmlDocument Load(string html = Page)
-        {
-            HtmlDocument document = new HtmlDocument();
-            document.LoadHtml(html);
-            return document;
-        }
-
-        private static IEnumerable<HtmlNode> Descendants(HtmlNode node)
-        {
-            foreach (HtmlNode child in node.ChildNodes)
-            {
-                yield return child;
-                foreach (HtmlNode descendant in Descendants(child))
-                    yield return descendant;
-            }
-        }
-
-        private static HtmlNode Find(HtmlDocument document, string idOrName)
-        {
-            return Descendants(document.DocumentNode).First(n => n.Id == idOrName || n.Name == idOrName);
-        }
 
         // Parses "SELECTOR { color: red }" (with any @namespace rules before it) and returns the sheet and its style rule.
         private static StyleRule ParseRule(string selectorText, out CSSStyleSheet sheet)
@@ -57,7 +35,7 @@ namespace Documents.Core.Tests
         [Fact]
         public void DoesApplyTo_MatchesALoadedElementAndGivesTheSpecificity()
         {
-            HtmlDocument document = Load();
+            HtmlDocument document = Load(Page);
             CSSStyleSheet sheet;
             StyleRule rule = ParseRule("div.a#d > p:first-child", out sheet);
 
@@ -115,7 +93,7 @@ namespace Documents.Core.Tests
         public void DoesApplyTo_EachSelectorKind(string selector, string element, bool expected, int ids, int classes, int types)
         {
             SelectorSpecificity specificity;
-            Assert.Equal(expected, Matches(selector, Find(Load(), element), out specificity));
+            Assert.Equal(expected, Matches(selector, Find(Load(Page), element), out specificity));
             Assert.Equal(new SelectorSpecificity(ids, classes, types), specificity);
         }
 
@@ -134,21 +112,21 @@ namespace Documents.Core.Tests
         public void DoesApplyTo_PseudoElementQueries(string selector, string pseudoElement, bool expected)
         {
             SelectorSpecificity specificity;
-            Assert.Equal(expected, Matches(selector, Find(Load(), "p1"), out specificity, (PseudoElementType)System.Enum.Parse(typeof(PseudoElementType), pseudoElement)));
+            Assert.Equal(expected, Matches(selector, Find(Load(Page), "p1"), out specificity, (PseudoElementType)System.Enum.Parse(typeof(PseudoElementType), pseudoElement)));
         }
 
         [Fact]
         public void DoesApplyTo_PseudoElementCountsAsAType()
         {
             SelectorSpecificity specificity;
-            Assert.True(Matches("p:first-child::first-line", Find(Load(), "p1"), out specificity, PseudoElementType.FirstLine));
+            Assert.True(Matches("p:first-child::first-line", Find(Load(Page), "p1"), out specificity, PseudoElementType.FirstLine));
             Assert.Equal(new SelectorSpecificity(0, 1, 2), specificity);
         }
 
         [Fact]
         public void DoesApplyTo_ElementStatesSetByTheHost()
         {
-            HtmlDocument document = Load();
+            HtmlDocument document = Load(Page);
             HtmlNode link = Find(document, "a");
             link.IsVisited = true;
             link.IsHovered = true;
@@ -190,7 +168,7 @@ namespace Documents.Core.Tests
         public void DoesApplyTo_Namespaces(string sheetText, string element, bool expected)
         {
             SelectorSpecificity specificity;
-            Assert.Equal(expected, Matches(sheetText, Find(Load(), element), out specificity));
+            Assert.Equal(expected, Matches(sheetText, Find(Load(Page), element), out specificity));
         }
     }
 }
