@@ -145,6 +145,19 @@ namespace Documents.Core.Tests
         }
 
         [Fact]
+        public void ParseCSSStyleSheet_FromAStreamDecodesTheCharsetOfItsCharsetRule()
+        {
+            // "é" is the single byte 0xE9 in windows-1252, which needs the registered code page provider.
+            byte[] bytes = Encoding.ASCII.GetBytes("@charset \"windows-1252\";\np::before { content: \"caf\u0001\" }")
+                .Select(b => b == 1 ? (byte)0xE9 : b).ToArray();
+
+            CSSStyleSheet sheet = StyleSheetParser.ParseCSSStyleSheet(new ParseContext(), new MemoryStream(bytes));
+
+            StyleRule rule = sheet.Rules.OfType<StyleRule>().Single();
+            Assert.Contains("café", rule.ToString());
+        }
+
+        [Fact]
         public void ParseCSSStyleSheet_LoadsAnImportedSheetFoundNextToTheSheet()
         {
             string folder = Path.Combine(Path.GetTempPath(), "cssparse-" + Guid.NewGuid().ToString("N"));

@@ -75,6 +75,9 @@ namespace Documents.Core.Tests
         [InlineData("#x\\31 y", "#x1y")]
         [InlineData("a:hover", "a:hover")]
         [InlineData("li:first-child", "li:first-child")]
+        [InlineData("li:nth-child(2n+1)", "li:nth-child(2n+1)")]
+        [InlineData("li:nth-last-of-type(-n+3)", "li:nth-last-of-type(-n+3)")]
+        [InlineData("li:nth-child(5)", "li:nth-child(5)")]
         [InlineData(":lang(fr)", ":lang(fr)")]
         [InlineData("p:not(.x)", "p:not(.x)")]
         [InlineData(":target", ":target")]
@@ -116,6 +119,17 @@ namespace Documents.Core.Tests
             block.Serialize(new SerializationContext(writer, isForInlineAttribute));
 
             Assert.Equal(expected, writer.ToString().Replace("\r\n", "\n"));
+        }
+
+        [Fact]
+        public void StyleDeclarationBlock_ToStringIsTheInlineFormThatParsesBack()
+        {
+            StyleDeclarationBlock block = StyleSheetParser.ParseCSSAttribute("color: red; margin-left: 2px");
+
+            string text = block.ToString();
+
+            Assert.DoesNotContain("{", text);
+            Assert.True(block.IsEquivalentTo(StyleSheetParser.ParseCSSAttribute(text)));
         }
 
         [Theory]
