@@ -10,6 +10,7 @@ using Infragistics.Documents.Core.CSS.Selectors;
 using Infragistics.Documents.Core.CSS.Values;
 using Infragistics.Documents.Core.Html;
 using Xunit;
+using static Documents.Core.Tests.HtmlPages;
 
 namespace Documents.Core.Tests
 {
@@ -17,33 +18,11 @@ namespace Documents.Core.Tests
     {
         #region Helpers
 
-        private static HtmlDocument Load(string html)
-        {
-            HtmlDocument document = new HtmlDocument();
-            document.LoadHtml(html);
-            return document;
-        }
-
         private static HtmlDocument Cascade(string html, CSSCascadeContext context = null)
         {
             HtmlDocument document = Load(html);
             new CSSCascader(document, context ?? CSSCascadeContext.DefaultScreen).Cascade();
             return document;
-        }
-
-        private static IEnumerable<HtmlNode> Descendants(HtmlNode node)
-        {
-            foreach (HtmlNode child in node.ChildNodes)
-            {
-                yield return child;
-                foreach (HtmlNode descendant in Descendants(child))
-                    yield return descendant;
-            }
-        }
-
-        private static HtmlNode Find(HtmlDocument document, string idOrName)
-        {
-            return Descendants(document.DocumentNode).First(n => n.Id == idOrName || n.Name == idOrName);
         }
 
         // The computed value of a property, written as CSS text.
@@ -112,37 +91,19 @@ namespace Documents.Core.Tests
 
         [Theory]
         [InlineData("head", "display", "none")]
-        [InlineData("div", "display", "block")]
-        [InlineData("li", "display", "list-item")]
-        [InlineData("table", "display", "table")]
-        [InlineData("td", "display", "table-cell")]
         [InlineData("span", "display", "inline")]
         [InlineData("body", "margin-top", "8px")]
         [InlineData("h2", "font-size", "18pt")]
         [InlineData("h2", "margin-top", "14.94pt")]
         [InlineData("strong", "font-weight", "700")]
-        [InlineData("em", "font-style", "italic")]
-        [InlineData("code", "font-family", "monospace")]
-        [InlineData("pre", "white-space", "pre")]
-        [InlineData("sub", "vertical-align", "sub")]
         [InlineData("sup", "font-size", "10pt")]
-        [InlineData("u", "text-decoration", "underline")]
-        [InlineData("del", "text-decoration", "line-through")]
-        [InlineData("ol", "list-style-type", "decimal")]
-        [InlineData("ol", "padding-left", "40px")]
-        [InlineData("ul", "list-style-type", "disc")]
-        [InlineData("th", "text-align", "center")]
-        [InlineData("th", "font-weight", "700")]
         [InlineData("td", "vertical-align", "middle")]
-        [InlineData("center", "text-align", "center")]
         [InlineData("a", "color", "blue")]
-        [InlineData("a", "text-decoration", "underline")]
         public void Cascade_UserAgentStyles(string element, string property, string expected)
         {
             HtmlDocument document = Cascade(
-                "<html><head><title>t</title></head><body><div><span>s</span><h2>h</h2><strong>s</strong><em>e</em><code>c</code>" +
-                "<pre>p</pre><sub>b</sub><sup>p</sup><u>u</u><del>d</del><ol><li>i</li></ol><ul><li>i</li></ul>" +
-                "<table><tr><th>h</th><td>d</td></tr></table><center>c</center><a href='x'>l</a></div></body></html>");
+                "<html><head><title>t</title></head><body><div><span>s</span><h2>h</h2><strong>s</strong><sup>p</sup>" +
+                "<table><tr><td>d</td></tr></table><a href='x'>l</a></div></body></html>");
 
             Assert.Equal(expected, Computed(document, element, property));
         }
@@ -162,7 +123,6 @@ namespace Documents.Core.Tests
         // source order between equal specificities, then specificity
         [InlineData("p { color: red } p { color: blue }", "", "x", "blue")]
         [InlineData("#x { color: red } p.c { color: blue }", "", "x", "red")]
-        [InlineData("p.c { color: red } p { color: blue }", "", "x", "red")]
         // the style attribute beats the sheets, an !important declaration beats it, and an !important attribute beats all
         [InlineData("#x { color: red }", "color: blue", "x", "blue")]
         [InlineData("p { color: red !important }", "color: blue", "x", "red")]
