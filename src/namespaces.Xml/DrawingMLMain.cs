@@ -1697,9 +1697,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
         #endregion P
 
-        #region PicLocks
+        #region CT_Locking
 
-        public static void ReadPicLocksElement(XmlPartManagerBase partManager,
+        // picLocks and spLocks share the locking attributes of the schema (AG_Locking) and add one of their own.
+        private static void ReadCT_LockingElement(XmlPartManagerBase partManager, string lastAttributeName,
             out bool noGrpValue,
             out bool noSelectValue,
             out bool noRotValue,
@@ -1710,7 +1711,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             out bool noAdjustHandlesValue,
             out bool noChangeArrowheadsValue,
             out bool noChangeShapeTypeValue,
-            out bool noCropValue)
+            out bool lastValue)
         {
             noGrpValue = false;
             noSelectValue = false;
@@ -1722,7 +1723,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             noAdjustHandlesValue = false;
             noChangeArrowheadsValue = false;
             noChangeShapeTypeValue = false;
-            noCropValue = false;
+            lastValue = false;
 
             foreach (AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
             {
@@ -1760,14 +1761,15 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
                     case noChangeShapeType_Attribute:
                         noChangeShapeTypeValue = ST_OnOff.ParseBool(attribute.Value);
                         break;
-                    case noCrop_Attribute:
-                        noCropValue = ST_OnOff.ParseBool(attribute.Value);
+                    default:
+                        if (name.GetStrictQualifiedName(partManager.DocumentManager) == lastAttributeName)
+                            lastValue = ST_OnOff.ParseBool(attribute.Value);
                         break;
                 }
             }
         }
 
-        public static void WritePicLocksElement(XmlPartManagerBase partManager,
+        private static void WriteCT_LockingElement(XmlPartManagerBase partManager, string elementName, string lastAttributeName,
             bool noGrpValue,
             bool noSelectValue,
             bool noRotValue,
@@ -1778,9 +1780,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             bool noAdjustHandlesValue,
             bool noChangeArrowheadsValue,
             bool noChangeShapeTypeValue,
-            bool noCropValue)
+            bool lastValue)
         {
-            partManager.XmlWriteManager.WriteStartElement(picLocks, _NamespacePrefix);
+            partManager.XmlWriteManager.WriteStartElement(elementName, _NamespacePrefix);
 
             if (noGrpValue)
                 partManager.XmlWriteManager.WriteAttribute(noGrp_Attribute, ST_OnOff.ToString(noGrpValue));
@@ -1812,8 +1814,48 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             if (noChangeShapeTypeValue)
                 partManager.XmlWriteManager.WriteAttribute(noChangeShapeType_Attribute, ST_OnOff.ToString(noChangeShapeTypeValue));
 
-            if (noCropValue)
-                partManager.XmlWriteManager.WriteAttribute(noCrop_Attribute, ST_OnOff.ToString(noCropValue));
+            if (lastValue)
+                partManager.XmlWriteManager.WriteAttribute(lastAttributeName, ST_OnOff.ToString(lastValue));
+        }
+
+        #endregion CT_Locking
+
+        #region PicLocks
+
+        public static void ReadPicLocksElement(XmlPartManagerBase partManager,
+            out bool noGrpValue,
+            out bool noSelectValue,
+            out bool noRotValue,
+            out bool noChangeAspectValue,
+            out bool noMoveValue,
+            out bool noResizeValue,
+            out bool noEditPointsValue,
+            out bool noAdjustHandlesValue,
+            out bool noChangeArrowheadsValue,
+            out bool noChangeShapeTypeValue,
+            out bool noCropValue)
+        {
+            ReadCT_LockingElement(partManager, noCrop_Attribute, out noGrpValue, out noSelectValue, out noRotValue,
+                out noChangeAspectValue, out noMoveValue, out noResizeValue, out noEditPointsValue,
+                out noAdjustHandlesValue, out noChangeArrowheadsValue, out noChangeShapeTypeValue, out noCropValue);
+        }
+
+        public static void WritePicLocksElement(XmlPartManagerBase partManager,
+            bool noGrpValue,
+            bool noSelectValue,
+            bool noRotValue,
+            bool noChangeAspectValue,
+            bool noMoveValue,
+            bool noResizeValue,
+            bool noEditPointsValue,
+            bool noAdjustHandlesValue,
+            bool noChangeArrowheadsValue,
+            bool noChangeShapeTypeValue,
+            bool noCropValue)
+        {
+            WriteCT_LockingElement(partManager, picLocks, noCrop_Attribute, noGrpValue, noSelectValue, noRotValue,
+                noChangeAspectValue, noMoveValue, noResizeValue, noEditPointsValue,
+                noAdjustHandlesValue, noChangeArrowheadsValue, noChangeShapeTypeValue, noCropValue);
         }
 
         #endregion PicLocks
@@ -2353,59 +2395,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             out bool noChangeShapeTypeValue,
             out bool noTextEditValue)
         {
-            noGrpValue = false;
-            noSelectValue = false;
-            noRotValue = false;
-            noChangeAspectValue = false;
-            noMoveValue = false;
-            noResizeValue = false;
-            noEditPointsValue = false;
-            noAdjustHandlesValue = false;
-            noChangeArrowheadsValue = false;
-            noChangeShapeTypeValue = false;
-            noTextEditValue = false;
-
-            foreach (AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
-            {
-                QualifiedNameInfo name = attribute.AttributeName;
-
-                switch (name.GetStrictQualifiedName(partManager.DocumentManager))
-                {
-                    case noGrp_Attribute:
-                        noGrpValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noSelect_Attribute:
-                        noSelectValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noRot_Attribute:
-                        noRotValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noChangeAspect_Attribute:
-                        noChangeAspectValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noMove_Attribute:
-                        noMoveValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noResize_Attribute:
-                        noResizeValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noEditPoints_Attribute:
-                        noEditPointsValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noAdjustHandles_Attribute:
-                        noAdjustHandlesValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noChangeArrowheads_Attribute:
-                        noChangeArrowheadsValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noChangeShapeType_Attribute:
-                        noChangeShapeTypeValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                    case noTextEdit_Attribute:
-                        noTextEditValue = ST_OnOff.ParseBool(attribute.Value);
-                        break;
-                }
-            }
+            ReadCT_LockingElement(partManager, noTextEdit_Attribute, out noGrpValue, out noSelectValue, out noRotValue,
+                out noChangeAspectValue, out noMoveValue, out noResizeValue, out noEditPointsValue,
+                out noAdjustHandlesValue, out noChangeArrowheadsValue, out noChangeShapeTypeValue, out noTextEditValue);
         }
 
         public static void WriteSpLocksElement(XmlPartManagerBase partManager,
@@ -2421,40 +2413,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
             bool noChangeShapeTypeValue,
             bool noTextEditValue)
         {
-            partManager.XmlWriteManager.WriteStartElement(spLocks, _NamespacePrefix);
-
-            if (noGrpValue)
-                partManager.XmlWriteManager.WriteAttribute(noGrp_Attribute, ST_OnOff.ToString(noGrpValue));
-
-            if (noSelectValue)
-                partManager.XmlWriteManager.WriteAttribute(noSelect_Attribute, ST_OnOff.ToString(noSelectValue));
-
-            if (noRotValue)
-                partManager.XmlWriteManager.WriteAttribute(noRot_Attribute, ST_OnOff.ToString(noRotValue));
-
-            if (noChangeAspectValue)
-                partManager.XmlWriteManager.WriteAttribute(noChangeAspect_Attribute, ST_OnOff.ToString(noChangeAspectValue));
-
-            if (noMoveValue)
-                partManager.XmlWriteManager.WriteAttribute(noMove_Attribute, ST_OnOff.ToString(noMoveValue));
-
-            if (noResizeValue)
-                partManager.XmlWriteManager.WriteAttribute(noResize_Attribute, ST_OnOff.ToString(noResizeValue));
-
-            if (noEditPointsValue)
-                partManager.XmlWriteManager.WriteAttribute(noEditPoints_Attribute, ST_OnOff.ToString(noEditPointsValue));
-
-            if (noAdjustHandlesValue)
-                partManager.XmlWriteManager.WriteAttribute(noAdjustHandles_Attribute, ST_OnOff.ToString(noAdjustHandlesValue));
-
-            if (noChangeArrowheadsValue)
-                partManager.XmlWriteManager.WriteAttribute(noChangeArrowheads_Attribute, ST_OnOff.ToString(noChangeArrowheadsValue));
-
-            if (noChangeShapeTypeValue)
-                partManager.XmlWriteManager.WriteAttribute(noChangeShapeType_Attribute, ST_OnOff.ToString(noChangeShapeTypeValue));
-
-            if (noTextEditValue)
-                partManager.XmlWriteManager.WriteAttribute(noTextEdit_Attribute, ST_OnOff.ToString(noTextEditValue));
+            WriteCT_LockingElement(partManager, spLocks, noTextEdit_Attribute, noGrpValue, noSelectValue, noRotValue,
+                noChangeAspectValue, noMoveValue, noResizeValue, noEditPointsValue,
+                noAdjustHandlesValue, noChangeArrowheadsValue, noChangeShapeTypeValue, noTextEditValue);
         }
 
         #endregion SpLocks

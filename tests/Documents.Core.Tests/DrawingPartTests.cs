@@ -35,7 +35,7 @@ namespace Documents.Core.Tests
                 <xdr:from><xdr:col>1</xdr:col><xdr:colOff>76200</xdr:colOff><xdr:row>2</xdr:row><xdr:rowOff>38100</xdr:rowOff></xdr:from>
                 <xdr:to><xdr:col>5</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>9</xdr:row><xdr:rowOff>114300</xdr:rowOff></xdr:to>
                 <xdr:sp macro="" textlink="">
-                  <xdr:nvSpPr><xdr:cNvPr id="2" name="Rounded Rectangle 1" descr="A note"/><xdr:cNvSpPr><a:spLocks noGrp="1"/></xdr:cNvSpPr></xdr:nvSpPr>
+                  <xdr:nvSpPr><xdr:cNvPr id="2" name="Rounded Rectangle 1" descr="A note"/><xdr:cNvSpPr><a:spLocks noGrp="1" noTextEdit="1"/></xdr:cNvSpPr></xdr:nvSpPr>
                   <xdr:spPr>
                     <a:xfrm rot="5400000" flipH="1"><a:off x="685800" y="419100"/><a:ext cx="2362200" cy="1409700"/></a:xfrm>
                     <a:prstGeom prst="roundRect"><a:avLst><a:gd name="adj" fmla="val 16667"/></a:avLst></a:prstGeom>
@@ -60,7 +60,7 @@ namespace Documents.Core.Tests
                 <xdr:from><xdr:col>7</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>1</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:from>
                 <xdr:ext cx="952500" cy="952500"/>
                 <xdr:pic>
-                  <xdr:nvPicPr><xdr:cNvPr id="3" name="Picture 2"/><xdr:cNvPicPr><a:picLocks noChangeAspect="1"/></xdr:cNvPicPr></xdr:nvPicPr>
+                  <xdr:nvPicPr><xdr:cNvPr id="3" name="Picture 2"/><xdr:cNvPicPr><a:picLocks noChangeAspect="1" noCrop="1"/></xdr:cNvPicPr></xdr:nvPicPr>
                   <xdr:blipFill><a:blip xmlns:r="http://schemas.openxmlformats.org/officeDocument/2006/relationships" r:embed="rId1"/><a:stretch><a:fillRect/></a:stretch></xdr:blipFill>
                   <xdr:spPr><a:xfrm><a:off x="5334000" y="190500"/><a:ext cx="952500" cy="952500"/></a:xfrm><a:prstGeom prst="rect"><a:avLst/></a:prstGeom></xdr:spPr>
                 </xdr:pic>
@@ -207,6 +207,7 @@ namespace Documents.Core.Tests
             Assert.Equal("Arial", runs[1].RPr.Cs.Typeface);
             Assert.Equal(ST_SchemeColorVal.tx1, ((CT_SchemeColor)((CT_SolidFillProperties)runs[1].RPr.Fill).Value).Value);
             Assert.True(shape.NvSpPr.CNvSpPr.SpLocks.NoGrp);
+            Assert.True(shape.NvSpPr.CNvSpPr.SpLocks.NoTextEdit);
         }
 
         [Fact]
@@ -217,6 +218,7 @@ namespace Documents.Core.Tests
             CT_Picture picture = (CT_Picture)anchors[1].Shapes.Single();
             Assert.Equal("Picture 2", picture.NvPicPr.CNvPr.Name);
             Assert.True(picture.NvPicPr.CNvPicPr.PicLocks.NoChangeAspect);
+            Assert.True(picture.NvPicPr.CNvPicPr.PicLocks.NoCrop);
             Assert.Equal("rId1", picture.BlipFill.Blip.Embed);
             Assert.NotNull(Assert.IsType<CT_StretchInfoProperties>(picture.BlipFill.FillMode).FillRect);
             Assert.Equal(5334000L, picture.SpPr.Xfrm.Offset.X.GetEmus());
