@@ -47,7 +47,8 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 		{
 			PseudoElementSelector otherAsPseudoElementSelector = other as PseudoElementSelector;
 			return otherAsPseudoElementSelector != null
-				&& this.Type == otherAsPseudoElementSelector.Type;
+				&& this.Type == otherAsPseudoElementSelector.Type
+				&& this.BaseSelector.IsEquivalentTo(otherAsPseudoElementSelector.BaseSelector);
 		}
 		#endregion // IsEquivalentTo
 
