@@ -47,14 +47,20 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 
 		public override bool DoesApplyTo(SelectorQueryInfo info, out SelectorSpecificity specificity)
 		{
+			bool found = false;
+			specificity = default(SelectorSpecificity);
 			foreach (SingleElementSelector selector in this.Selectors)
 			{
-				if (selector.DoesApplyTo(info, out specificity))
-					return true;
+				SelectorSpecificity current;
+				if (selector.DoesApplyTo(info, out current))
+				{
+					if (!found || Comparer<SelectorSpecificity>.Default.Compare(current, specificity) > 0)
+						specificity = current;
+					found = true;
+				}
 			}
 
-			specificity = default(SelectorSpecificity);
-			return false;
+			return found;
 		}
 		#endregion // DoesApplyTo
 
