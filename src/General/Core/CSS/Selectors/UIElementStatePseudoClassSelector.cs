@@ -42,7 +42,7 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 			{
 				case UIElementStatePseudoClassType.Checked:
 					return info.Element.IsChecked
-						&& (info.Element.Name == "option" || info.Element.Name == "checkbox" || info.Element.Name == "radio");
+						&& (info.Element.Name == "option" || info.Element.Name == "input:checkbox" || info.Element.Name == "input:radio");
 
 				case UIElementStatePseudoClassType.Default:
 					return info.Element.IsDefault && !info.Element.IsCurrent
@@ -83,18 +83,18 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 							(info.Element.ContainsAttribute("step") && info.Element.GetAttributeValue("step").Equals("any"))
 							|| !info.Element.ContainsAttribute("step")
 							|| (info.Element.ContainsAttribute("step") && int.TryParse(info.Element.GetAttributeValue("step")
-							, out step) && (rangeValue - min) % step == 0)
+							, out step) && (step == 0 || (rangeValue - min) % step == 0))
 							)
 							&& min <= rangeValue && rangeValue <= max;
 					}
-					break;
+					return false;
 
 				case UIElementStatePseudoClassType.Invalid:
 					return info.Element.IsInvalid;
 
 				case UIElementStatePseudoClassType.NotChecked:
 					return !info.Element.IsChecked
-						&& (info.Element.Name == "option" || info.Element.Name == "checkbox" || info.Element.Name == "radio");
+						&& (info.Element.Name == "option" || info.Element.Name == "input:checkbox" || info.Element.Name == "input:radio");
 
 				case UIElementStatePseudoClassType.Optional:
 					return !info.Element.IsRequired;
@@ -120,7 +120,7 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 							(info.Element.ContainsAttribute("step") && info.Element.GetAttributeValue("step").Equals("any"))
 							|| !info.Element.ContainsAttribute("step")
 							|| (info.Element.ContainsAttribute("step") && int.TryParse(info.Element.GetAttributeValue("step")
-							, out step) && (rangeValue - min) % step != 0)
+							, out step))
 							)
 							&& (min > rangeValue || rangeValue > max))
 						{
