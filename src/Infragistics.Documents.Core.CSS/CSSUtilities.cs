@@ -6959,7 +6959,7 @@ namespace Infragistics.Documents.Core.CSS
 				this.Register( ColorYellowName, Color.FromArgb( 0xFF, 255, 255, 0 ) );
 				this.Register( ColorYellowGreenName, Color.FromArgb( 0xFF, 154, 205, 50 ) );
 				this.Register( ColorButtonFaceName, Color.FromArgb( 0xFF, 240, 240, 240 ) );
-				this.Register( ColorButtonHighlightName, Color.FromArgb( 0xFF, 255, 255, 255 ) );
+				_nameToColorMappings[ColorButtonHighlightName] = Color.FromArgb( 0xFF, 255, 255, 255 );
 				this.Register( ColorButtonShadowName, Color.FromArgb( 0xFF, 160, 160, 160 ) );
 			}
 
