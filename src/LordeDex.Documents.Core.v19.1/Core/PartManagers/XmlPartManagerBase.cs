@@ -293,6 +293,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
         {
             XmlTextReader xmlReader = new XmlTextReader(this.PartStream);
             xmlReader.XmlResolver = null;
+            xmlReader.DtdProcessing = DtdProcessing.Ignore;
 
             return xmlReader;
         }
