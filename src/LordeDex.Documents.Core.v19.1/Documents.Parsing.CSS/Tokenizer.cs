@@ -667,8 +667,9 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 				}
 			}
 
-			return isInteger ?
-				(object)int.Parse( _builder.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture ) :
+			int intValue;
+			return isInteger && int.TryParse( _builder.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out intValue ) ?
+				(object)intValue :
 				double.Parse( _builder.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture );
 		}
 
