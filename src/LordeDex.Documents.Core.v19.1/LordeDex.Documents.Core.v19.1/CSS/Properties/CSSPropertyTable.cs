@@ -285,8 +285,8 @@ namespace Infragistics.Documents.Core.CSS.Properties {
                 CSSAbsoluteOrRelativeLength.TryParseAllowAutoAndNegative, v => v.ToCSSValue(), CSSAbsoluteOrRelativeLength.GetComputedValue);
 
             // A.3.4 Visual formatting model
-            table.AddProp("max-height", CSSAbsoluteOrRelativeLength.Zero, false/*isInherited*/,
-                CSSAbsoluteOrRelativeLength.TryParsePositiveOnly, v => v.ToCSSValue(), CSSAbsoluteOrRelativeLength.GetComputedValue);
+            table.AddProp("max-height", CSSAbsoluteOrRelativeLength.None, false/*isInherited*/,
+                CSSAbsoluteOrRelativeLength.TryParsePositiveOnlyAllowNone, v => v.ToCSSValue(), CSSAbsoluteOrRelativeLength.GetComputedValue);
 
             table.AddProp("max-width", CSSAbsoluteOrRelativeLength.None, false/*isInherited*/,
                 CSSAbsoluteOrRelativeLength.TryParsePositiveOnlyAllowNone, v => v.ToCSSValue(), CSSAbsoluteOrRelativeLength.GetComputedValue);
