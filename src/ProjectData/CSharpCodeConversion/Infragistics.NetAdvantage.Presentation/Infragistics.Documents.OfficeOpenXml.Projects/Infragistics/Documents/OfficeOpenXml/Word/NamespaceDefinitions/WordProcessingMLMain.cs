@@ -33,7 +33,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 			partManager.XmlWriteManager.WriteAttribute(author, tempString);
 			if (dateValue != null)
 			{
-				tempString = dateValue.Value.ToString(CultureInfo.InvariantCulture);
+				tempString = dateValue.Value.ToString("s", CultureInfo.InvariantCulture);
 				partManager.XmlWriteManager.WriteAttribute(date, tempString);
 			}
 
