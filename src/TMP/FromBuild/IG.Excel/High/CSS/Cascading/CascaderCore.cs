@@ -696,6 +696,10 @@ namespace Infragistics.Documents.Core.CSS.Cascading
             int sizeValue;
             if (size != null && int.TryParse(size, out sizeValue))
             {
+                string trimmedSize = size.Trim();
+                if (trimmedSize.StartsWith("+") || trimmedSize.StartsWith("-"))
+                    sizeValue += 3;
+
                 sizeValue = Math.Max(1, Math.Min(sizeValue, 7));
 
                 double scale = 1d;
