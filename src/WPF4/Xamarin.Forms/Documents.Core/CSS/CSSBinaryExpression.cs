@@ -83,7 +83,7 @@ namespace Infragistics.Documents.Core.CSS
 
             for (int i = arguments.Length - 2; i >= 0; i--)
             {
-                right = new CSSBinaryExpression(arguments[i], CSSOperator.ArgumentSeparator, right);
+                right = new CSSBinaryExpression(arguments[i], @operator, right);
             }
 
             return ((CSSBinaryExpression)right);
