@@ -122,6 +122,12 @@ namespace Infragistics.Documents.Core.CSS.Values
                         {
                             horizontalComponent = horizontalType;
                         }
+                        else if (CSSUtilities.TryParseBackgroundPositionVerticalType(values[0], out verticalType) &&
+                            CSSUtilities.TryParseBackgroundPositionHorizontalType(values[1], out horizontalType))
+                        {
+                            backgroundPosition = new CSSBackgroundPosition(horizontalType, verticalType);
+                            return true;
+                        }
                         else
                         {
                             return false;
