@@ -35,7 +35,7 @@ namespace Infragistics.Documents.Core.CSS.Values
 
         public override int GetHashCode()
         {
-            return Length1.GetHashCode() ^ (Length2.GetHashCode() << 4);
+            return Length1.GetHashCode() ^ ((Length2 == null ? 0 : Length2.GetHashCode()) << 4);
         }
 
         #endregion Object Methods - GetHashCode, Equals, ToString
