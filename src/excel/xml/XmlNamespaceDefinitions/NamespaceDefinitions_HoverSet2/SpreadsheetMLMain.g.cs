@@ -132,7 +132,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			if (valIsoValue != null)
 			{
 				// Convert the attribute value to a culture-invariant string.
-				strValue = valIsoValue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				strValue = valIsoValue.Value.ToString("s", System.Globalization.CultureInfo.InvariantCulture);
 				partManager.XmlWriteManager.WriteAttribute(valIso_Attribute, strValue);
 			}
 
@@ -140,7 +140,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			if (maxValIsoValue != null)
 			{
 				// Convert the attribute value to a culture-invariant string.
-				strValue = maxValIsoValue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				strValue = maxValIsoValue.Value.ToString("s", System.Globalization.CultureInfo.InvariantCulture);
 				partManager.XmlWriteManager.WriteAttribute(maxValIso_Attribute, strValue);
 			}
 		}
@@ -622,8 +622,11 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			partManager.XmlWriteManager.WriteAttribute(userName_Attribute, strValue);
 
 			// Write the reservationPassword attribute.
-			strValue = new Infragistics.Documents.OfficeOpenXml.Core.ST_UnsignedShortHex(reservationPasswordValue).ToString();
-			partManager.XmlWriteManager.WriteAttribute(reservationPassword_Attribute, strValue);
+			if (reservationPasswordValue != default(ushort))
+			{
+				strValue = new Infragistics.Documents.OfficeOpenXml.Core.ST_UnsignedShortHex(reservationPasswordValue).ToString();
+				partManager.XmlWriteManager.WriteAttribute(reservationPassword_Attribute, strValue);
+			}
 		}
 		#endregion // fileSharing Element
 
