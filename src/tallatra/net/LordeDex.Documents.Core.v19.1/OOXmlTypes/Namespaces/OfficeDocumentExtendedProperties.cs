@@ -635,7 +635,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		/// </summary>
 		/// <param name="partManager">The part manager to which to write.</param>
 		/// <param name="value">The value to write.</param>
-		public static void WriteApplicationElement(XmlPartManagerBase partManager, int value)
+		public static void WriteSlidesElement(XmlPartManagerBase partManager, int value)
 		{
 			WriteXmlIntElement(partManager, Slides, null, value);
 		}
