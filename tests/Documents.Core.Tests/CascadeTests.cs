@@ -123,6 +123,8 @@ namespace Documents.Core.Tests
         // source order between equal specificities, then specificity
         [InlineData("p { color: red } p { color: blue }", "", "x", "blue")]
         [InlineData("#x { color: red } p.c { color: blue }", "", "x", "red")]
+        // a group counts the most specific of its selectors that match
+        [InlineData("p, #x { color: red } p.c { color: blue }", "", "x", "red")]
         // the style attribute beats the sheets, an !important declaration beats it, and an !important attribute beats all
         [InlineData("#x { color: red }", "color: blue", "x", "blue")]
         [InlineData("p { color: red !important }", "color: blue", "x", "red")]
@@ -142,6 +144,7 @@ namespace Documents.Core.Tests
         [Theory]
         [InlineData("span", "color", "red")]          // inherited
         [InlineData("span", "background-color", "transparent")] // not inherited
+        [InlineData("span", "max-height", "none")]        // initial value
         [InlineData("span", "border-top-color", "red")]   // initial value from 'color'
         [InlineData("em", "font-size", "30px")]            // % of the parent's font size
         [InlineData("em", "line-height", "60px")]          // em of the element's own font size
@@ -166,6 +169,7 @@ namespace Documents.Core.Tests
         [InlineData("<p id='x' align='center'>x</p>", "x", "text-align", "center")]
         [InlineData("<div id='x' align='right'>x</div>", "x", "text-align", "right")]
         [InlineData("<font id='x' size='7'>f</font>", "x", "font-size", "36pt")]
+        [InlineData("<font id='x' size='+2'>f</font>", "x", "font-size", "18pt")]
         [InlineData("<font id='x' face='Arial'>f</font>", "x", "font-family", "'Arial'")]
         [InlineData("<table id='x' border='2'><tr><td>d</td></tr></table>", "x", "border-top-style", "outset")]
         [InlineData("<table border='2'><tr><td id='x'>d</td></tr></table>", "x", "border-top-style", "solid")]

@@ -199,6 +199,15 @@ namespace Documents.Core.Tests
         }
 
         [Fact]
+        public void ParseCSSStyleSheet_ReadsAnIntegerTooLongForInt32AsANumber()
+        {
+            StyleRule rule = (StyleRule)Assert.Single(Parse("p { z-index: 99999999999; color: blue }").Rules);
+
+            Assert.Equal(99999999999d, rule.Style["z-index"].Value);
+            Assert.Equal("blue", rule.Style["color"].Value);
+        }
+
+        [Fact]
         public void ParseCSSAttribute_GivesTheDeclarationsOfTheStyleAttribute()
         {
             StyleDeclarationBlock block = StyleSheetParser.ParseCSSAttribute("color: red; margin: 0 auto; font-weight: bold !important");

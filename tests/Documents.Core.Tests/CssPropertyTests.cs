@@ -60,6 +60,8 @@ namespace Documents.Core.Tests
         [InlineData("line-height", "1.5", "1.5")]
         [InlineData("text-decoration", "underline overline", "Underline, Overline")]
         [InlineData("color", "inherit", "inherit")]
+        [InlineData("max-height", "none", "none")]
+        [InlineData("background-position", "top left", "left top")]
         public void GetDeclaredValue_ParsesOrRejectsTheValue(string property, string value, string expected)
         {
             object declared = ((SinglePropertyDefinitionBase)CSSPropertyTable.Instance.GetProperty(property)).GetDeclaredValue(Raw(value));
@@ -166,6 +168,7 @@ namespace Documents.Core.Tests
         [Theory]
         [InlineData("navy", "navy")]
         [InlineData("#000080", "navy")]
+        [InlineData("#fff", "white")]
         [InlineData("rgb(1, 2, 3)", "#010203")]
         public void ColorToCSSValue_GivesTheColourBackAsItsNameOrHexText(string text, string expected)
         {

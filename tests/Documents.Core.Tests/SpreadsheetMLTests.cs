@@ -84,6 +84,10 @@ namespace Documents.Core.Tests
                 // iconFilter closes itself (an x14 icon set becomes a whole mc:AlternateContent).
                 SpreadsheetMLMain.WriteIconFilterElement(pm, ST_IconSetType._3Flags, 2);
                 writer.WriteEndElement();
+                SpreadsheetMLMain.WriteFilterColumnElement(pm, 2);
+                SpreadsheetMLMain.WriteDynamicFilterElement(pm, ST_DynamicFilterType.aboveAverage, 5.5, new DateTime(2026, 1, 31), null);
+                writer.WriteEndElement();
+                writer.WriteEndElement();
                 writer.WriteEndElement();
 
                 SpreadsheetMLMain.WriteSortStateElement(pm, "A2:C3", caseSensitiveValue: true);
@@ -254,6 +258,7 @@ namespace Documents.Core.Tests
                 "autoFilter A1:C3",
                 "filterColumn|1|False|False",
                 "iconFilter|_3Flags|2",
+                "filterColumn|2|False|True",
                 "sortState|A2:C3|False|True|none",
                 "x14:sortCondition|B2:B3|True|icon||_3Stars|1",
                 "sortCondition|A2:A3|False|cellColor|4|_3Arrows|",
@@ -282,6 +287,7 @@ namespace Documents.Core.Tests
             XElement choice = root.Descendants(XName.Get("Choice", McNamespace)).Single();
             Assert.Equal("x14", (string)choice.Attribute("Requires"));
             Assert.Equal("3Stars", (string)choice.Element(XName.Get("sortCondition", X14)).Attribute("iconSet"));
+            Assert.Equal("2026-01-31T00:00:00", (string)root.Descendants(sml + "dynamicFilter").Single().Attribute("valIso"));
         }
 
         #endregion // Worksheet

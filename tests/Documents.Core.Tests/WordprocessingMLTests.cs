@@ -75,6 +75,8 @@ namespace Documents.Core.Tests
                 WordProcessingMLMain.WriteBrElement(pm, ST_BrType.page, ST_BrClear.all);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
+                WordProcessingMLMain.WriteInsElement(pm, "Ann", new DateTime(2026, 12, 12, 8, 30, 0), "1");
+                writer.WriteEndElement();
                 writer.WriteEndElement();
 
                 WordProcessingMLMain.WriteTblElement(pm);
@@ -252,6 +254,7 @@ namespace Documents.Core.Tests
             Assert.Equal("preserve", (string)t.Attribute(XNamespace.Xml + "space"));
             XElement shd = root.Descendants(w + "shd").Single();
             Assert.Equal(new[] { "clear", "auto", "FFFF00" }, new[] { "val", "color", "fill" }.Select(a => (string)shd.Attribute(w + a)));
+            Assert.Equal("2026-12-12T08:30:00", (string)root.Descendants(w + "ins").Single().Attribute(w + "date"));
         }
 
         #endregion // Document
