@@ -47,7 +47,7 @@ namespace Documents.Core.Tests
 
         #endregion // Helpers
 
-        #region J7 Cascade
+        #region Cascade
 
         [Fact]
         public void Cascade_ComputesEachElementsStyleFromAllItsSources()
@@ -273,9 +273,9 @@ namespace Documents.Core.Tests
             Assert.Null(Find(document, "h3").ComputedStyle.GetValue(MSOPropertyTable.StyleName.Name));
         }
 
-        #endregion // J7 Cascade
+        #endregion // Cascade
 
-        #region J8 One node at a time
+        #region One node at a time
 
         [Fact]
         public void GetCascadedValues_GivesTheWinningDeclaredValuesOfOneNode()
@@ -339,9 +339,9 @@ namespace Documents.Core.Tests
             Assert.Null(Find(document, "p").ComputedStyle);
         }
 
-        #endregion // J8 One node at a time
+        #endregion // One node at a time
 
-        #region J9 Minimal inline style
+        #region Minimal inline style
 
         private static HtmlNode ApplyStyle(string declarations, HashSet<string> force, out bool applied)
         {
@@ -401,6 +401,6 @@ namespace Documents.Core.Tests
             Assert.Equal("1px 2px 3px", string.Join(" ", (object[])block["padding"].Value));
         }
 
-        #endregion // J9 Minimal inline style
+        #endregion // Minimal inline style
     }
 }

@@ -12,7 +12,7 @@ using Xunit;
 namespace Documents.Core.Tests
 {
     /// <summary>
-    /// J1 (parse a style sheet from text or a stream) and J2 (parse an inline style attribute).
+    /// Parse a style sheet from text or a stream, and an inline style attribute.
     /// </summary>
     public class CssParsingTests
     {

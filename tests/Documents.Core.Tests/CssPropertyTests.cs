@@ -13,7 +13,7 @@ using Color = System.Windows.Media.Color;
 namespace Documents.Core.Tests
 {
     /// <summary>
-    /// J3 (parse property values and expand shorthands through the property tables) and J10 (the CSSUtilities helpers).
+    /// Parse property values and expand shorthands through the property tables; the CSSUtilities helpers.
     /// </summary>
     public class CssPropertyTests
     {

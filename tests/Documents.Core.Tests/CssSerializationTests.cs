@@ -8,7 +8,7 @@ using Xunit;
 namespace Documents.Core.Tests
 {
     /// <summary>
-    /// J4: serialize a sheet, a rule, a selector, a declaration block, a media list and a page selector back to CSS text.
+    /// Serialize a sheet, a rule, a selector, a declaration block, a media list and a page selector back to CSS text.
     /// </summary>
     public class CssSerializationTests
     {

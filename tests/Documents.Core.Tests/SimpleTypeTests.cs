@@ -9,7 +9,7 @@ using Xunit;
 namespace Documents.Core.Tests
 {
     /// <summary>
-    /// Job J7: the OOXML simple types (ST_*) parse attribute text and format it back.
+    /// The OOXML simple types (ST_*) parse attribute text and format it back.
     /// </summary>
     public class SimpleTypeTests
     {
