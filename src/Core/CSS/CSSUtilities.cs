@@ -5795,7 +5795,7 @@ namespace Infragistics.Documents.Core.CSS
 					}
 
 					// This indicates the 'none' value
-					if ( (byte)currentValue == 0 )
+					if ( currentValue == 0 )
 					{
 						textDecoration = CSSTextDecoration.None;
 						return true;

@@ -33,7 +33,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
     
         public override int GetHashCode()
         {
-            return (int)((_r << 16) | (_g << 8) | _b);
+            return (_r << 16) | (_g << 8) | _b;
         }
     
         public static ST_HexColorRGB Parse(string value)

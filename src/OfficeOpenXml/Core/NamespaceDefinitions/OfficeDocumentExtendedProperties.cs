@@ -243,7 +243,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		/// <param name="partManager">The part manager to which to write.</param>
 		public static void WriteHeadingPairsElement(XmlPartManagerBase partManager)
 		{
-			partManager.XmlWriteManager.WriteStartElement(HeadingPairs, (string)null);
+			partManager.XmlWriteManager.WriteStartElement(HeadingPairs, null);
 		}
 
 
@@ -556,7 +556,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		/// <param name="partManager">The part manager to which to write.</param>
 		public static void WritePropertiesElement(XmlPartManagerBase partManager)
 		{
-			partManager.XmlWriteManager.WriteStartElement(Properties, (string)null);
+			partManager.XmlWriteManager.WriteStartElement(Properties, null);
 
 			partManager.XmlWriteManager.WriteNamespaceDeclaration(Instance, false);
 			partManager.XmlWriteManager.WriteNamespaceDeclaration(OfficeDocumentDocPropsVTypes.Instance, false);
@@ -690,7 +690,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		/// <param name="partManager">The part manager to which to write.</param>
 		public static void WriteTitlesOfPartsElement(XmlPartManagerBase partManager)
 		{
-			partManager.XmlWriteManager.WriteStartElement(TitlesOfParts, (string)null);
+			partManager.XmlWriteManager.WriteStartElement(TitlesOfParts, null);
 		}
 
 

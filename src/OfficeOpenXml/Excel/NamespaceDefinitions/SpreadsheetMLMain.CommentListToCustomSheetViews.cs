@@ -506,7 +506,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			string attributeValue;
 
 			// Write locked attribute
-			if (lockedValue != (bool)true)
+			if (lockedValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(lockedValue);
@@ -515,7 +515,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write defaultSize attribute
-			if (defaultSizeValue != (bool)true)
+			if (defaultSizeValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(defaultSizeValue);
@@ -524,7 +524,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write print attribute
-			if (printValue != (bool)true)
+			if (printValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(printValue);
@@ -533,7 +533,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write disabled attribute
-			if (disabledValue != (bool)false)
+			if (disabledValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(disabledValue);
@@ -542,7 +542,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write recalcAlways attribute
-			if (recalcAlwaysValue != (bool)false)
+			if (recalcAlwaysValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(recalcAlwaysValue);
@@ -551,7 +551,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write uiObject attribute
-			if (uiObjectValue != (bool)false)
+			if (uiObjectValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(uiObjectValue);
@@ -560,7 +560,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write autoFill attribute
-			if (autoFillValue != (bool)true)
+			if (autoFillValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(autoFillValue);
@@ -569,7 +569,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write autoLine attribute
-			if (autoLineValue != (bool)true)
+			if (autoLineValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(autoLineValue);
@@ -578,7 +578,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write autoPict attribute
-			if (autoPictValue != (bool)true)
+			if (autoPictValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(autoPictValue);
@@ -750,7 +750,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 
 
 			// Write scale attribute
-			if (scaleValue != (uint)100)
+			if (scaleValue != 100)
 			{
 
 				attributeValue = scaleValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -768,7 +768,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write zoomToFit attribute
-			if (zoomToFitValue != (bool)false)
+			if (zoomToFitValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(zoomToFitValue);
@@ -897,7 +897,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			string attributeValue;
 
 			// Write and attribute
-			if (andValue != (bool)false)
+			if (andValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(andValue);
@@ -1223,7 +1223,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 
 
 			// Write scale attribute
-			if (scaleValue != (uint)100)
+			if (scaleValue != 100)
 			{
 
 				attributeValue = scaleValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -1232,7 +1232,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write colorId attribute
-			if (colorIdValue != (uint)64)
+			if (colorIdValue != 64)
 			{
 
 				attributeValue = colorIdValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -1241,7 +1241,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write showPageBreaks attribute
-			if (showPageBreaksValue != (bool)false)
+			if (showPageBreaksValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(showPageBreaksValue);
@@ -1250,7 +1250,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write showFormulas attribute
-			if (showFormulasValue != (bool)false)
+			if (showFormulasValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(showFormulasValue);
@@ -1259,7 +1259,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write showGridLines attribute
-			if (showGridLinesValue != (bool)true)
+			if (showGridLinesValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(showGridLinesValue);
@@ -1268,7 +1268,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write showRowCol attribute
-			if (showRowColValue != (bool)true)
+			if (showRowColValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(showRowColValue);
@@ -1277,7 +1277,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write outlineSymbols attribute
-			if (outlineSymbolsValue != (bool)true)
+			if (outlineSymbolsValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(outlineSymbolsValue);
@@ -1286,7 +1286,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write zeroValues attribute
-			if (zeroValuesValue != (bool)true)
+			if (zeroValuesValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(zeroValuesValue);
@@ -1295,7 +1295,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write fitToPage attribute
-			if (fitToPageValue != (bool)false)
+			if (fitToPageValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(fitToPageValue);
@@ -1304,7 +1304,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write printArea attribute
-			if (printAreaValue != (bool)false)
+			if (printAreaValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(printAreaValue);
@@ -1313,7 +1313,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write filter attribute
-			if (filterValue != (bool)false)
+			if (filterValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(filterValue);
@@ -1322,7 +1322,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write showAutoFilter attribute
-			if (showAutoFilterValue != (bool)false)
+			if (showAutoFilterValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(showAutoFilterValue);
@@ -1331,7 +1331,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write hiddenRows attribute
-			if (hiddenRowsValue != (bool)false)
+			if (hiddenRowsValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(hiddenRowsValue);
@@ -1340,7 +1340,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write hiddenColumns attribute
-			if (hiddenColumnsValue != (bool)false)
+			if (hiddenColumnsValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(hiddenColumnsValue);
@@ -1358,7 +1358,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write filterUnique attribute
-			if (filterUniqueValue != (bool)false)
+			if (filterUniqueValue != false)
 			{
 
 				attributeValue = ST_OnOff.ToString(filterUniqueValue);
@@ -1376,7 +1376,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 
 			// Write showRuler attribute
-			if (showRulerValue != (bool)true)
+			if (showRulerValue != true)
 			{
 
 				attributeValue = ST_OnOff.ToString(showRulerValue);

@@ -506,7 +506,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
             }
 
             // Text value
-            value2 = value as string;
+            value2 = value;
             if (null != value2)
             {
                 partManager.XmlWriteManager.WriteValue(EscapeVString(value2));

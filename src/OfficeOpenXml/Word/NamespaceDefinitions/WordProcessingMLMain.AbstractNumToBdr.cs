@@ -262,9 +262,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
       out string eastAsiaValue,
       out string bidiValue)
         {
-            valValue = (string)null;
-            eastAsiaValue = (string)null;
-            bidiValue = (string)null;
+            valValue = null;
+            eastAsiaValue = null;
+            bidiValue = null;
             foreach (Core.AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
             {
                 Core.QualifiedNameInfo qualifiedName = attribute.AttributeName;
@@ -402,7 +402,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
       string elementName,
       out string valValue)
         {
-            valValue = (string)null;
+            valValue = null;
             foreach (Core.AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
             {
                 Core.QualifiedNameInfo qualifiedName = attribute.AttributeName;
@@ -473,7 +473,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
       string value,
       Action beforeWriteValueCallback)
         {
-            XmlNamespaceDefinitionBase.WriteXmlStringElement(partManager, elementName, (string)null, value, beforeWriteValueCallback, XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
+            XmlNamespaceDefinitionBase.WriteXmlStringElement(partManager, elementName, null, value, beforeWriteValueCallback, XmlNamespaceDefinitionBase.PreserveSpaceMode.None);
         }
 
         public static void ReadAbstractNumElement(

@@ -286,10 +286,10 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 				switch ( qualifiedName )
 				{
 					case WordProcessingMLMain.type:
-						typeValue = ParseAttributeEnumValue( (String)attrValue.Value, typeValue );
+						typeValue = ParseAttributeEnumValue( attrValue.Value, typeValue );
 						break;
 					case WordProcessingMLMain.clear:
-						clearValue = ParseAttributeEnumValue( (String)attrValue.Value, clearValue );
+						clearValue = ParseAttributeEnumValue( attrValue.Value, clearValue );
 						break;
 				}
 			}
@@ -387,16 +387,16 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 				switch ( qualifiedName )
 				{
 					case WordProcessingMLMain.val:
-						valValue = ST_HexColor.Parse( (String)attrValue.Value );
+						valValue = ST_HexColor.Parse( attrValue.Value );
 						break;
 					case WordProcessingMLMain.themeColor:
-						themeColorValue = ParseAttributeEnumValue( (String)attrValue.Value, ST_ThemeColor.none );
+						themeColorValue = ParseAttributeEnumValue( attrValue.Value, ST_ThemeColor.none );
 						break;
 					case WordProcessingMLMain.themeTint:
-						themeTintValue = ST_UcharHexNumber.Parse( (String)attrValue.Value );
+						themeTintValue = ST_UcharHexNumber.Parse( attrValue.Value );
 						break;
 					case WordProcessingMLMain.themeShade:
-						themeShadeValue = ST_UcharHexNumber.Parse( (String)attrValue.Value );
+						themeShadeValue = ST_UcharHexNumber.Parse( attrValue.Value );
 						break;
 				}
 			}
@@ -507,7 +507,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 				switch ( qualifiedName )
 				{
 					case WordProcessingMLMain.val:
-						valValue = ST_TwipsMeasure.Parse( (String)attrValue.Value );
+						valValue = ST_TwipsMeasure.Parse( attrValue.Value );
 						break;
 				}
 			}
@@ -580,7 +580,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 				switch ( qualifiedName )
 				{
 					case WordProcessingMLMain.conformance:
-						conformanceValue = ParseAttributeEnumValue( (String)attrValue.Value, conformanceValue );
+						conformanceValue = ParseAttributeEnumValue( attrValue.Value, conformanceValue );
 						break;
 				}
 			}
@@ -702,7 +702,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 				switch ( qualifiedName )
 				{
 					case WordProcessingMLMain.val:
-						valValue = ParseAttributeEnumValue( (String)attrValue.Value, valValue );
+						valValue = ParseAttributeEnumValue( attrValue.Value, valValue );
 						break;
 				}
 			}
@@ -813,13 +813,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 				switch ( qualifiedName )
 				{
 					case WordProcessingMLMain.fldCharType:
-						fldCharTypeValue = ParseAttributeEnumValue( (String)attrValue.Value, fldCharTypeValue );
+						fldCharTypeValue = ParseAttributeEnumValue( attrValue.Value, fldCharTypeValue );
 						break;
 					case WordProcessingMLMain.fldLock:
-						fldLockValue = ST_OnOff.ParseBool( (String)attrValue.Value );
+						fldLockValue = ST_OnOff.ParseBool( attrValue.Value );
 						break;
 					case WordProcessingMLMain.dirty:
-						dirtyValue = ST_OnOff.ParseBool( (String)attrValue.Value );
+						dirtyValue = ST_OnOff.ParseBool( attrValue.Value );
 						break;
 				}
 			}
