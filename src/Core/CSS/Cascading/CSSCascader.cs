@@ -706,22 +706,22 @@ namespace Infragistics.Documents.Core.CSS.Cascading
                 switch (sizeValue)
                 {
                     case 1:
-                        scale = 0.55;
+                        scale = CSSUtilities.CSSAbsoluteSizeXXSmallFactor;
                         break;
                     case 2:
-                        scale = 0.8;
+                        scale = CSSUtilities.CSSAbsoluteSizeSmallFactor;
                         break;
                     case 3:
-                        scale = 1d;
+                        scale = CSSUtilities.CSSAbsoluteSizeMediumFactor;
                         break;
                     case 4:
-                        scale = 1.1;
+                        scale = CSSUtilities.CSSAbsoluteSizeLargeFactor;
                         break;
                     case 5:
-                        scale = 1.5;
+                        scale = CSSUtilities.CSSAbsoluteSizeXLargeFactor;
                         break;
                     case 6:
-                        scale = 2d;
+                        scale = CSSUtilities.CSSAbsoluteSizeXXLargeFactor;
                         break;
                     case 7:
                         scale = 3d;
