@@ -6,10 +6,10 @@ namespace Infragistics.Documents.Core.CSS
 		public readonly int SpacesPerIndent;
 		public readonly System.IO.TextWriter Writer;
 
-		private const int DefualtSpacesPerIndent = 2;
+		private const int DefaultSpacesPerIndent = 2;
 		private int _indentCount = 0;
 
-		public SerializationContext(System.IO.TextWriter writer, bool isForInlineAttribute = false, int spacesPerIndent = DefualtSpacesPerIndent)
+		public SerializationContext(System.IO.TextWriter writer, bool isForInlineAttribute = false, int spacesPerIndent = DefaultSpacesPerIndent)
 		{
 			this.Writer = writer;
 			this.SpacesPerIndent = spacesPerIndent;
