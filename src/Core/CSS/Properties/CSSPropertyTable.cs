@@ -433,27 +433,27 @@ namespace Infragistics.Documents.Core.CSS.Properties {
                     backgroundPosition));
 
             // A.3.2 Border properties
-            BorderTop = table.Add(new ShorthandPropertyDefinition("border-top", false/*resetOtherShorthands*/,
+            BorderTop = table.Add(new ShorthandPropertyDefinition("border-top", false/*isOrderRequired*/,
                     BorderTopWidth,
                     BorderTopStyle,
                     BorderTopColor));
 
-            BorderRight = table.Add(new ShorthandPropertyDefinition("border-right", false/*resetOtherShorthands*/,
+            BorderRight = table.Add(new ShorthandPropertyDefinition("border-right", false/*isOrderRequired*/,
                     BorderRightWidth,
                     BorderRightStyle,
                     BorderRightColor));
 
-            BorderBottom = table.Add(new ShorthandPropertyDefinition("border-bottom", false/*resetOtherShorthands*/,
+            BorderBottom = table.Add(new ShorthandPropertyDefinition("border-bottom", false/*isOrderRequired*/,
                     BorderBottomWidth,
                     BorderBottomStyle,
                     BorderBottomColor));
 
-            BorderLeft = table.Add(new ShorthandPropertyDefinition("border-left", false/*resetOtherShorthands*/,
+            BorderLeft = table.Add(new ShorthandPropertyDefinition("border-left", false/*isOrderRequired*/,
                     BorderLeftWidth,
                     BorderLeftStyle,
                     BorderLeftColor));
 
-            var borderFourSidesPropertyDefinitionColor = table.Add(new FourSidesPropertyDefinition("border-color",
+            var borderColor = table.Add(new FourSidesPropertyDefinition("border-color",
                         BorderTopColor, BorderRightColor, BorderBottomColor, BorderLeftColor));
 
             BorderStyle =  table.Add(new FourSidesPropertyDefinition("border-style",
@@ -463,10 +463,10 @@ namespace Infragistics.Documents.Core.CSS.Properties {
                         BorderTopWidth, BorderRightWidth, BorderBottomWidth, BorderLeftWidth));
 
             Border = table.Add(new ShorthandPropertyDefinition("border",
-                        false,//resetOtherShorthands
+                        false,//isOrderRequired
                         BorderWidth,
                         BorderStyle,
-                        borderFourSidesPropertyDefinitionColor));
+                        borderColor));
 
             // A.4.3 Generated content, automatic numbering, and lists
             table.Add(new ShorthandPropertyDefinition("cue",

@@ -148,10 +148,10 @@ namespace Infragistics.Documents.Core.CSS.Properties
 			style.Remove(SubProperties[(int)PropertyOffsets.Bottom].Name);
 			style.Remove(SubProperties[(int)PropertyOffsets.Left].Name);
 
-			StyleDeclaration backgroundStyle = new StyleDeclaration(Name, value, topStyle.IsImportant);
-			style.Insert(insertIndex, backgroundStyle);
+			StyleDeclaration shorthandStyle = new StyleDeclaration(Name, value, topStyle.IsImportant);
+			style.Insert(insertIndex, shorthandStyle);
 
-			return backgroundStyle;
+			return shorthandStyle;
 		}
 
 		#endregion Overrides

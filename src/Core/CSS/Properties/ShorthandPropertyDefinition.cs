@@ -115,9 +115,9 @@ namespace Infragistics.Documents.Core.CSS.Properties
         {
             int count = items.Count();
 
-            var mods = Enumerable.Range(2, count - 1).Aggregate((a, b) => a * b);
+            var permutationCount = Enumerable.Range(2, count - 1).Aggregate((a, b) => a * b);
 
-            var newList = Enumerable.Range(0, mods)
+            return Enumerable.Range(0, permutationCount)
                 .Select(p => new
                 {
                     mod = p,
@@ -127,7 +127,6 @@ namespace Infragistics.Documents.Core.CSS.Properties
                             (s, i) => s.Take(i)
                                 .Concat(items.Skip(s.Length).Take(1))
                                 .Concat(s.Skip(i)).ToArray()));
-            return newList;
         }
 
         public ShorthandPropertyDefinition SetRequiredProperties(params PropertyDefinitionBase[] requiredProperties)
@@ -202,9 +201,9 @@ namespace Infragistics.Documents.Core.CSS.Properties
                 }
                 else
                 {
-                    var temp = new object[lastValueIndex];
-                    Array.Copy(values, valuesIndex, temp, 0, lastValueIndex);
-                    lastValue = temp;
+                    var remainingValues = new object[lastValueIndex];
+                    Array.Copy(values, valuesIndex, remainingValues, 0, lastValueIndex);
+                    lastValue = remainingValues;
                 }
                 bool matches = areValuesRaw ? lastProperty.CanParseSingleValue(lastValue) : lastProperty.CanConvertSingleValueToCSSValue(lastValue);
                 if (matches)

@@ -23,9 +23,9 @@ namespace Infragistics.Documents.Core.CSS.Properties
 
         protected sealed override void AddDeclaredValuesOnStyleAttributeCore(StyleDeclarationBlock style, object declaredValue, bool isImportant)
         {
-            var value = CreateStyleDeclaration(declaredValue, isImportant);
-            if (value != null)
-                style.Add(value);
+            var declaration = CreateStyleDeclaration(declaredValue, isImportant);
+            if (declaration != null)
+                style.Add(declaration);
         }
 
 

@@ -132,14 +132,14 @@ namespace Infragistics.Documents.Core.CSS.Values
 						return true;
 					}
 
-					int? value2 = null;
+					int? counterValue = null;
 					if (i + 1 < cssValues.Length && cssValues[i + 1] is int)
 					{
 						i++;
-						value2 = (int)cssValues[i];
+						counterValue = (int)cssValues[i];
 					}
 
-					_parsedPairs.Add(new CSSCounterValuePair(ident, value2));
+					_parsedPairs.Add(new CSSCounterValuePair(ident, counterValue));
 				}
 
 				pairs = new CSSCounterValuePairs(_parsedPairs.ToArray());

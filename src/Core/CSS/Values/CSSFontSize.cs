@@ -186,39 +186,39 @@ namespace Infragistics.Documents.Core.CSS.Values
 		/// Attempts to parse the specified value as a CSSFontSize value.
 		/// </summary>
 		/// <param name="value">The value to parse.</param>
-		/// <param name="width">The parsed value.</param>
+		/// <param name="fontSize">The parsed value.</param>
 		/// <returns><c>true</c> if the value could be parsed; otherwise, <c>false</c>.</returns>
-		public static bool TryParse(object value, out CSSFontSize width)
+		public static bool TryParse(object value, out CSSFontSize fontSize)
 		{
 			DimensionValue length;
 			if (CSSUtilities.TryParseLength(value, false, out length))
 			{
-				width = new CSSFontSize(length);
+				fontSize = new CSSFontSize(length);
 				return true;
 			}
 
 			PercentValue percentage = value as PercentValue;
 			if (percentage != null)
 			{
-				width = new CSSFontSize(percentage);
+				fontSize = new CSSFontSize(percentage);
 				return true;
 			}
 
 			CSSAbsoluteSize absoluteSize;
 			if (CSSUtilities.TryParseAbsoluteSize(value, out absoluteSize))
 			{
-				width = new CSSFontSize(absoluteSize);
+				fontSize = new CSSFontSize(absoluteSize);
 				return true;
 			}
 
 			CSSRelativeSize relativeSize;
 			if (CSSUtilities.TryParseRelativeSize(value, out relativeSize))
 			{
-				width = new CSSFontSize(relativeSize);
+				fontSize = new CSSFontSize(relativeSize);
 				return true;
 			}
 
-			width = default(CSSFontSize);
+			fontSize = default(CSSFontSize);
 			return false;
 		}
 	}

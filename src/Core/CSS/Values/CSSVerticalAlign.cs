@@ -149,32 +149,32 @@ namespace Infragistics.Documents.Core.CSS.Values
 		/// Attempts to parse the specified value as a CSSVerticalAlign value.
 		/// </summary>
 		/// <param name="value">The value to parse.</param>
-		/// <param name="width">The parsed value.</param>
+		/// <param name="verticalAlign">The parsed value.</param>
 		/// <returns><c>true</c> if the value could be parsed; otherwise, <c>false</c>.</returns>
-		public static bool TryParse(object value, out CSSVerticalAlign width)
+		public static bool TryParse(object value, out CSSVerticalAlign verticalAlign)
 		{
 			DimensionValue length;
 			if (CSSUtilities.TryParseLength(value, true, out length))
 			{
-				width = new CSSVerticalAlign(length);
+				verticalAlign = new CSSVerticalAlign(length);
 				return true;
 			}
 
 			PercentValue percentage = value as PercentValue;
 			if (percentage != null)
 			{
-				width = new CSSVerticalAlign(percentage);
+				verticalAlign = new CSSVerticalAlign(percentage);
 				return true;
 			}
 
 			CSSVerticalAlignType verticalAlignType;
 			if (CSSUtilities.TryParseVerticalAlignType(value, out verticalAlignType))
 			{
-				width = new CSSVerticalAlign(verticalAlignType);
+				verticalAlign = new CSSVerticalAlign(verticalAlignType);
 				return true;
 			}
 
-			width = default(CSSVerticalAlign);
+			verticalAlign = default(CSSVerticalAlign);
 			return false;
 		}
 	}
