@@ -73,7 +73,7 @@ namespace Infragistics.Documents.Core.CSS
             }
         }
 
-        void IRuleOwner.OnRuleRemove(IRuleOwner sender, Rule rule)
+        void IRuleOwner.OnRuleRemoved(IRuleOwner sender, Rule rule)
         {
             if (object.ReferenceEquals(this, sender))
             {

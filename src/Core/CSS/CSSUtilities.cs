@@ -3987,7 +3987,7 @@ namespace Infragistics.Documents.Core.CSS
 		}
 		#endregion TryParseBackgroundPositionHorizontalType
 
-		#region TryBackgroundPositionVerticalType
+		#region TryParseBackgroundPositionVerticalType
 
 
 
@@ -4047,7 +4047,7 @@ namespace Infragistics.Documents.Core.CSS
 					return CSSUtilities.CSSBackgroundPositionVerticalTypeCenter;
 			}
 		}
-		#endregion TryBackgroundPositionVerticalType
+		#endregion TryParseBackgroundPositionVerticalType
 
 		#region TryParseBackgroundRepeat
 
@@ -5795,7 +5795,7 @@ namespace Infragistics.Documents.Core.CSS
 					}
 
 					// This indicates the 'none' value
-					if ( currentValue == 0 )
+					if ( currentValue == CSSTextDecoration.None )
 					{
 						textDecoration = CSSTextDecoration.None;
 						return true;

@@ -46,7 +46,7 @@ namespace Infragistics.Documents.Core.CSS
 			return false;
 		}
 
-		public bool RemoveAt(MediaQuery medium)
+		public bool Remove(MediaQuery medium)
 		{
 			return _media.Remove(medium);
 		}

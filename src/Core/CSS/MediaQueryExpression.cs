@@ -248,8 +248,7 @@ namespace Infragistics.Documents.Core.CSS
 				qualifier = MediaFeatureQualifier.None;
 			}
 
-			MediaFeature feature = CSSUtilities.MediaFeatureFromCSSText(featureName);
-			return feature;
+			return CSSUtilities.MediaFeatureFromCSSText(featureName);
 		}
 
 		public void Serialize(SerializationContext context)

@@ -29,8 +29,7 @@ namespace Infragistics.Documents.Core.CSS
 				// CharsetRule is special since the rule must start at the very first character of the stream. If differences between actual
 				// encoding (i.e. ASCII) and encoding in charset rule arise, after deserialization (with correct encoding) and serialization
 				// we will have actual encoding which is different from encoding in charset rule... so we should explicitly use ASCII.
-				Encoding encoding = Encoding.ASCII;
-				byte[] charsetTextBytes = encoding.GetBytes(charsetText);
+				byte[] charsetTextBytes = Encoding.ASCII.GetBytes(charsetText);
 				charsetWriter.BaseStream.Write(charsetTextBytes, 0, charsetTextBytes.Length);
 			}
 			else

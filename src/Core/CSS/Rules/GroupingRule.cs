@@ -21,11 +21,11 @@ namespace Infragistics.Documents.Core.CSS.Rules
         }
 
         /// <inheritdoc />
-        void IRuleOwner.OnRuleRemove(IRuleOwner sender, Rule rule)
+        void IRuleOwner.OnRuleRemoved(IRuleOwner sender, Rule rule)
         {
             if (this.Owner != null)
             {
-                this.Owner.OnRuleRemove(sender, rule);
+                this.Owner.OnRuleRemoved(sender, rule);
             }
         }
 

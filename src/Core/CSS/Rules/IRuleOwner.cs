@@ -11,6 +11,6 @@ namespace Infragistics.Documents.Core.CSS.Rules
         /// <summary> Called after a rule has been removed from a rule list of <paramref name="sender"/> or of one of its descendants. </summary>
         /// <param name="sender">The owner whose rule list changed.</param>
         /// <param name="rule">The removed rule.</param>
-        void OnRuleRemove(IRuleOwner sender, Rule rule);
+        void OnRuleRemoved(IRuleOwner sender, Rule rule);
     }
 }

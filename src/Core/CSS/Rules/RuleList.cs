@@ -79,7 +79,7 @@ namespace Infragistics.Documents.Core.CSS.Rules
             Rule rule = _rules[index];
             _rules.RemoveAt(index);
             rule.SetOwner(null);
-            _owner.OnRuleRemove(_owner, rule);
+            _owner.OnRuleRemoved(_owner, rule);
         }
 
         #region Properties
