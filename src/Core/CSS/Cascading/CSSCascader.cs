@@ -582,8 +582,7 @@ namespace Infragistics.Documents.Core.CSS.Cascading
                 StyleDeclarationBlock block = StyleSheetParser.ParseCSSAttribute("background-color: " + bgcolor, null);
                 if (block.Count == 1)
                 {
-                    string propertyName = block[0].Name;
-                    _context.GetProperty(propertyName).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
+                    _context.GetProperty(block[0].Name).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
                 }
             }
 
@@ -881,8 +880,7 @@ namespace Infragistics.Documents.Core.CSS.Cascading
                 StyleDeclarationBlock block = StyleSheetParser.ParseCSSAttribute("background-color: " + bgcolor, null);
                 if (block.Count == 1)
                 {
-                    string propertyName = block[0].Name;
-                    _context.GetProperty(propertyName).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
+                    _context.GetProperty(block[0].Name).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
                 }
             }
 
@@ -955,8 +953,7 @@ namespace Infragistics.Documents.Core.CSS.Cascading
                 StyleDeclarationBlock block = StyleSheetParser.ParseCSSAttribute("background-color: " + bgcolor, null);
                 if (block.Count == 1)
                 {
-                    string propertyName = block[0].Name;
-                    _context.GetProperty(propertyName).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
+                    _context.GetProperty(block[0].Name).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
                 }
             }
 
@@ -1017,8 +1014,7 @@ namespace Infragistics.Documents.Core.CSS.Cascading
                 StyleDeclarationBlock block = StyleSheetParser.ParseCSSAttribute("background-color: " + bgcolor, null);
                 if (block.Count == 1)
                 {
-                    string propertyName = block[0].Name;
-                    _context.GetProperty(propertyName).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
+                    _context.GetProperty(block[0].Name).AddDeclaredValues(declarations, block[0].Value, DeclarationOrigin.NormalAuthor, specificity, 0);
                 }
             }
 

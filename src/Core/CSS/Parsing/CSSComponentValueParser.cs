@@ -252,7 +252,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
             return new SelectorGroup(allSelectors);
         }
 
-        private static SingleElementSelector CreateCombinatorRule(SingleElementSelector previous, CombinatorType combinatorType, SingleElementSelector next)
+        private static SingleElementSelector CreateCombinatorSelector(SingleElementSelector previous, CombinatorType combinatorType, SingleElementSelector next)
         {
             switch (combinatorType)
             {
@@ -270,9 +270,9 @@ namespace Infragistics.Documents.Core.CSS.Parsing
             }
         }
 
-        private SingleElementSelector CreatePseudoClassSelector(string elementName)
+        private SingleElementSelector CreatePseudoClassSelector(string pseudoClassName)
         {
-            switch (elementName)
+            switch (pseudoClassName)
             {
                 case "target":
                     return TargetPseudoClassSelector.Instance;
@@ -342,7 +342,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
             return null;
         }
 
-        private SingleElementSelector CreatePseudoElementSelector(SingleElementSelector baseSelector, ParserSnapshot revertPointForMissingBaseSelector, string elementName)
+        private SingleElementSelector CreatePseudoElementSelector(SingleElementSelector baseSelector, ParserSnapshot revertPointForMissingBaseSelector, string pseudoElementName)
         {
             if (baseSelector == null)
             {
@@ -350,7 +350,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                 return null;
             }
 
-            switch (elementName)
+            switch (pseudoElementName)
             {
                 case "first-line":
                     return new PseudoElementSelector(baseSelector, PseudoElementType.FirstLine);
@@ -679,13 +679,13 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                 if (significantValues[0].HasTrailingWhitespace) //Not allowed in this combination
                     return null;
 
-                string signToken = v2.GetTokenValue<string>();
+                string signValue = v2.GetTokenValue<string>();
                 Token numberToken = v3.GetToken();
 
                 int number;
-                if (IsSign(signToken) && this.TryParseSignlessInteger(numberToken, out number))
+                if (IsSign(signValue) && this.TryParseSignlessInteger(numberToken, out number))
                 {
-                    return new ANPlusBExpression(1, GetSign(signToken) * number);
+                    return new ANPlusBExpression(1, GetSign(signValue) * number);
                 }
             }
 
@@ -1563,14 +1563,14 @@ namespace Infragistics.Documents.Core.CSS.Parsing
             }
             else if (this.CurrentValue.IsToken(TokenType.Identifier))
             {
-                string elementName = this.CurrentValue.GetTokenValue<string>().ToLowerInvariant();
-                if (elementName == "first-line" || elementName == "first-letter" || elementName == "before"  || elementName == "after")
+                string pseudoName = this.CurrentValue.GetTokenValue<string>().ToLowerInvariant();
+                if (pseudoName == "first-line" || pseudoName == "first-letter" || pseudoName == "before"  || pseudoName == "after")
                 {
-                    return this.CreatePseudoElementSelector(baseSelector, snapshot, elementName);
+                    return this.CreatePseudoElementSelector(baseSelector, snapshot, pseudoName);
                 }
                 else if (baseSelector == null)
                 {
-                    return this.CreatePseudoClassSelector(elementName);                    
+                    return this.CreatePseudoClassSelector(pseudoName);                    
                 }
             }
             else if (this.CurrentValue is FunctionComponentValue && baseSelector == null)
@@ -1587,11 +1587,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
             SimpleSelector selector = this.ParseSimpleSelectorSequence();
             if (selector == null)
             {
-                SingleElementSelector pseudoSelector = this.ParsePseudo(NullSingleElementSelector.Instance);
-                if (pseudoSelector != null)
-                    return pseudoSelector;
-
-                return null;
+                return this.ParsePseudo(NullSingleElementSelector.Instance);
             }
 
             SingleElementSelector first = selector;
@@ -1618,7 +1614,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
                     return null;
                 }
 
-                first = CreateCombinatorRule(first, combinatorType.Value, selector);
+                first = CreateCombinatorSelector(first, combinatorType.Value, selector);
             }
 
             SingleElementSelector pseudo = this.ParsePseudo(first);

@@ -5,21 +5,21 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 {
     internal class ComponentValueTokenizer : ITokenizer
     {
-        readonly IEnumerator<Token> _tokenEnumerable;
+        readonly IEnumerator<Token> _tokenEnumerator;
 
         readonly List<ComponentValue> _values;
 
         public ComponentValueTokenizer(List<ComponentValue> values)
         {
             _values = values;
-            _tokenEnumerable = _values.SelectMany(v => v.Tokenize()).GetEnumerator();
+            _tokenEnumerator = _values.SelectMany(v => v.Tokenize()).GetEnumerator();
         }
 
         public Token ConsumeToken()
         {
-            if (_tokenEnumerable.MoveNext())
+            if (_tokenEnumerator.MoveNext())
             {
-                return _tokenEnumerable.Current;
+                return _tokenEnumerator.Current;
             }
 
             return Token.EOFToken;

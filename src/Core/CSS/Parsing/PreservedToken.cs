@@ -43,9 +43,9 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 					return new Values.UnicodeRangeValue((int)_token.Value, _token.EndUnicodeRange);
 				case TokenType.Url:
 					var url = (string)_token.Value;
-					Uri resolvedBaseUri;
-					if (context.BaseUri != null && Uri.TryCreate(context.BaseUri, url, out resolvedBaseUri))
-						return new Values.UrlValue(resolvedBaseUri.OriginalString);
+					Uri resolvedUri;
+					if (context.BaseUri != null && Uri.TryCreate(context.BaseUri, url, out resolvedUri))
+						return new Values.UrlValue(resolvedUri.OriginalString);
 					return new Values.UrlValue(url);
 				default:
 					return null;

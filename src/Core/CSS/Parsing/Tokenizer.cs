@@ -219,15 +219,15 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 						// consume both the '/' and the '*'.
 						ConsumeNextCodePoint();
 
-						bool finishedProcessingComment = true;
-						while ( finishedProcessingComment )
+						bool isInComment = true;
+						while ( isInComment )
 						{
 							ConsumeNextCodePoint();
 							switch ( _currentChar )
 							{
 								case EOFCodePoint:
 								{
-									finishedProcessingComment = false;
+									isInComment = false;
 									break;
 								}
 
@@ -238,7 +238,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 										// consume the '/'
 										ConsumeNextCodePoint();
 
-										finishedProcessingComment = false;
+										isInComment = false;
 									}
 									break;
 								}
@@ -460,7 +460,6 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 		{
 			do
 			{
-				int startIndex = GetNextIndex();
 				ConsumeNextCodePoint();
 			} while ( CSSUtilities.IsWhitespace( _currentChar ) );
 
@@ -474,10 +473,8 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 			{
 				int hexStartPos = GetNextIndex() - 1;
 				int hexDigits = 0;
-				int c = 0;
 				do
 				{
-					c++;
 					ConsumeNextCodePoint();
 					hexDigits = hexDigits + 1;
 				} while ( hexDigits != MaxHexDigitCount && CSSUtilities.IsHexDigit( _currentChar ) );
@@ -487,7 +484,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 					ReconsumeCurrentInputCodePoint(); // when we break in the above loop, we need to reconsume the not hex digit.
 				}
 
-				int hexValue = int.Parse( _styleSheetContent.Substring( hexStartPos, c ), NumberStyles.HexNumber, CultureInfo.InvariantCulture );
+				int hexValue = int.Parse( _styleSheetContent.Substring( hexStartPos, hexDigits ), NumberStyles.HexNumber, CultureInfo.InvariantCulture );
 
 				// If this number is zero...return U+FFFD REPLACEMENT CHARACTER.
 				// If this number is greater than 0xFFFF (the last value a char can hold)...return U+FFFD REPLACEMENT CHARACTER.
@@ -560,8 +557,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 				}
 				else if ( CSSUtilities.IsValidEscape( _currentChar, PeekCodePoint( 1 ) ) )
 				{
-					char escapedPoint = ConsumeEscapedCodePoint();
-					_builder.Append( escapedPoint );
+					_builder.Append( ConsumeEscapedCodePoint() );
 				}
 				else
 				{
@@ -702,7 +698,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 				ConsumeNextCodePoint();
 				switch ( _currentChar )
 				{
-					case '\0':
+					case EOFCodePoint:
 						return;
 
 					case ')':
@@ -753,8 +749,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 					else if ( CSSUtilities.IsValidEscape( _currentChar, next ) )
 					{
 						// append the escaped code point
-						char escapedPoint = ConsumeEscapedCodePoint();
-						_builder.Append( escapedPoint );
+						_builder.Append( ConsumeEscapedCodePoint() );
 					}
 				}
 				else
@@ -771,7 +766,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 
 			// Given we *just* need to put in the start index & length, its easier to capture the start value and subtract 2
 			// to ensure that we capture the leading chars U and +.
-			int dimensionStart = startIndex - 2; // accounting for the two chars u+
+			int tokenStart = startIndex - 2; // accounting for the two chars u+
 
 			// (?<Hex>[a-fA-F0-9?]{1,6}) - (?<HexRange>[a-fA-F0-9]{1,6})
 			int charCount = 0;
@@ -806,7 +801,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 				int lowerBound = int.Parse( hex.Replace( '?', '0' ), NumberStyles.HexNumber, CultureInfo.InvariantCulture );
 				int upperBound = int.Parse( hex.Replace( '?', 'F' ), NumberStyles.HexNumber, CultureInfo.InvariantCulture );
 
-				return new Token( TokenType.UnicodeRange, dimensionStart, GetNextIndex() - dimensionStart, lowerBound, upperBound );
+				return new Token( TokenType.UnicodeRange, tokenStart, GetNextIndex() - tokenStart, lowerBound, upperBound );
 			}
 
 			int low = int.Parse( hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture );
@@ -841,7 +836,7 @@ namespace Infragistics.Documents.Core.CSS.Parsing
 				upper = low;
 			}
 
-			return new Token( TokenType.UnicodeRange, dimensionStart, GetNextIndex() - dimensionStart, low, upper );
+			return new Token( TokenType.UnicodeRange, tokenStart, GetNextIndex() - tokenStart, low, upper );
 		}
 
 		private Token ConsumeUrlToken()

@@ -58,7 +58,7 @@ namespace Infragistics.Documents.Core.CSS.Rules
         public override string ToString()
         {
             StringWriter writer = new StringWriter();
-            Accept(new SerializationRuleVisitor(new SerializationContext(writer, false, 2)));
+            Accept(new SerializationRuleVisitor(new SerializationContext(writer, false)));
             return writer.GetStringBuilder().ToString();
         }
 

@@ -65,8 +65,8 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 			// We currently always match on the basis of case-insensitive names, even if this is an XML document,
 			// since XML is case-sensitive and that isn't currently implemented.
 
-			string namespacePrefixResolved = info.ParentStyleSheet.GetNamespace(this.NamespacePrefix);
-			if (namespacePrefixResolved == null)
+			string namespaceUri = info.ParentStyleSheet.GetNamespace(this.NamespacePrefix);
+			if (namespaceUri == null)
 				return false; // Undefined namespace specified.
 
 			// There may be more than one attribute with the same name, therefore we loop 
@@ -83,12 +83,12 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 				if (string.Equals(attrName, this.AttributeName, StringComparison.CurrentCultureIgnoreCase))    // name check is case insensitive for now
 				{
 					// When the attribute's namespace prefix is specified, the resolved namespaces must be identical
-					if (namespacePrefixResolved == string.Empty)
+					if (namespaceUri == string.Empty)
 					{
 						if (this.NamespacePrefix != null)
 							continue;
 					}
-					else if (namespacePrefixResolved != "*" && !string.Equals(attrNsPrefix, this.NamespacePrefix))
+					else if (namespaceUri != "*" && !string.Equals(attrNsPrefix, this.NamespacePrefix))
 					{
 						continue;
 					}
@@ -138,12 +138,12 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 
 		public override bool IsEquivalentTo(Selector other)
 		{
-			AttributeSelector otherElement = other as AttributeSelector;
-			return otherElement != null
-				&& string.Equals(this.NamespacePrefix, otherElement.NamespacePrefix, StringUtilities.StringComparisonInvariantCultureIgnoreCase)
-				&& string.Equals(this.AttributeName, otherElement.AttributeName, StringUtilities.StringComparisonInvariantCultureIgnoreCase)
-				&& this.Comparison == otherElement.Comparison
-				&& this.ConditionalValue == otherElement.ConditionalValue;
+			AttributeSelector otherAsAttributeSelector = other as AttributeSelector;
+			return otherAsAttributeSelector != null
+				&& string.Equals(this.NamespacePrefix, otherAsAttributeSelector.NamespacePrefix, StringUtilities.StringComparisonInvariantCultureIgnoreCase)
+				&& string.Equals(this.AttributeName, otherAsAttributeSelector.AttributeName, StringUtilities.StringComparisonInvariantCultureIgnoreCase)
+				&& this.Comparison == otherAsAttributeSelector.Comparison
+				&& this.ConditionalValue == otherAsAttributeSelector.ConditionalValue;
 		}
 		#endregion // IsEquivalentTo
 

@@ -55,11 +55,10 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 		{
 			// Use a string writer to track the output from the serialization
 			StringWriter writer = new StringWriter();
-			SerializationContext serializationContext = new SerializationContext(writer, true, 2);
+			SerializationContext serializationContext = new SerializationContext(writer, true);
 
 			// Using the visitor pattern construct an appropriate serialization from this selector
-			SerializationSelectorVisitor serializationSelectorVisitor = new SerializationSelectorVisitor(serializationContext);
-			this.Accept(serializationSelectorVisitor);
+			this.Accept(new SerializationSelectorVisitor(serializationContext));
 
 			// Flush to ensure that all content has been written before returning the string result
 			writer.Flush();

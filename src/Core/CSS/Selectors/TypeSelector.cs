@@ -76,8 +76,8 @@ namespace Infragistics.Documents.Core.CSS.Selectors
         private bool DoesLocalNameMatch(Html.HtmlNode elementNode)
         {
             string localName;
-            string namespaceName;
-            Html.HtmlUtilities.ParsePrefixedName(elementNode.OriginalName, out localName, out namespaceName);
+            string prefix;
+            Html.HtmlUtilities.ParsePrefixedName(elementNode.OriginalName, out localName, out prefix);
             return string.Equals(localName, this.ElementName, StringUtilities.StringComparisonInvariantCultureIgnoreCase);
         }
 

@@ -55,8 +55,8 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 
 			// We currently always match on the basis of case-insensitive names, even if this is an XML document,
 			// since XML is case-sensitive and that isn't currently implemented.
-			string namespacePrefixResolved = info.ParentStyleSheet.GetNamespace(this.NamespacePrefix);
-			if (namespacePrefixResolved == null)
+			string namespaceUri = info.ParentStyleSheet.GetNamespace(this.NamespacePrefix);
+			if (namespaceUri == null)
 				return false; // Undefined namespace specified.
 
 			// An html element name can be prefixed with a namespace, i.e. "namespace:foo", 
@@ -66,14 +66,14 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 			Html.HtmlUtilities.ParsePrefixedName(info.Element.OriginalName, out nodeNsPrefix, out nodeName);
 
 			// When the node's namespaces are specified, they must match
-			if (namespacePrefixResolved == string.Empty)
+			if (namespaceUri == string.Empty)
 			{
 				// The namespace for this node is the default namespace, so if this selector specifically referenced 
 				// another namespace then the comparison does not match.
 				if (this.NamespacePrefix != null)
 					return false;
 			}
-			else if (namespacePrefixResolved != "*" && !string.Equals(nodeNsPrefix, this.NamespacePrefix))
+			else if (namespaceUri != "*" && !string.Equals(nodeNsPrefix, this.NamespacePrefix))
 			{
 				// Neither are the default namespace (nor the wildcard), so then compare per the defined prefix and return
 				// true if the prefixes are the same.
