@@ -29,9 +29,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 
 			for ( Int32 i = 0; i < bytes.Length; i++ )
 			{
-				Char temp1 = value[ i * 2 + 0 ];
-				Char temp2 = value[ i * 2 + 1 ];
-				bytes[ i ] = (Byte)( ( Utilities.GetHexValue( temp1 ) << 4 ) | Utilities.GetHexValue( temp2 ) );
+				Char highDigit = value[ i * 2 + 0 ];
+				Char lowDigit = value[ i * 2 + 1 ];
+				bytes[ i ] = (Byte)( ( Utilities.GetHexValue( highDigit ) << 4 ) | Utilities.GetHexValue( lowDigit ) );
 			}
 
 			return new ST_Panose( bytes );

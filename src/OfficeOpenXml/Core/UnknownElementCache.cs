@@ -36,8 +36,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core
 		{
 			foreach (var item in this.Attributes)
 			{
-				var qname = item.AttributeName;
-				if (qname.GetStrictQualifiedName(documentManager) == strictAttributeName)
+				if (item.AttributeName.GetStrictQualifiedName(documentManager) == strictAttributeName)
 				{
 					return item;
 				}

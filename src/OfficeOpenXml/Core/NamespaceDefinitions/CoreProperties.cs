@@ -164,9 +164,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement(CoreProperties.keywords, _NamespacePrefix);
 
-            string langValueString = langValue;
-
-            partManager.XmlWriteManager.WriteAttribute("http://www.w3.org/XML/1998/namespace/lang", langValueString);
+            partManager.XmlWriteManager.WriteAttribute("http://www.w3.org/XML/1998/namespace/lang", langValue);
 
             // Write the element value
             //

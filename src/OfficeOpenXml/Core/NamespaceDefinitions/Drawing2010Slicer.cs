@@ -77,9 +77,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement(Drawing2010Slicer.slicer, _NamespacePrefix);
 
-            string nameValueString = nameValue;
-
-            partManager.XmlWriteManager.WriteAttribute(name_Attribute, nameValueString);
+            partManager.XmlWriteManager.WriteAttribute(name_Attribute, nameValue);
         }
     }
 }

@@ -123,8 +123,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 			partManager.XmlWriteManager.WriteStartElement(MarkupCompatibility2006.Choice, _NamespacePrefix);
 
 			// Write attributes
-			string requiresList = requiresValue;
-			partManager.XmlWriteManager.WriteAttribute(MarkupCompatibility2006.Requires_Attribute, requiresList);
+			partManager.XmlWriteManager.WriteAttribute(MarkupCompatibility2006.Requires_Attribute, requiresValue);
 		}
 
 		/// <summary>

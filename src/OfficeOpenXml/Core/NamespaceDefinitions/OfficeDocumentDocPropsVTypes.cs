@@ -569,10 +569,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		public static void WriteVectorElement(XmlPartManagerBase partManager, ST_VectorBaseType baseTypeValue, uint sizeValue)
 		{
 			partManager.XmlWriteManager.WriteStartElement(vector, _NamespacePrefix);
-			string str_baseTypeValue = GetEnumAttributeString(baseTypeValue);
-			partManager.XmlWriteManager.WriteAttribute(baseType_Attribute, str_baseTypeValue);			
-			string str_sizeValue = (sizeValue).ToString(CultureInfo.InvariantCulture);
-			partManager.XmlWriteManager.WriteAttribute(size_Attribute, str_sizeValue);			
+			partManager.XmlWriteManager.WriteAttribute(baseType_Attribute, GetEnumAttributeString(baseTypeValue));			
+			partManager.XmlWriteManager.WriteAttribute(size_Attribute, sizeValue.ToString(CultureInfo.InvariantCulture));			
 		}
 		#endregion Simple Elements
 
@@ -844,8 +842,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 			if(container==null)
 				return;
 
-			VariantPlaceholder myvariant = new VariantPlaceholder(container, partManager.XmlReadManager.CurrentElementIndex);
-			partManager.ContextStack.Push(myvariant);
+			partManager.ContextStack.Push(new VariantPlaceholder(container, partManager.XmlReadManager.CurrentElementIndex));
 		}
 
 		/// <summary>
@@ -859,8 +856,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
 			ReadVectorElement(partManager, out baseType, out size);
 
-			CT_Vector myvector = new CT_Vector((int)size, baseType);
-			partManager.ContextStack.Push(myvector);
+			partManager.ContextStack.Push(new CT_Vector((int)size, baseType));
 		}
 
 		/// <summary>

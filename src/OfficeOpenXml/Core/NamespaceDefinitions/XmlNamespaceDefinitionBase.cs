@@ -94,7 +94,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 		#endregion //GetEnumAttributeString
 
 		#region GetEnumAttributeString
-		public static string GetEnumAttributeString<T>(T value_)
+		public static string GetEnumAttributeString<T>(T enumValue)
 		{
 			Type type = typeof(T);
 
@@ -102,13 +102,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 
 			if (type == typeof(ST_FillMethod))
 			{
-				ST_FillMethod fillMethod = (ST_FillMethod)(object)value_;
+				ST_FillMethod fillMethod = (ST_FillMethod)(object)enumValue;
 				if (fillMethod == ST_FillMethod.linearsigma)
 					return "linear sigma";
 			}
 			#endregion //ST_FillMethod
 
-			string value = value_.ToString();
+			string value = enumValue.ToString();
 
 			if ( value[0] == '_' )
 				return value.Substring(1);
@@ -338,7 +338,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 			string elementName, out DateTime value)
 		{
 			#region Verify Element Attributes
-			string createdType = null;
+			string xsiType = null;
 			if ( partManager.XmlReadManager.CurrentElementAttributes.Any<AttributeValue>( ))
 			{
 				foreach (AttributeValue attribute in partManager.XmlReadManager.CurrentElementAttributes)
@@ -347,7 +347,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.NamespaceDefinitions
 					var fullyQualifiedName = attribute.AttributeName.GetStrictQualifiedName(partManager.DocumentManager);
 					switch (fullyQualifiedName)
 					{
-						case XmlSchemaInstance.type: createdType = partManager.XmlReadManager.ResolveRawEntityName(attribute.Value); break;
+						case XmlSchemaInstance.type: xsiType = partManager.XmlReadManager.ResolveRawEntityName(attribute.Value); break;
 						default:
 							Debug.Assert(false, elementName + " does not define the attribute: " + fullyQualifiedName);
 							break;

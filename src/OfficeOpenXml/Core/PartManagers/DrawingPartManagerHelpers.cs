@@ -445,11 +445,11 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 
 		private static void LoadCompElement(XmlPartManagerBase partManager)
 		{
-			EG_ColorChoice append_parent = partManager.ContextStack.Get<EG_ColorChoice>();
-			if (append_parent == null)
+			EG_ColorChoice appendParent = partManager.ContextStack.Get<EG_ColorChoice>();
+			if (appendParent == null)
 				return;
 
-			append_parent.ColorTransforms.Add(new ColorTransform_Comp());
+			appendParent.ColorTransforms.Add(new ColorTransform_Comp());
 		}
 
 		private static void LoadCsElement(XmlPartManagerBase partManager)
@@ -477,8 +477,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 
 		private static void LoadCxnSpLocksElement(XmlPartManagerBase partManager)
 		{
-			CT_NonVisualConnectorProperties connectorNonVisual = partManager.ContextStack.Get<CT_NonVisualConnectorProperties>();
-			if (connectorNonVisual == null)
+			CT_NonVisualConnectorProperties nonVisualConnectorProperties = partManager.ContextStack.Get<CT_NonVisualConnectorProperties>();
+			if (nonVisualConnectorProperties == null)
 				return; //err
 
 			bool noGrp;
@@ -506,7 +506,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 				NoChangeArrowheads = noChangeArrowheads, 
 				NoChangeShapeType = noChangeShapeType
 			};
-			connectorNonVisual.CxnSpLocks = connectorLocking;
+			nonVisualConnectorProperties.CxnSpLocks = connectorLocking;
 			partManager.ContextStack.Push(connectorLocking);
 		}
 
@@ -549,8 +549,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 
 		private static void LoadEndCxnElement(XmlPartManagerBase partManager)
 		{
-			CT_NonVisualConnectorProperties connectorNonVisual = partManager.ContextStack.Get<CT_NonVisualConnectorProperties>();
-			if (connectorNonVisual == null)
+			CT_NonVisualConnectorProperties nonVisualConnectorProperties = partManager.ContextStack.Get<CT_NonVisualConnectorProperties>();
+			if (nonVisualConnectorProperties == null)
 				return; //err
 
 			uint id;
@@ -562,7 +562,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 				Id = id, 
 				Idx = idx
 			};
-			connectorNonVisual.EndCxn = connection;
+			nonVisualConnectorProperties.EndCxn = connection;
 			partManager.ContextStack.Push(connection);
 		}
 
@@ -969,9 +969,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			if (textBody == null)
 				return; //err
 
-			CT_TextListStyle txSp_LstStyle = new CT_TextListStyle();
-			textBody.LstStyle = txSp_LstStyle;
-			partManager.ContextStack.Push(txSp_LstStyle);
+			CT_TextListStyle textListStyle = new CT_TextListStyle();
+			textBody.LstStyle = textListStyle;
+			partManager.ContextStack.Push(textListStyle);
 		}
 
 		private static void LoadLvl1pPrElement(XmlPartManagerBase partManager)
@@ -1266,7 +1266,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			};
 			partManager.ContextStack.Push(prstColor);
 
-			ApplyColoChoiceToCurrent(partManager, prstColor);
+			ApplyColorChoiceToCurrent(partManager, prstColor);
 		}
 
 		private static void LoadPrstGeomElement(XmlPartManagerBase partManager)
@@ -1420,16 +1420,16 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 		{
 			ST_SchemeColorVal val;
 			DrawingMLMain.ReadSchemeClrElement(partManager, out val);
-			CT_SchemeColor solidSchemeColor = new CT_SchemeColor
+			CT_SchemeColor schemeColor = new CT_SchemeColor
 			{
 				Value = val
 			};
-			partManager.ContextStack.Push(solidSchemeColor);
+			partManager.ContextStack.Push(schemeColor);
 
-			ApplyColoChoiceToCurrent(partManager, solidSchemeColor);
+			ApplyColorChoiceToCurrent(partManager, schemeColor);
 		}
 
-		private static void ApplyColoChoiceToCurrent(XmlPartManagerBase partManager, EG_ColorChoice colorChoice)
+		private static void ApplyColorChoiceToCurrent(XmlPartManagerBase partManager, EG_ColorChoice colorChoice)
 		{
 			CT_Color color = partManager.ContextStack.Get<CT_Color>();
 			if (color != null)
@@ -1604,13 +1604,13 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			};
 			partManager.ContextStack.Push(srgbColor);
 
-			ApplyColoChoiceToCurrent(partManager, srgbColor);
+			ApplyColorChoiceToCurrent(partManager, srgbColor);
 		}
 
 		private static void LoadStCxnElement(XmlPartManagerBase partManager)
 		{
-			CT_NonVisualConnectorProperties connectorNonVisual = partManager.ContextStack.Get<CT_NonVisualConnectorProperties>();
-			if (connectorNonVisual == null)
+			CT_NonVisualConnectorProperties nonVisualConnectorProperties = partManager.ContextStack.Get<CT_NonVisualConnectorProperties>();
+			if (nonVisualConnectorProperties == null)
 				return; //err
 
 			uint id;
@@ -1622,7 +1622,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 				Id = id, 
 				Idx = idx
 			};
-			connectorNonVisual.StCxn = connection;
+			nonVisualConnectorProperties.StCxn = connection;
 			partManager.ContextStack.Push(connection);
 		}
 
@@ -1660,7 +1660,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			};
 			partManager.ContextStack.Push(sysColor);
 
-			ApplyColoChoiceToCurrent(partManager, sysColor);
+			ApplyColorChoiceToCurrent(partManager, sysColor);
 		}
 
 		private static void LoadTailEndElement(XmlPartManagerBase partManager)
@@ -1720,34 +1720,34 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 
 		private static void LoadXfrmElement(XmlPartManagerBase partManager)
 		{
-			ST_Angle l_rotoition;
-			bool l_horizontalFlip;
-			bool l_verticalFlip;
+			ST_Angle rotation;
+			bool horizontalFlip;
+			bool verticalFlip;
 
 			CT_GraphicalObjectFrame graphicalObjectFrame = partManager.ContextStack.Get<CT_GraphicalObjectFrame>();
 			if (graphicalObjectFrame != null)
 			{
-				partManager.DocumentManager.DrawingPropertiesNamespace.ReadXfrmElement(partManager, out l_rotoition, out l_horizontalFlip, out l_verticalFlip);
+				partManager.DocumentManager.DrawingPropertiesNamespace.ReadXfrmElement(partManager, out rotation, out horizontalFlip, out verticalFlip);
 				CT_Transform2D transform2D = new CT_Transform2D
 				{
-					Rotation = l_rotoition, 
-					HorizontalFlip = l_horizontalFlip, 
-					VerticalFlip = l_verticalFlip
+					Rotation = rotation, 
+					HorizontalFlip = horizontalFlip, 
+					VerticalFlip = verticalFlip
 				};
 				graphicalObjectFrame.Xfrm = transform2D;
 				partManager.ContextStack.Push(transform2D);
 				return;
 			}
 
-			DrawingMLMain.ReadXfrmElement(partManager, out l_rotoition, out l_horizontalFlip, out l_verticalFlip);
+			DrawingMLMain.ReadXfrmElement(partManager, out rotation, out horizontalFlip, out verticalFlip);
 
 			var shapeProperties = partManager.ContextStack.Get<CT_ShapeProperties>();
 			if (shapeProperties != null)
 			{
 				CT_Transform2D transform2D = new CT_Transform2D();
-				transform2D.Rotation = l_rotoition; 
-				transform2D.HorizontalFlip = l_horizontalFlip; 
-				transform2D.VerticalFlip = l_verticalFlip;
+				transform2D.Rotation = rotation; 
+				transform2D.HorizontalFlip = horizontalFlip; 
+				transform2D.VerticalFlip = verticalFlip;
 				shapeProperties.Xfrm = transform2D;
 				partManager.ContextStack.Push(transform2D);
 				return;
@@ -1757,9 +1757,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			if (groupShapeProperties != null)
 			{
 				CT_GroupTransform2D transform2D = new CT_GroupTransform2D();
-				transform2D.Rotation = l_rotoition; 
-				transform2D.HorizontalFlip = l_horizontalFlip; 
-				transform2D.VerticalFlip = l_verticalFlip;
+				transform2D.Rotation = rotation; 
+				transform2D.HorizontalFlip = horizontalFlip; 
+				transform2D.VerticalFlip = verticalFlip;
 				groupShapeProperties.Xfrm = transform2D;
 				partManager.ContextStack.Push(transform2D);
 				return;
@@ -2268,7 +2268,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			if (textFont == null)
 				return; //err
 
-			sbyte textFont_Charset = textFont.Charset.HasValue ? textFont.Charset.Value : (sbyte)1;
+			sbyte textFont_Charset = textFont.Charset.HasValue ? textFont.Charset.Value : Drawing2010Slicer.Default_CT_TextFont_CharsetValue;
 			DrawingMLMain.WriteCsElement(partManager ,
 				textFont.Typeface ,
 				textFont.Panose ,
@@ -2357,7 +2357,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			if (textFont == null)
 				return; //err
 
-			sbyte textFont_Charset = textFont.Charset.HasValue ? textFont.Charset.Value : (sbyte)1;
+			sbyte textFont_Charset = textFont.Charset.HasValue ? textFont.Charset.Value : Drawing2010Slicer.Default_CT_TextFont_CharsetValue;
 			DrawingMLMain.WriteEaElement(partManager ,
 				textFont.Typeface ,
 				textFont.Panose ,
@@ -2454,12 +2454,12 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			CT_RelId relId = contentByStrictElementName.Item2 as CT_RelId;
 			if (relId != null)
 			{
-				var ns = contentByStrictElementName.Item1;
-				if (ns == "http://purl.oclc.org/ooxml/drawingml/chart/chart") {
+				var strictElementName = contentByStrictElementName.Item1;
+				if (strictElementName == "http://purl.oclc.org/ooxml/drawingml/chart/chart") {
 					DrawingMLChart.WriteChartElement(partManager, relId.Id);
 					partManager.XmlWriteManager.WriteEndElement();
 				}
-				else if (ns == "http://schemas.microsoft.com/office/drawing/2014/chartex/chart") {
+				else if (strictElementName == "http://schemas.microsoft.com/office/drawing/2014/chartex/chart") {
 					DrawingMLChart2014.WriteChartElement(partManager, relId.Id);
 					partManager.XmlWriteManager.WriteEndElement();
 				}
@@ -2469,8 +2469,8 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			CT_Slicer slicer = contentByStrictElementName.Item2 as CT_Slicer;
 			if (slicer != null)
 			{
-				var ns = contentByStrictElementName.Item1;
-				if (ns == "http://schemas.microsoft.com/office/drawing/2010/slicer/slicer") {
+				var strictElementName = contentByStrictElementName.Item1;
+				if (strictElementName == "http://schemas.microsoft.com/office/drawing/2010/slicer/slicer") {
 					Drawing2010Slicer.WriteSlicerElement(partManager, slicer.Name);
 					partManager.XmlWriteManager.WriteEndElement();
 				}
@@ -2664,7 +2664,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			if (textFont == null)
 				return; //err
 
-			sbyte textFont_Charset = textFont.Charset.HasValue ? textFont.Charset.Value : (sbyte)1;
+			sbyte textFont_Charset = textFont.Charset.HasValue ? textFont.Charset.Value : Drawing2010Slicer.Default_CT_TextFont_CharsetValue;
 			DrawingMLMain.WriteLatinElement(partManager ,
 				textFont.Typeface ,
 				textFont.Panose ,
@@ -3016,14 +3016,14 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
 			partManager.XmlWriteManager.WriteEndElement();
 		}
 
-		static void SaveSchemeClrElement(this XmlPartManagerBase partManager, CT_SchemeColor solidSchemeColor)
+		static void SaveSchemeClrElement(this XmlPartManagerBase partManager, CT_SchemeColor schemeColor)
 		{
-			if (solidSchemeColor == null)
+			if (schemeColor == null)
 				return; //err
 
-			DrawingMLMain.WriteSchemeClrElement(partManager, solidSchemeColor.Value);
+			DrawingMLMain.WriteSchemeClrElement(partManager, schemeColor.Value);
 
-			solidSchemeColor.ColorTransforms.ForEach((t) => t.Accept(DrawingSerializationHelper.Instance, partManager));
+			schemeColor.ColorTransforms.ForEach((t) => t.Accept(DrawingSerializationHelper.Instance, partManager));
 
 			partManager.XmlWriteManager.WriteEndElement();
 		}

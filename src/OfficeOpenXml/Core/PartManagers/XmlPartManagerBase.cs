@@ -248,11 +248,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Core.PartManagers
                 return true;
             }
 
-            string[] separatedValues = requiresAttributeValue.Split(' ');
-
-            foreach (string s in separatedValues)
+            foreach (string prefix in requiresAttributeValue.Split(' '))
             {
-                string requiredNamespace = _xmlReadManager.LookupNamespace(s);
+                string requiredNamespace = _xmlReadManager.LookupNamespace(prefix);
 
                 if (string.IsNullOrEmpty(requiredNamespace) == false && this.DocumentManager.IsNamespaceRecognized(requiredNamespace) == false)
                 {
