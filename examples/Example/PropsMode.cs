@@ -93,7 +93,7 @@ namespace Example
                 }
                 else
                 {
-                    documentManager.SavePart(new WordMode.DocumentManager(), null);
+                    documentManager.SavePart(new WordMode.DocumentPartManager(), null);
                 }
 
                 documentManager.SavePart(new CorePropertiesPartManager(), properties);

@@ -37,7 +37,7 @@ namespace Example
             using (OfficeDocumentManager documentManager = OfficePackage.Open(args[1]))
             {
                 List<Para> paragraphs = documentManager.Application == OfficeApplication.Word
-                    ? (List<Para>)documentManager.LoadPart(new DocumentManager())
+                    ? (List<Para>)documentManager.LoadPart(new DocumentPartManager())
                     : null;
 
                 if (paragraphs == null)
@@ -103,9 +103,9 @@ namespace Example
         /// word/document.xml: reads paragraphs with their jc, runs with their text, b, i and sz; writes a document of
         /// one empty paragraph.
         /// </summary>
-        internal sealed class DocumentManager : XmlPartManagerBase
+        internal sealed class DocumentPartManager : XmlPartManagerBase
         {
-            public DocumentManager()
+            public DocumentPartManager()
             {
                 this.RegisterOnElementLoadedCallback(WordProcessingMLMain.document, pm =>
                 {

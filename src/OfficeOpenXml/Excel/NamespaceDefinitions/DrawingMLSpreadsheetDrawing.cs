@@ -470,7 +470,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement(wsDr, DrawingMLSpreadsheetDrawing._NamespacePrefix);
 
-            ST_ConformanceClass conformance = partManager.DocumentManager.Conformance;
             partManager.XmlWriteManager.WriteNamespaceDeclaration(DrawingMLMain.Instance, false);
             partManager.XmlWriteManager.WriteNamespaceDeclaration(DrawingMLSpreadsheetDrawing.Instance, false);
         }

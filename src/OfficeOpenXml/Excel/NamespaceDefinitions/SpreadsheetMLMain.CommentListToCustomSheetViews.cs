@@ -679,7 +679,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			out bool zoomToFitValue)
 		{
 			guidValue = default(ST_Guid);
-			scaleValue = 100;
+			scaleValue = defaultScaleValue;
 			stateValue = ST_SheetState.visible;
 			zoomToFitValue = false;
 
@@ -735,7 +735,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <param name="zoomToFitValue">The value that will be written to the 'zoomToFit' attribute.</param>
 		public static void WriteCustomChartSheetViewElement(XmlPartManagerBase partManager,
 			ST_Guid guidValue,
-			uint scaleValue = 100,
+			uint scaleValue = defaultScaleValue,
 			ST_SheetState stateValue = ST_SheetState.visible,
 			bool zoomToFitValue = false)
 		{
@@ -750,7 +750,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 
 
 			// Write scale attribute
-			if (scaleValue != 100)
+			if (scaleValue != defaultScaleValue)
 			{
 
 				attributeValue = scaleValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -976,7 +976,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			out string topLeftCellValue)
 		{
 			guidValue = default(ST_Guid);
-			scaleValue = 100;
+			scaleValue = defaultScaleValue;
 			colorIdValue = 64;
 			showPageBreaksValue = false;
 			showFormulasValue = false;
@@ -1192,7 +1192,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		/// <param name="topLeftCellValue">The value that will be written to the 'topLeftCell' attribute.</param>
 		public static void WriteCustomSheetViewElement(XmlPartManagerBase partManager,
 			ST_Guid guidValue,
-			uint scaleValue = 100,
+			uint scaleValue = defaultScaleValue,
 			uint colorIdValue = 64,
 			bool showPageBreaksValue = false,
 			bool showFormulasValue = false,
@@ -1223,7 +1223,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 
 
 			// Write scale attribute
-			if (scaleValue != 100)
+			if (scaleValue != defaultScaleValue)
 			{
 
 				attributeValue = scaleValue.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -33,9 +33,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
         #region Default Values
 
         /// <summary>
-        /// The schema default 100, shared by calcPr@iterateCount, sheetView@zoomScale and pageSetup@scale.
+        /// The schema default 100 of the scale attributes (sheetView@zoomScale, pageSetup@scale, customSheetView@scale).
         /// </summary>
-        public const uint defaultIterateCountValue = 100;
+        public const uint defaultScaleValue = 100;
 
         /// <summary>
         /// The schema default 600, shared by workbookView@tabRatio and pageSetup@horizontalDpi/verticalDpi.

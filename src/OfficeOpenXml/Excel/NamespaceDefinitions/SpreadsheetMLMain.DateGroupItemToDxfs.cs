@@ -705,8 +705,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 
             //  Required Attribute
             //  ==============================================================
-            string value = refValue;
-            partManager.XmlWriteManager.WriteAttribute(ref_Attribute, value);
+            partManager.XmlWriteManager.WriteAttribute(ref_Attribute, refValue);
         }
         #endregion // WriteDimensionElement
 
@@ -758,8 +757,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 
             //  Required Attribute
             //  ==============================================================
-            string value = idValue;
-            partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", value);
+            partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", idValue);
         }
         #endregion // WriteDrawingElement
 

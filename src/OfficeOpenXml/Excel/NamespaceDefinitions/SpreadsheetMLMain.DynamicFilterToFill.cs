@@ -283,7 +283,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			// Write the start of the element.
 			partManager.XmlWriteManager.WriteStartElement(externalLink);
-			var conformance = partManager.DocumentManager.Conformance;
 			// Write namespace declarations for this element.
 			partManager.XmlWriteManager.WriteNamespaceDeclaration(Instance, false);
 		}

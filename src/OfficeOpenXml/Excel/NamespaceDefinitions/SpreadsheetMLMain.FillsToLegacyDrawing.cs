@@ -195,10 +195,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
 			xmlManager.WriteStartElement(SpreadsheetMLMain.filter);
-			string value_44 = valValue;
 			partManager.XmlWriteManager.WriteAttribute(
 				SpreadsheetMLMain.val_Attribute,
-				value_44);
+				valValue);
 		}
 		#endregion //WriteFilterElement
 
@@ -850,26 +849,21 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			XmlWriteManager xmlManager = partManager.XmlWriteManager;
 
 			xmlManager.WriteStartElement(SpreadsheetMLMain.hyperlink);
-			string value_58 = refValue;
 			partManager.XmlWriteManager.WriteAttribute(
 				SpreadsheetMLMain.ref_Attribute,
-				value_58);
-			string value_59 = idValue;
+				refValue);
 			partManager.XmlWriteManager.WriteAttribute(
 				"http://purl.oclc.org/ooxml/officeDocument/relationships/id",
-				value_59);
-			string value_60 = locationValue;
+				idValue);
 			partManager.XmlWriteManager.WriteAttribute(
 				SpreadsheetMLMain.location_Attribute,
-				value_60);
-			string value_61 = tooltipValue;
+				locationValue);
 			partManager.XmlWriteManager.WriteAttribute(
 				SpreadsheetMLMain.tooltip_Attribute,
-				value_61);
-			string value_62 = displayValue;
+				tooltipValue);
 			partManager.XmlWriteManager.WriteAttribute(
 				SpreadsheetMLMain.display_Attribute,
-				value_62);
+				displayValue);
 		}
 		#endregion //WriteHyperlinkElement
 

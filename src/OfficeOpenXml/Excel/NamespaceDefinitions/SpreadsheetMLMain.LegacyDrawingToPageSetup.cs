@@ -14,8 +14,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		public static void WriteLegacyDrawingElement(XmlPartManagerBase partManager, string idValue)
 		{
 			partManager.XmlWriteManager.WriteStartElement(legacyDrawing, null);
-			string attValue = idValue;
-			partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", attValue);
+			partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", idValue);
 		}
 
 		public static void ReadLegacyDrawingHFElement(XmlPartManagerBase partManager, out string idValue)
@@ -36,8 +35,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		public static void WriteLegacyDrawingHFElement(XmlPartManagerBase partManager, string idValue)
 		{
 			partManager.XmlWriteManager.WriteStartElement(legacyDrawingHF, null);
-			string attValue = idValue;
-			partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", attValue);
+			partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", idValue);
 		}
 
 		public static void ReadMergeCellElement(XmlPartManagerBase partManager, out string refValue)
@@ -58,8 +56,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		public static void WriteMergeCellElement(XmlPartManagerBase partManager, string refValue)
 		{
 			partManager.XmlWriteManager.WriteStartElement(mergeCell, null);
-			string attValue = refValue;
-			partManager.XmlWriteManager.WriteAttribute(ref_Attribute, attValue);
+			partManager.XmlWriteManager.WriteAttribute(ref_Attribute, refValue);
 		}
 
 		public static void ReadMergeCellsElement(XmlPartManagerBase partManager, out uint? countValue)
@@ -105,8 +102,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		public static void WriteNameElement(XmlPartManagerBase partManager, string valValue)
 		{
 			partManager.XmlWriteManager.WriteStartElement(name, null);
-			string attValue = valValue;
-			partManager.XmlWriteManager.WriteAttribute(val_Attribute, attValue);
+			partManager.XmlWriteManager.WriteAttribute(val_Attribute, valValue);
 		}
 
 		public static void ReadNumFmtElement(XmlPartManagerBase partManager, out uint numFmtIdValue, out string formatCodeValue)
@@ -461,7 +457,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			paperSizeValue = 1;
 			paperHeightValue = null;
 			paperWidthValue = null;
-			scaleValue = defaultIterateCountValue;
+			scaleValue = defaultScaleValue;
 			firstPageNumberValue = 1;
 			fitToWidthValue = 1;
 			fitToHeightValue = 1;
@@ -601,7 +597,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 		}
 
-		public static void WritePageSetupElement(XmlPartManagerBase partManager, uint paperSizeValue = 1, string paperHeightValue = null, string paperWidthValue = null, uint scaleValue = 100, uint firstPageNumberValue = 1, uint fitToWidthValue = 1, uint fitToHeightValue = 1, ST_PageOrder pageOrderValue = ST_PageOrder.downThenOver, ST_Orientation orientationValue = ST_Orientation._default, bool usePrinterDefaultsValue = true, bool blackAndWhiteValue = false, bool draftValue = false, ST_CellComments cellCommentsValue = ST_CellComments.none, bool useFirstPageNumberValue = false, ST_PrintError errorsValue = ST_PrintError.displayed, uint horizontalDpiValue = 600, uint verticalDpiValue = 600, uint copiesValue = 1, string idValue = null)
+		public static void WritePageSetupElement(XmlPartManagerBase partManager, uint paperSizeValue = 1, string paperHeightValue = null, string paperWidthValue = null, uint scaleValue = defaultScaleValue, uint firstPageNumberValue = 1, uint fitToWidthValue = 1, uint fitToHeightValue = 1, ST_PageOrder pageOrderValue = ST_PageOrder.downThenOver, ST_Orientation orientationValue = ST_Orientation._default, bool usePrinterDefaultsValue = true, bool blackAndWhiteValue = false, bool draftValue = false, ST_CellComments cellCommentsValue = ST_CellComments.none, bool useFirstPageNumberValue = false, ST_PrintError errorsValue = ST_PrintError.displayed, uint horizontalDpiValue = defaultTabRatioValue, uint verticalDpiValue = defaultTabRatioValue, uint copiesValue = 1, string idValue = null)
 		{
 			partManager.XmlWriteManager.WriteStartElement(pageSetup, null);
 			string attValue;
@@ -620,7 +616,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				attValue = paperWidthValue;
 				partManager.XmlWriteManager.WriteAttribute(paperWidth_Attribute, attValue);
 			}
-			if (scaleValue != defaultIterateCountValue)
+			if (scaleValue != defaultScaleValue)
 			{
 				attValue = scaleValue.ToString(CultureInfo.InvariantCulture);
 				partManager.XmlWriteManager.WriteAttribute(scale_Attribute, attValue);

@@ -9,7 +9,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 {
 	internal sealed partial class SpreadsheetMLMain : XmlNamespaceDefinitionBase
 	{
-		#region Read/WriteAttribute Methods
+		#region Element Methods
 
 		public static void ReadPageSetUpPrElement(XmlPartManagerBase partManager, out bool autoPageBreaksValue, out bool fitToPageValue)
 		{
@@ -162,8 +162,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			partManager.XmlWriteManager.WriteStartElement(SpreadsheetMLMain.picture);
 
-			string value = idValue;
-			partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", value);
+			partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", idValue);
 		}
 
 		public static void ReadPivotCacheElement(XmlPartManagerBase partManager, out uint cacheIdValue, out string idValue)
@@ -495,8 +494,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			partManager.XmlWriteManager.WriteStartElement(SpreadsheetMLMain.rFont);
 
-			string value = valValue;
-			partManager.XmlWriteManager.WriteAttribute(SpreadsheetMLMain.val_Attribute, value);
+			partManager.XmlWriteManager.WriteAttribute(SpreadsheetMLMain.val_Attribute, valValue);
 		}
 
 		public static void ReadRgbColorElement(XmlPartManagerBase partManager, out ST_UnsignedIntHex? rgbValue)
@@ -637,6 +635,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 			}
 		}
 
-		#endregion // Read/WriteAttribute Methods
+		#endregion // Element Methods
 	}
 }

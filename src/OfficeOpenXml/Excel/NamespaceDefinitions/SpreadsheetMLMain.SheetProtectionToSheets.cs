@@ -584,7 +584,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
             viewValue = ST_SheetViewType.normal;
             topLeftCellValue = null;
             colorIdValue = 64;
-            zoomScaleValue = defaultIterateCountValue;
+            zoomScaleValue = defaultScaleValue;
             zoomScaleNormalValue = 0;
             zoomScaleSheetLayoutViewValue = 0;
             zoomScalePageLayoutViewValue = 0;

@@ -7,9 +7,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 	using Infragistics.Documents.OfficeOpenXml.Core.PartManagers;
 	internal sealed partial class SpreadsheetMLMain : XmlNamespaceDefinitionBase
 	{
-#region ReadStatement/WriteStatement/Constant Method Pairs
+#region Element Methods
 
-		public static void WriteSheetViewElement(XmlPartManagerBase partManager, uint workbookViewIdValue, bool windowProtectionValue = false, bool showFormulasValue = false, bool showGridLinesValue = true, bool showRowColHeadersValue = true, bool showZerosValue = true, bool rightToLeftValue = false, bool tabSelectedValue = false, bool showRulerValue = true, bool showOutlineSymbolsValue = true, bool defaultGridColorValue = true, bool showWhiteSpaceValue = true, ST_SheetViewType viewValue = ST_SheetViewType.normal, string topLeftCellValue = null, uint colorIdValue = 64, uint zoomScaleValue = 100, uint zoomScaleNormalValue = 0, uint zoomScaleSheetLayoutViewValue = 0, uint zoomScalePageLayoutViewValue = 0)
+		public static void WriteSheetViewElement(XmlPartManagerBase partManager, uint workbookViewIdValue, bool windowProtectionValue = false, bool showFormulasValue = false, bool showGridLinesValue = true, bool showRowColHeadersValue = true, bool showZerosValue = true, bool rightToLeftValue = false, bool tabSelectedValue = false, bool showRulerValue = true, bool showOutlineSymbolsValue = true, bool defaultGridColorValue = true, bool showWhiteSpaceValue = true, ST_SheetViewType viewValue = ST_SheetViewType.normal, string topLeftCellValue = null, uint colorIdValue = 64, uint zoomScaleValue = defaultScaleValue, uint zoomScaleNormalValue = 0, uint zoomScaleSheetLayoutViewValue = 0, uint zoomScalePageLayoutViewValue = 0)
 		{
 			partManager.XmlWriteManager.WriteStartElement(SpreadsheetMLMain.sheetView, null);
 
@@ -95,7 +95,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				partManager.XmlWriteManager.WriteAttribute(SpreadsheetMLMain.colorId_Attribute, attributeValue);
 			}
 
-			if (zoomScaleValue != SpreadsheetMLMain.defaultIterateCountValue)
+			if (zoomScaleValue != SpreadsheetMLMain.defaultScaleValue)
 			{
 				attributeValue = zoomScaleValue.ToString(CultureInfo.InvariantCulture); 
 				partManager.XmlWriteManager.WriteAttribute(SpreadsheetMLMain.zoomScale_Attribute, attributeValue);
@@ -410,7 +410,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 		{
 			partManager.XmlWriteManager.WriteStartElement(SpreadsheetMLMain.styleSheet, null);
 
-			ST_ConformanceClass oConformance = partManager.DocumentManager.Conformance;
             partManager.XmlWriteManager.WriteNamespaceDeclaration(SpreadsheetMLMain.Instance, false);			
 		}
 
@@ -590,6 +589,6 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
 				partManager.XmlWriteManager.WriteAttribute(SpreadsheetMLMain.count_Attribute, attributeValue);
 			}
 		}
-#endregion ReadStatement/WriteStatement/Constant Method Pairs
+#endregion Element Methods
 	}
 }

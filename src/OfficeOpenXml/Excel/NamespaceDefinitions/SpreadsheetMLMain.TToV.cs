@@ -380,8 +380,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement(tablePart, null);
 
-            String attributeValue = idValue;
-            partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", attributeValue);
+            partManager.XmlWriteManager.WriteAttribute("http://purl.oclc.org/ooxml/officeDocument/relationships/id", idValue);
         }
         #endregion
 
@@ -732,11 +731,9 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
                 partManager.XmlWriteManager.WriteAttribute(count_Attribute, attributeValue);
             }
 
-            String attributeValue2 = defaultTableStyleValue;
-            partManager.XmlWriteManager.WriteAttribute(defaultTableStyle_Attribute, attributeValue2);
+            partManager.XmlWriteManager.WriteAttribute(defaultTableStyle_Attribute, defaultTableStyleValue);
 
-            String attributeValue3 = defaultPivotStyleValue;
-            partManager.XmlWriteManager.WriteAttribute(defaultPivotStyle_Attribute, attributeValue3);
+            partManager.XmlWriteManager.WriteAttribute(defaultPivotStyle_Attribute, defaultPivotStyleValue);
         }
         #endregion
 

@@ -298,14 +298,14 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
                         break;
 
                     case rgb_Attribute:
-                        ST_UnsignedIntHex d = ST_UnsignedIntHex.Parse( attr.Value );
+                        ST_UnsignedIntHex rgb = ST_UnsignedIntHex.Parse( attr.Value );
                         if ( attr.Value != null && attr.Value.Length == 6 )
                         {
                             // Make the alpha channel opaque for 6 digit hex strings. OpenXML allows omitting the alpha
                             // when it does not matter and assumes that the alpha channel is set to FF in such cases.
-                            d = new ST_UnsignedIntHex( ( uint )d | 0xFF000000 );
+                            rgb = new ST_UnsignedIntHex( ( uint )rgb | 0xFF000000 );
                         }
-                        rgbValue = d;
+                        rgbValue = rgb;
                         break;
 
                     case theme_Attribute:
@@ -750,8 +750,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Excel.NamespaceDefinitions
         {
             partManager.XmlWriteManager.WriteStartElement( autoFilter );
 
-            string val = refValue;
-            partManager.XmlWriteManager.WriteAttribute( ref_Attribute, val );
+            partManager.XmlWriteManager.WriteAttribute( ref_Attribute, refValue );
         }
 
         #endregion autoFilter

@@ -608,8 +608,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
             }
             if (!themeShadeValue.HasValue)
                 return;
-            string text1 = themeShadeValue.Value.ToString();
-            partManager.XmlWriteManager.WriteAttribute(themeShade, text1);
+            partManager.XmlWriteManager.WriteAttribute(themeShade, themeShadeValue.Value.ToString());
         }
 
         public static void ReadBasedOnElement(Core.PartManagers.XmlPartManagerBase partManager, out string valValue)

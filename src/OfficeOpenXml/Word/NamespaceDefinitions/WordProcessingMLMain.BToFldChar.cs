@@ -166,7 +166,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
 		/// </summary>
 		/// <param name="partManager">The target part manager.</param>
 		/// <param name="valValue">The value of the &quot;val&quot; attribute.</param>
-		public static void WriteBidVisualElement( XmlPartManagerBase partManager, bool valValue )
+		public static void WriteBidiVisualElement( XmlPartManagerBase partManager, bool valValue )
 		{
 			WriteCT_OnOffElement( partManager, WordProcessingMLMain.bidiVisual, valValue );
 		}

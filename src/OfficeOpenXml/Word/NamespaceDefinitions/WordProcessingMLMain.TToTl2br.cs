@@ -676,8 +676,7 @@ namespace Infragistics.Documents.OfficeOpenXml.Word.NamespaceDefinitions
             // Optional attributes.
             if (idValue != null)
             {
-                string id_Str = idValue;
-                partManager.XmlWriteManager.WriteAttribute(NamespaceDefinitions.WordProcessingMLMain.id, id_Str);
+                partManager.XmlWriteManager.WriteAttribute(NamespaceDefinitions.WordProcessingMLMain.id, idValue);
             }
         }
         #endregion // TcElement
