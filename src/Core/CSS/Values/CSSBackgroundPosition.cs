@@ -106,6 +106,14 @@ namespace Infragistics.Documents.Core.CSS.Values
                         break;
 
                     case 2:
+                        // Reverse the arguments if possible.
+                        if (CSSUtilities.TryParseBackgroundPositionVerticalType(values[0], out verticalType) &&
+                            CSSUtilities.TryParseBackgroundPositionHorizontalType(values[1], out horizontalType))
+                        {
+                            backgroundPosition = new CSSBackgroundPosition(horizontalType, verticalType);
+                            return true;
+                        }
+
                         CSSBackgroundPositionComponent<CSSBackgroundPositionHorizontalType> horizontalComponent;
                         DimensionValue horizontalLength, verticalLength;
                         PercentValue horizontalPercent, verticalPercent;
@@ -121,12 +129,6 @@ namespace Infragistics.Documents.Core.CSS.Values
                         else if (CSSUtilities.TryParseBackgroundPositionHorizontalType(values[0], out horizontalType))
                         {
                             horizontalComponent = horizontalType;
-                        }
-                        else if (CSSUtilities.TryParseBackgroundPositionVerticalType(values[0], out verticalType) &&
-                            CSSUtilities.TryParseBackgroundPositionHorizontalType(values[1], out horizontalType))
-                        {
-                            backgroundPosition = new CSSBackgroundPosition(horizontalType, verticalType);
-                            return true;
                         }
                         else
                         {
@@ -148,14 +150,6 @@ namespace Infragistics.Documents.Core.CSS.Values
                         if (CSSUtilities.TryParseBackgroundPositionVerticalType(values[1], out verticalType))
                         {
                             backgroundPosition = new CSSBackgroundPosition(horizontalComponent, verticalType);
-                            return true;
-                        }
-
-                        // Reverse the arguments if possible.
-                        if (CSSUtilities.TryParseBackgroundPositionVerticalType(values[0], out verticalType) &&
-                            CSSUtilities.TryParseBackgroundPositionHorizontalType(values[1], out horizontalType))
-                        {
-                            backgroundPosition = new CSSBackgroundPosition(horizontalType, verticalType);
                             return true;
                         }
 
