@@ -54,7 +54,7 @@ namespace Infragistics.Documents.Core.CSS.Selectors
 				SelectorSpecificity current;
 				if (selector.DoesApplyTo(info, out current))
 				{
-					if (!found || Comparer<SelectorSpecificity>.Default.Compare(current, specificity) > 0)
+					if (!found || current.CompareTo(specificity) > 0)
 						specificity = current;
 					found = true;
 				}
